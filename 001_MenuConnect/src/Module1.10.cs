@@ -405,7 +405,7 @@ partial class Module1
         return new string(unicodeChars);
     }
 
-    internal static void vLoadBtsAppStrings(string szApplicationPath, MenuConnect.MC_OVEN_CONFIGURATION clsOven, string[,] arszUIMessages)
+    internal static void vLoadBtsAppStrings(string szApplicationPath, MC_OVEN_CONFIGURATION clsOven, string[,] arszUIMessages)
     {
         System.Data.OleDb.OleDbConnection DBConn = null;
         int iIndex;
@@ -527,7 +527,7 @@ partial class Module1
         DBConn.Close();
     }
 
-    internal static void vCopyRecipe(MenuConnect.MC_RECIPE clsDest, MenuConnect.MC_RECIPE clsSource)
+    internal static void vCopyRecipe(MC_RECIPE clsDest, MC_RECIPE clsSource)
     {
         clsDest.IconIndex = clsSource.IconIndex;
         clsDest.StageCount = clsSource.StageCount;
@@ -553,7 +553,7 @@ partial class Module1
         }
     }
 
-    internal static void vLoadOvenParameters(MenuConnect.MC_OVEN_CONFIGURATION clsOven)
+    internal static void vLoadOvenParameters(MC_OVEN_CONFIGURATION clsOven)
     {
         System.Data.OleDb.OleDbDataReader objOleDbDataReader = null;
         System.Exception objECErrorReport = null;

@@ -2,6 +2,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 // ********* Begin Interface and Structure Definitions
+#if false
 public struct ES_CLEANING_OPTIONS
 {
 	public int CleaningTools;
@@ -13,6 +14,7 @@ public struct ES_CLEANING_OPTIONS
 	public bool PreCleanListingSummary;
 	public bool PostCleanListingSummary;
 }
+#endif
 // ********* End Interface and Structure Definitions
 internal partial class Module1
 {

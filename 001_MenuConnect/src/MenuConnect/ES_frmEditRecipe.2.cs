@@ -154,6 +154,7 @@ namespace MenuConnect
             }
         }
 
+#if false
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>
@@ -170,5 +171,6 @@ namespace MenuConnect
             }
             base.Dispose( disposing );
         }
+#endif
     }
 }

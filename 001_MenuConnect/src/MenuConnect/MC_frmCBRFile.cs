@@ -149,6 +149,7 @@ namespace MenuConnect
 
         #region Cleanup
 
+#if false
         /// <summary>
         /// Designer components are released only on an explicit dispose; on the finalizer path
         /// (disposing false) only the base form cleans up.
@@ -164,6 +165,7 @@ namespace MenuConnect
             }
             base.Dispose(disposing);
         }
+#endif
 
         #endregion
 
