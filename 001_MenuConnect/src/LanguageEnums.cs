@@ -1,4 +1,57 @@
 // Language ids of the eikon ovens and of the blender display (BIC), as written into the menu files.
+// Both count from 0 in the order Module1.ubGetEikonLanguageId / ubGetBicLanguageId list them;
+// -1 (cast to the enum) means no language.
 
-public enum _EIKON_LANGUAGES { }
-public enum _BIC_LANGUAGES { }
+public enum _EIKON_LANGUAGES : sbyte
+{
+	EIKON_ENGLISH = 0,
+	EIKON_SPANISH,
+	EIKON_PORTUGUESE,
+	EIKON_FRENCH,
+	EIKON_GERMAN,
+	EIKON_DUTCH,
+	EIKON_DANISH,
+	EIKON_ITALIAN,
+	EIKON_RUSSIAN,
+	EIKON_POLISH,
+	EIKON_FINNISH,
+	EIKON_SWEDISH,
+	EIKON_NORWEGIAN,
+	EIKON_ARABIC,
+	EIKON_THAI,
+	EIKON_KOREAN,
+	EIKON_JAPANESE,
+	EIKON_CHINESE,
+	EIKON_FRENCHCANADIAN
+}
+
+public enum _BIC_LANGUAGES : sbyte
+{
+	BIC_ENGLISH = 0,
+	// English is the first language of a new menu (ES_frmMain.bCBRFileInitialize).
+	ENGLISH_UK = BIC_ENGLISH,
+	BIC_SPANISH,
+	BIC_PORTUGUESE,
+	BIC_FRENCH,
+	BIC_GERMAN,
+	BIC_DUTCH,
+	BIC_DANISH,
+	BIC_ITALIAN,
+	BIC_RUSSIAN,
+	BIC_POLISH,
+	BIC_FINNISH,
+	BIC_SWEDISH,
+	BIC_NORWEGIAN,
+	BIC_ARABIC,
+	BIC_THAI,
+	BIC_KOREAN,
+	BIC_JAPANESE,
+	BIC_CHINESE,
+	BIC_FRENCHCANADIAN,
+	BIC_HEBREW,
+	BIC_CZECH,
+	BIC_HUNGARIAN,
+	BIC_ROMANIAN,
+	BIC_SERBIAN,
+	BIC_TURKISH
+}

@@ -39,9 +39,9 @@ public class MC_OVEN_CONFIGURATION
 	//Configuration name
 	[MarshalAs(UnmanagedType.BStr)] public string szConfigName;
 	/// <summary>
-	/// Must hold exactly 3 entries for the fixed-size native array.
+	/// Must hold exactly 7 entries (one per day of the week) for the fixed-size native array.
 	/// </summary>
-	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 3)] public MC_AUTOPREHEATS[] AutoPreheatTimer; //time before serve time to start preheat
+	[MarshalAs(UnmanagedType.ByValArray, SizeConst = 7)] public MC_AUTOPREHEATS[] AutoPreheatTimer; //time before serve time to start preheat
 	public short TempBand; //Allowable temperature variation from target
 	public bool ManualMode; //manual mode setting
 	public short ScreenSaverSecs;
@@ -62,4 +62,37 @@ public class MC_OVEN_CONFIGURATION
 	public sbyte MinFan;
 	public sbyte MaxMicrowave;
 	public sbyte MinMicrowave;
+
+	/// <summary>
+	/// Allocates every slot the dialogs and the file code index: 10 fonts, 6 preheats with a
+	/// label per language, 7 auto-preheat days of 5 setpoints (-1 = unused).
+	/// </summary>
+	public MC_OVEN_CONFIGURATION()
+	{
+		int i, j;
+
+		Fonts = new MC_FONT[10];
+		for (i = 0; i < 10; i++)
+			Fonts[i] = new MC_FONT();
+
+		OvenPreheat = new MC_PREHEATS();
+		OvenPreheat.Settings = new short[6];
+		OvenPreheat.Label = new string[6, 4];
+
+		AutoPreheatTimer = new MC_AUTOPREHEATS[7];
+		for (i = 0; i < 7; i++)
+		{
+			AutoPreheatTimer[i] = new MC_AUTOPREHEATS();
+			AutoPreheatTimer[i].setpoint = new APH_SETPOINT[5];
+			for (j = 0; j < 5; j++)
+			{
+				AutoPreheatTimer[i].setpoint[j] = new APH_SETPOINT();
+				AutoPreheatTimer[i].setpoint[j].temp = -1;
+				AutoPreheatTimer[i].setpoint[j].time = -1;
+			}
+		}
+
+		VolumeControl = 50;
+		TempBand = 900;
+	}
 }

@@ -474,6 +474,84 @@ namespace PHU_MenuConnect
 				}
 			}
 		}
+
+		// File layout: model (byte), unit (byte), then 3 day parts x 10 zone setpoints (Int16,
+		// tenths of °F). Anything else is a read error.
+		private bool readMenuFile()
+		{
+			BinaryReader fileReader = null;
+			bool readOk = false;
+
+			try
+			{
+				fileReader = new BinaryReader(new FileStream(menuFileName, FileMode.Open, FileAccess.Read));
+				menuFile.config.systemConfig	= fileReader.ReadByte();
+				menuFile.config.tempUnit		= fileReader.ReadByte();
+				for(int i = 0; i < 3; ++i)
+				{
+					for(int j = 0; j < 10; ++j)
+					{
+						menuFile.dayParts[i].recipes[j].zoneTemp = fileReader.ReadInt16();
+					}
+				}
+				readOk = (7 >= menuFile.config.systemConfig) && (1 >= menuFile.config.tempUnit)
+							&& (fileReader.BaseStream.Position == fileReader.BaseStream.Length);
+			}
+			catch
+			{
+				readOk = false;
+			}
+			finally
+			{
+				if(null != fileReader)
+				{
+					fileReader.Close();
+				}
+			}
+
+			if(false == readOk)
+			{
+				// The grids then show the defaults
+				initializeMenuFile();
+			}
+			return readOk;
+		}
+
+		// Writes the menu file in the layout readMenuFile reads; on success the window takes the
+		// new name.
+		public bool writeMenuFile(string fileName)
+		{
+			BinaryWriter fileWriter = null;
+
+			try
+			{
+				fileWriter = new BinaryWriter(new FileStream(fileName, FileMode.Create));
+				fileWriter.Write(menuFile.config.systemConfig);
+				fileWriter.Write(menuFile.config.tempUnit);
+				for(int i = 0; i < 3; ++i)
+				{
+					for(int j = 0; j < 10; ++j)
+					{
+						fileWriter.Write(menuFile.dayParts[i].recipes[j].zoneTemp);
+					}
+				}
+			}
+			catch
+			{
+				return false;
+			}
+			finally
+			{
+				if(null != fileWriter)
+				{
+					fileWriter.Close();
+				}
+			}
+
+			menuFileName = fileName;
+			this.Text = this.Text.Substring(0, this.Text.IndexOf(" - ") + 3) + Path.GetFileName(fileName);
+			return true;
+		}
 		#endregion
 
 		#region Form methods

@@ -223,6 +223,7 @@ namespace AllaRel
                                                     MessageBoxButtons.YesNoCancel);
             if (DialogResult.Yes == ret)
             {
+                Activate();     /* saveMenuFile saves the active window */
                 (MdiParent as frmMain).saveMenuFile();
             }
             else if (DialogResult.Cancel == ret)
@@ -2146,6 +2147,73 @@ namespace AllaRel
             {
                 *(md5Hash + i) = hash[i];
             }
+        }
+
+        /*
+         *  Updates the md5 of the product names (null-terminated, in menu order) in the
+         *  configuration
+         */
+        private unsafe void updateProductsMd5()
+        {
+            MemoryStream productsData = new MemoryStream();
+            Byte[] input;
+            Byte[] md5Hash = new Byte[16];
+            Byte[] name;
+
+            for (int i = 0; i < menuFile_m.products.Length && menuFile_m.products[i].id > 0; ++i)
+            {
+                name = System.Text.Encoding.UTF8.GetBytes(menuFile_m.products[i].name);
+                productsData.Write(name, 0, name.Length);
+                productsData.WriteByte(0);
+            }
+            input = productsData.ToArray();
+            fixed (byte* pInput = input, pMd5Hash = md5Hash)
+            {
+                calculateMd5(pInput, pMd5Hash, input.Length);
+            }
+            menuFile_m.config.productsMd5 = BitConverter.ToString(md5Hash).Replace("-", "").ToLower();
+        }
+
+        /*
+         *  Reads the menu file menuFileName_m; false if it can not be read
+         */
+        private bool readMenuFile()
+        {
+            SOLROVO_MenuFile menuFile = new SOLROVO_MenuFile();
+
+            try
+            {
+                using (BinaryReader reader = new BinaryReader(File.OpenRead(menuFileName_m)))
+                {
+                    menuFile.read(reader);
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            menuFile_m = menuFile;
+            return true;
+        }
+
+        /*
+         *  Writes the menu file to fileName; false if it can not be written
+         */
+        public bool writeMenuFile(string fileName)
+        {
+            updateProductsMd5();
+            try
+            {
+                using (BinaryWriter writer = new BinaryWriter(File.Create(fileName)))
+                {
+                    menuFile_m.write(writer);
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            return true;
         }
 
         /*===========================

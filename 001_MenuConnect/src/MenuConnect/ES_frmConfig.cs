@@ -84,6 +84,46 @@ namespace MenuConnect
 
 		}
 
+		/// <summary>
+		/// Lists the display's languages, keeps a copy of the configuration for Cancel and of the
+		/// enabled languages for the blank/removed warnings, then shows the configuration.
+		/// </summary>
+		private void vInitialization()
+		{
+			int i;
+
+			szApplicationPath = Application.ExecutablePath;
+			i = szApplicationPath.LastIndexOf('\\');
+			szApplicationPath = szApplicationPath.Remove(i + 1);
+
+			LanguageDBConnection = new System.Data.OleDb.OleDbConnection();
+			LanguageDBConnection.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source = " + szApplicationPath + "ES\\AppDatabase\\ES_Language.mdb";
+			vSetLanguage();
+
+			nSelectedLanguages = (int)_BIC_LANGUAGES.BIC_TURKISH + 1;
+			arszLanguages = new string[nSelectedLanguages];
+			arszLanguagesNames = new string[nSelectedLanguages];
+			lstLanguages.Items.Clear();
+			for(i = 0; i < nSelectedLanguages; i++)
+			{
+				arszLanguages[i] = Module1.szGetBicLanguage((_BIC_LANGUAGES)i);
+				arszLanguagesNames[i] = Module1.szGetLanguageName(arszLanguages[i]);
+				lstLanguages.Items.Add(arszLanguagesNames[i]);
+			}
+
+			stCBRConfigBuff = new ES_CONFIGURATION();
+			vCopyCBRConfig(stCBRConfig, stCBRConfigBuff);
+
+			arszOldLanguages = new string[4];
+			for(i = 0; i < 4; i++)
+			{
+				arszOldLanguages[i] = stCBRConfig.Fonts[i].Language;
+			}
+
+			vLoadConfiguration();
+			rbMetric.Checked = !stCBRConfig.UnitsIsEnglish;
+		}
+
 		private void vReleaseComponents()
 		{
 			if(components != null)

@@ -401,7 +401,7 @@ namespace MenuConnect
 
             if (txtProfileName.Text.Length <= 0)
             {
-                szMessage = MenuConnect.Module1.szEsGetMessageText("MSG_NAME_EMPTY", this.szLanguage, this.szApplicationPath);
+                szMessage = Module1.szEsGetMessageText("MSG_NAME_EMPTY", this.szLanguage, this.szApplicationPath);
                 // If the message lookup finds nothing, an English default is used.
                 if (szMessage == null)
                 {
@@ -432,7 +432,7 @@ namespace MenuConnect
                 // Table values are in the display unit, and storage is always centimetres.
                 if (this.stConfig.UnitsIsEnglish)
                 {
-                    dTempPos = MenuConnect.Module1.dLibUtilInchToCentiMeter(dTempPos);
+                    dTempPos = Module1.dLibUtilInchToCentiMeter(dTempPos);
                 }
                 // Stored in tenths of a cm and truncated. For example, 6.1 in = 15.494 cm, stored
                 // as 154.
@@ -1260,7 +1260,7 @@ namespace MenuConnect
                 {
                     menuEditSpeed.Hide();
                     pnlEditProfile.Refresh();
-                    szMessage = MenuConnect.Module1.szEsGetMessageText("MSG_MAX_SPEED_CHANGES", this.szLanguage, this.szApplicationPath);
+                    szMessage = Module1.szEsGetMessageText("MSG_MAX_SPEED_CHANGES", this.szLanguage, this.szApplicationPath);
                     if (szMessage == null)
                     {
                         szMessage = "Max speed changes is exceeded";
@@ -1389,6 +1389,226 @@ namespace MenuConnect
                 this.vDeleteStep(Convert.ToInt32(menuInsertStep.Tag));
 
             }
+        }
+        /// <summary>
+        /// Fills the 21 table rows from stProfile (rows past stepsCount get a 0.5 s step at speed
+        /// 0) and shows its name, its cup and its graph.
+        /// </summary>
+        private void vLoadProfile()
+        {
+            int nCount;
+            int nMaxNumberOfSteps = 21;
+            double dValue;
+            CultureInfo myCInfo = null;
+            myCInfo = new CultureInfo("en-US", false);
+
+            this.txtProfileName.Text = this.stProfile.name;
+            this.txtCupName.Text = this.stCup.Name[this.stConfig.CurrentLanguage];
+
+            dgvProfileSteps.AllowUserToAddRows = false;
+            dgvProfileSteps.Rows.Clear();
+            dgvProfileSteps.Rows.Add(nMaxNumberOfSteps);
+            for (nCount = 0; nCount < nMaxNumberOfSteps; nCount++)
+            {
+                dgvProfileSteps.Rows[nCount].Cells[0].Value = Convert.ToString(nCount + 1);
+                if ((nCount < this.stProfile.stepsCount) && (null != this.stProfile.steps[nCount]))
+                {
+                    // Stored in tenths of a cm and of a second; shown in the display unit.
+                    dValue = this.stProfile.steps[nCount].position / 10.0;
+                    if (this.stConfig.UnitsIsEnglish)
+                    {
+                        dValue = Module1.dLibUtilCentiMeterToInch(dValue);
+                    }
+                    dgvProfileSteps.Rows[nCount].Cells[1].Value = dValue.ToString("0.0", myCInfo);
+                    dValue = this.stProfile.steps[nCount].period / 10.0;
+                    dgvProfileSteps.Rows[nCount].Cells[2].Value = dValue.ToString("0.0", myCInfo);
+                    dgvProfileSteps.Rows[nCount].Cells[3].Value = Convert.ToString(this.stProfile.steps[nCount].speed);
+                }
+                else
+                {
+                    dgvProfileSteps.Rows[nCount].Cells[1].Value = "0.0";
+                    dgvProfileSteps.Rows[nCount].Cells[2].Value = "0.5";
+                    dgvProfileSteps.Rows[nCount].Cells[3].Value = "0";
+                }
+            }
+
+            this.nOldStepsCount = this.stProfile.stepsCount;
+            this.nudStepsCount.Value = this.stProfile.stepsCount;
+            this.vUpdateStepsCount();
+        }
+
+        /// <summary>
+        /// Follows a new step count: steps added at the end repeat the last position with 0.5 s at
+        /// speed 0, the last two steps keep speed 0, rows and markers past the count are hidden,
+        /// and cells that cannot be edited are greyed.
+        /// </summary>
+        private void vUpdateStepsCount()
+        {
+            int nCount;
+            int nStepsCount = (int)this.nudStepsCount.Value;
+
+            for (nCount = this.nOldStepsCount; nCount < nStepsCount; nCount++)
+            {
+                if (nCount > 0)
+                {
+                    dgvProfileSteps.Rows[nCount].Cells[1].Value = dgvProfileSteps.Rows[nCount - 1].Cells[1].Value;
+                }
+                dgvProfileSteps.Rows[nCount].Cells[2].Value = "0.5";
+                dgvProfileSteps.Rows[nCount].Cells[3].Value = "0";
+            }
+            dgvProfileSteps.Rows[nStepsCount - 1].Cells[3].Value = "0";
+            dgvProfileSteps.Rows[nStepsCount - 2].Cells[3].Value = "0";
+
+            for (nCount = 0; nCount < this.arobjPoints.Length; nCount++)
+            {
+                dgvProfileSteps.Rows[nCount].Visible = (nCount < nStepsCount);
+                this.arobjPoints[nCount].Visible = (nCount < nStepsCount);
+                dgvProfileSteps.Rows[nCount].Cells[1].Style.BackColor = (nCount < nStepsCount - 1) ? SystemColors.Window : SystemColors.InactiveCaption;
+                dgvProfileSteps.Rows[nCount].Cells[3].Style.BackColor = (nCount < nStepsCount - 2) ? SystemColors.Window : SystemColors.InactiveCaption;
+            }
+            this.nOldStepsCount = nStepsCount;
+
+            vUpdateGraph();
+        }
+
+        /// <summary>
+        /// Writes the overlay's value into the selected cell and redraws. A speed that makes more
+        /// than 10 speed changes is refused. bLeave hides the overlay.
+        /// </summary>
+        private void vReadInputStepValue(bool bLeave)
+        {
+            string szMessage = null;
+            CultureInfo myCInfo = null;
+            myCInfo = new CultureInfo("en-US", false);
+
+            if (this.bEnableTableValueChange && (dgvProfileSteps.SelectedCells.Count > 0))
+            {
+                switch (dgvProfileSteps.SelectedCells[0].ColumnIndex)
+                {
+                    case 1: //position
+                    case 2: //period
+                        dgvProfileSteps.SelectedCells[0].Value = nudEditValue.Value.ToString("0.0", myCInfo);
+                        break;
+                    case 3: //speed
+                        dgvProfileSteps.SelectedCells[0].Value = Convert.ToString((int)nudEditValue.Value);
+                        if (this.nGetBladeSpeedChangesCount() > 10)
+                        {
+                            szMessage = Module1.szEsGetMessageText("MSG_MAX_SPEED_CHANGES", this.szLanguage, this.szApplicationPath);
+                            if (szMessage == null)
+                            {
+                                szMessage = "Max speed changes is exceeded";
+                            }
+                            this.bEnableTableValueChange = false;
+                            dgvProfileSteps.SelectedCells[0].Value = Convert.ToString(nOldBladeSpeed);
+                            nudEditValue.Value = nOldBladeSpeed;
+                            this.bEnableTableValueChange = true;
+                            MessageBox.Show(szMessage);
+                        }
+                        break;
+                }
+                vUpdateGraph();
+            }
+
+            if (bLeave)
+            {
+                nudEditValue.Visible = false;
+                if (dgvProfileSteps.SelectedCells.Count > 0)
+                {
+                    dgvProfileSteps.SelectedCells[0].Selected = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the accumulated time column: the sum of the periods up to each step.
+        /// </summary>
+        private void vUpdateAccumulatedTime()
+        {
+            int nCount;
+            float fAccumulated = 0;
+            CultureInfo myCInfo = null;
+            myCInfo = new CultureInfo("en-US", false);
+
+            for (nCount = 0; nCount < dgvProfileSteps.Rows.Count; nCount++)
+            {
+                if (nCount < this.nudStepsCount.Value)
+                {
+                    fAccumulated += Convert.ToSingle(dgvProfileSteps.Rows[nCount].Cells[2].Value, myCInfo);
+                    dgvProfileSteps.Rows[nCount].Cells[4].Value = fAccumulated.ToString("0.0", myCInfo);
+                }
+                else
+                {
+                    dgvProfileSteps.Rows[nCount].Cells[4].Value = "";
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drags a marker: up/down sets the step's position (not for the last step), left/right its
+        /// period. The period keeps at least the carriage travel time (1 px per 0.1 s per 10 px
+        /// of travel) and the profile ends by 90 s.
+        /// </summary>
+        private void vMoveStepPoint(FlickerFreeUserControl usc, int nX, int nY)
+        {
+            int nCount;
+            int nPrevX, nPrevY, nNewX, nNewY, nMaxY, nMinPeriod, nLastX;
+            CultureInfo myCInfo = null;
+            myCInfo = new CultureInfo("en-US", false);
+
+            for (nCount = 0; nCount < this.nudStepsCount.Value; nCount++)
+            {
+                if (object.Equals(usc, this.arobjPoints[nCount]))
+                {
+                    break;
+                }
+            }
+            if (nCount >= this.nudStepsCount.Value)
+            {
+                return;  // NOK
+            }
+
+            nPrevX = (0 == nCount) ? 0 : arobjPoints[nCount - 1].Location.X;
+            nPrevY = (0 == nCount) ? 0 : arobjPoints[nCount - 1].Location.Y;
+            nLastX = arobjPoints[(int)this.nudStepsCount.Value - 1].Location.X;
+
+            nNewY = usc.Location.Y;
+            if (nCount < this.nudStepsCount.Value - 1)
+            {
+                nMaxY = this.stConfig.UnitsIsEnglish ? nConvertInchToPixels(61) : nConvertCmToPixels(155);
+                nNewY = Math.Max(0, Math.Min(nMaxY, usc.Location.Y + nY - usc.Height / 2));
+            }
+
+            nNewX = usc.Location.X + nX - usc.Width / 2;
+            nMinPeriod = (int)(Math.Abs(nNewY - nPrevY) / 10f + 0.5f);
+            nNewX = Math.Max(nPrevX + nMinPeriod, nNewX);
+            nNewX = Math.Min(nNewX, usc.Location.X + 900 - nLastX);
+
+            if (this.stConfig.UnitsIsEnglish)
+            {
+                dgvProfileSteps.Rows[nCount].Cells[1].Value = (nConvertPixelsToInch(nNewY) / 10.0).ToString("0.0", myCInfo);
+            }
+            else
+            {
+                dgvProfileSteps.Rows[nCount].Cells[1].Value = (nConvertPixelsToCm(nNewY) / 10.0).ToString("0.0", myCInfo);
+            }
+            dgvProfileSteps.Rows[nCount].Cells[2].Value = (nConvertPixelsToTime(nNewX - nPrevX) / 10.0).ToString("0.0", myCInfo);
+
+            vUpdateGraph();
+        }
+
+        private void vWriteTemplateData(string szName)
+        {
+            throw new NotImplementedException();
+        }
+
+        private void vLoadProfileTemplate()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void vDeleteProfileTemplate()
+        {
+            throw new NotImplementedException();
         }
     }
 }

@@ -41,6 +41,62 @@ namespace MenuConnect
         //functions
         ////////////////////
 
+        private void vInitialize()
+        {
+            int nIndex;
+
+            // The language database is expected under FM\AppDatabase next to the executable; the
+            // trailing backslash of the folder is kept so relative paths can be appended.
+            LanguageDBConnection = new OleDbConnection();
+            szApplicationPath = Application.ExecutablePath;
+            nIndex = szApplicationPath.LastIndexOf('\\');
+            szApplicationPath = szApplicationPath.Remove(nIndex + 1);
+            LanguageDBConnection.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source = " + szApplicationPath + "FM\\AppDatabase\\FM_Language.mdb";
+
+            // The last language chosen, English when none was saved yet.
+            szLanguage = Module1.szAppMenuReadLanguage();
+            if (null == szLanguage)
+            {
+                szLanguage = "en-US";
+            }
+            szFormTitle = this.Text;
+
+            //controller types, in FM_CONTROLLER_TYPES order
+            icbControllerType.Items.Add("S4U531");
+            icbControllerType.Items.Add("S4U417");
+
+            //vat numbers, stored 1-based in UiPosId
+            for (nIndex = 1; nIndex <= 4; nIndex = nIndex + 1)
+            {
+                comVats.Items.Add(Convert.ToString(nIndex));
+            }
+
+            //product buttons
+            dgvMenuItems.Rows.Add(20);
+            for (nIndex = 0; nIndex < 20; nIndex = nIndex + 1)
+            {
+                dgvMenuItems.Rows[nIndex].Cells[0].Value = Convert.ToString(nIndex + 1) + ".-";
+            }
+
+            txtMinute.Text = "00";
+            txtSecond.Text = "00";
+            txtMinute.MaxLength = 2;
+            txtSecond.MaxLength = 2;
+
+            // The library must be there before the menus look products up in it.
+            stMenuLibrary = new FM_PRODUCT_MENU();
+            vReadProductLibrary();
+            vCbrFileInit();
+
+            // Selecting the language runs vSetLanguage through the combo's handler.
+            comSelection.Items.Add("en-US");
+            comSelection.Items.Add("es-MX");
+            comSelection.SelectedIndex = Math.Max(0, comSelection.Items.IndexOf(szLanguage));
+
+            this.Text = szFormTitle + " - ";
+            bIsFileModified = false;
+        }
+
         private void vAbout()
         {
             FM_frmAbout objAboutForm = null;
@@ -713,6 +769,160 @@ namespace MenuConnect
                      }   
                 }
             }
+        }
+
+        private void vOpenFile()
+        {
+            bool bWasModified;
+
+            if (false == bSaveBeforeClosing())
+            {
+                return;
+            }
+
+            if (DialogResult.OK == dlgOpenFile.ShowDialog())
+            {
+                // Loading the menus into the controls raises their change handlers.
+                bWasModified = bIsFileModified;
+                if (false == bReadCbrFile(dlgOpenFile.FileName))
+                {
+                    bIsFileModified = bWasModified;
+                    MessageBox.Show(Module1.FM_szGetErrorMessageText("MSG_FILE_READ_ERROR", szLanguage, szApplicationPath));
+                    return;
+                }
+                szFileName = dlgOpenFile.FileName;
+                this.Text = szFormTitle + " - " + System.IO.Path.GetFileName(szFileName);
+                bIsFileModified = false;
+            }
+        }
+
+        private bool bSaveFile()
+        {
+            // A file without a name is saved through Save As; it succeeded when the file is no
+            // longer modified.
+            if (null == szFileName)
+            {
+                vSaveFileAs();
+                return (false == bIsFileModified);
+            }
+
+            if (false == bWriteCbrFile(szFileName))
+            {
+                MessageBox.Show(Module1.FM_szGetErrorMessageText("MSG_FILE_WRITE_ERROR", szLanguage, szApplicationPath));
+                return false;
+            }
+            vSaveProductLibrary();
+            bIsFileModified = false;
+            return true;
+        }
+
+        private void vSaveFileAs()
+        {
+            string szOldFileName = szFileName;
+
+            if (DialogResult.OK == dlgSaveFile.ShowDialog())
+            {
+                szFileName = dlgSaveFile.FileName;
+                if (false == bSaveFile())
+                {
+                    szFileName = szOldFileName;
+                    return;
+                }
+                this.Text = szFormTitle + " - " + System.IO.Path.GetFileName(szFileName);
+            }
+        }
+
+        // Writes the .cbr text: the header line, the configuration line ({30="controller type"})
+        // and one line per menu, its product data followed by its names.
+        unsafe private bool bWriteCbrFile(string szFile)
+        {
+            _FM_COBRA_CBR_HEADER stHeader;
+            System.IO.StreamWriter objWriter = null;
+
+            stHeader.vmfw = 0x0100;
+            stHeader.cbrv = 0x0100;
+            stHeader.cvrv = 0x0100;
+
+            // The named menus carry the library products the buttons refer to.
+            vCopyProductLibToMenuFile();
+
+            try
+            {
+                objWriter = new System.IO.StreamWriter(szFile, false);
+                objWriter.WriteLine(Module1.szFmAppCbrWriteHeader(&stHeader));
+                objWriter.WriteLine(Module1.szFmAppCbrBuildDataBlock(Convert.ToString(stConfiguration.ControllerType), 30, -1, -1));
+                for (int i = 0; i < 6; i = i + 1)
+                {
+                    objWriter.WriteLine(Module1.szFmAppCbrWriteProductMenu(arstProductMenu[i]) + Module1.szFmAppCbrWriteMenuNames(arstProductMenu[i]));
+                }
+                objWriter.Close();
+            }
+            catch (Exception)
+            {
+                if (null != objWriter)
+                {
+                    objWriter.Close();
+                }
+                return false;
+            }
+            return true;
+        }
+
+        // Reads a file written by bWriteCbrFile. The products it holds replace the library
+        // products with the same id. A file that cannot be read leaves the open menus as they were.
+        private bool bReadCbrFile(string szFile)
+        {
+            string[] arszLines;
+            System.Text.RegularExpressions.Match objConfig;
+            FM_PRODUCT_MENU[] arstOldProductMenu = arstProductMenu;
+            FM_FRYER_CONFIG stOldConfiguration = stConfiguration;
+
+            vCbrFileInit();
+            try
+            {
+                arszLines = System.IO.File.ReadAllLines(szFile);
+                objConfig = System.Text.RegularExpressions.Regex.Match(arszLines[1], "^\\{30=\"(\\d+)\"\\}$");
+                if ((8 != arszLines.Length) || (6 != arszLines[0].Split(' ').Length) || (false == objConfig.Success))
+                {
+                    throw new FormatException();
+                }
+                stConfiguration.ControllerType = Convert.ToByte(objConfig.Groups[1].Value);
+                if ((byte)FM_CONTROLLER_TYPES.FM_CONTROLLER_S4U417 < stConfiguration.ControllerType)
+                {
+                    throw new FormatException();
+                }
+                for (int i = 0; i < 6; i = i + 1)
+                {
+                    if (false == Module1.bFmAppCbrReadProductMenu(arszLines[i + 2], arstProductMenu[i]))
+                    {
+                        throw new FormatException();
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                arstProductMenu = arstOldProductMenu;
+                stConfiguration = stOldConfiguration;
+                nMenuIndex = 0;
+                vLoadProduct(0);
+                vLoadProductsMenu();
+                return false;
+            }
+
+            for (int i = 0; i < 6; i = i + 1)
+            {
+                for (int j = 0; j < 40; j = j + 1)
+                {
+                    if (40 > arstProductMenu[i].Products[j].ProdId)
+                    {
+                        Module1.vFmCopyAppProduct(stMenuLibrary.Products[arstProductMenu[i].Products[j].ProdId], arstProductMenu[i].Products[j]);
+                    }
+                }
+            }
+            nMenuIndex = 0;
+            vLoadProduct(0);
+            vLoadProductsMenu();
+            return true;
         }
         
         //EventHandlers

@@ -45,7 +45,7 @@ namespace MenuConnect
             for (i = 0; i < clsCBRMembersCount.NumRecipes; ++i) {
                 arstPrintCats[0].RecipesIndex[i] = (short)i;
             }
-            arstPrintCats[0].RecipeCounts = (ushort)clsCBRMembersCount.NumRecipes;
+            arstPrintCats[0].RecipeCounts = (short)clsCBRMembersCount.NumRecipes;
             vPrintCbrData();
         }
 

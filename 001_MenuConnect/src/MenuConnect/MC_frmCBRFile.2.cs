@@ -589,7 +589,7 @@ namespace MenuConnect
 			// first.
 			Module1.vLoadOvenParameters(clsOven);
 
-			clsOven.OvenPreheat.PreHeatCount = stConfig_m->stPreHeat.ubLastPreHSpIndex;
+			clsOven.OvenPreheat.PreHeatCount = (sbyte)stConfig_m->stPreHeat.ubLastPreHSpIndex;
 
 			for (i = 0; i < 6; i++)
 			{

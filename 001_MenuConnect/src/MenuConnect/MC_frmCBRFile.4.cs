@@ -284,7 +284,7 @@ namespace MenuConnect
 								{
 									szString = Convert.ToString(Module1.
 										nLibUtilConvertToCelsius(
-										(UInt32)clsTempRecipe.Stage[j].Temp));
+										(int)clsTempRecipe.Stage[j].Temp));
 								}
 
 								szString = string.Concat(szString, 

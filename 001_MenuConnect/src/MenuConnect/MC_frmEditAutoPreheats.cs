@@ -818,7 +818,7 @@ namespace MenuConnect
 					// nLibUtilConvertToCelsius for display. When it is true the value is shown as
 					// stored.
 					if(!clsOven.TempUnit)
-						swValueToShow = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp);
+						swValueToShow = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp);
 					else
 						swValueToShow = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp;
 					txtPreheatValue0.Text = System.Convert.ToString(swValueToShow);
@@ -867,7 +867,7 @@ namespace MenuConnect
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].time=-1;
 					// The slot is cleared before the message is shown, so the value is gone even
 					// if the user only dismisses the message.
-					MessageBox.Show(MenuConnect.Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
+					MessageBox.Show(Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
 				}
 
 				// This uses the temperature after the checks above, so a value that was just reset
@@ -911,7 +911,7 @@ namespace MenuConnect
 
 					lblPreheat1Unit.Visible = true;
 					if(!clsOven.TempUnit)
-						swValueToShow = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp);
+						swValueToShow = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp);
 					else
 						swValueToShow = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp;
 					txtPreheatValue1.Text = System.Convert.ToString(swValueToShow);
@@ -949,7 +949,7 @@ namespace MenuConnect
 					dtpTime1.CustomFormat = "' '";
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp = -1;
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].time=-1;
-					MessageBox.Show(MenuConnect.Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
+					MessageBox.Show(Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
 				}
 
 				if(-1 != clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp)
@@ -991,7 +991,7 @@ namespace MenuConnect
 
 					lblPreheat2Unit.Visible = true;
 					if(!clsOven.TempUnit)
-						swValueToShow = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp);
+						swValueToShow = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp);
 					else
 						swValueToShow = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp;
 					txtPreheatValue2.Text = System.Convert.ToString(swValueToShow);
@@ -1029,7 +1029,7 @@ namespace MenuConnect
 					dtpTime2.CustomFormat = "' '";
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp = -1;
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].time=-1;
-					MessageBox.Show(MenuConnect.Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
+					MessageBox.Show(Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
 				}
 
 				if(-1 != clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp)
@@ -1071,7 +1071,7 @@ namespace MenuConnect
 
 					lblPreheat3Unit.Visible = true;
 					if(!clsOven.TempUnit)
-						swValueToShow = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp);
+						swValueToShow = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp);
 					else
 						swValueToShow = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp;
 					txtPreheatValue3.Text = System.Convert.ToString(swValueToShow);
@@ -1108,7 +1108,7 @@ namespace MenuConnect
 					dtpTime3.CustomFormat = "' '";
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp = -1;
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].time=-1;
-					MessageBox.Show(MenuConnect.Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
+					MessageBox.Show(Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
 				}
 
 				if(-1 != clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp)
@@ -1150,7 +1150,7 @@ namespace MenuConnect
 
 					lblPreheat4Unit.Visible = true;
 					if(!clsOven.TempUnit)
-						swValueToShow = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp);
+						swValueToShow = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp);
 					else
 						swValueToShow = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp;
 					txtPreheatValue4.Text = System.Convert.ToString(swValueToShow);
@@ -1188,7 +1188,7 @@ namespace MenuConnect
 					dtpTime4.CustomFormat = "' '";
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp = -1;
 					clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].time=-1;
-					MessageBox.Show(MenuConnect.Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
+					MessageBox.Show(Module1.szGetMessageText("MSG_TIME_VALUE_ERROR",szLanguage,szApplicationPath));
 				}
 
 			}
@@ -1219,7 +1219,7 @@ namespace MenuConnect
 				// slot never counts as a duplicate.
 				if ((lTime == clsOven.AutoPreheatTimer[nCurrentDay].setpoint[i].time)&&(i!=nIndex))
 				{
-					szMessage = MenuConnect.Module1.szGetMessageText("MSG_VALUE_IS_DUPLICATED",szLanguage,szApplicationPath);
+					szMessage = Module1.szGetMessageText("MSG_VALUE_IS_DUPLICATED",szLanguage,szApplicationPath);
 					if(null == szMessage)
 						szMessage = "Value is duplicated"; //Default valid
 					MessageBox.Show(szMessage);
@@ -1769,7 +1769,7 @@ namespace MenuConnect
 					// This uses the same conversion as the display, so the editor shows the number
 					// the row shows. If the value is outside 0 to 600, setting Value throws.
 					if(!clsOven.TempUnit)			
-						nudPreheatValue.Value = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp);
+						nudPreheatValue.Value = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp);
 					else if(bTempUnit == clsOven.TempUnit)
 						nudPreheatValue.Value = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[0].temp;
 				}
@@ -1823,7 +1823,7 @@ namespace MenuConnect
 					cbOvenOff.Checked = false;
 					nudPreheatValue.Enabled = true;
 					if(!clsOven.TempUnit)			
-						nudPreheatValue.Value = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp);
+						nudPreheatValue.Value = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp);
 					else if(bTempUnit == clsOven.TempUnit)
 						nudPreheatValue.Value = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[1].temp;
 				}
@@ -1876,7 +1876,7 @@ namespace MenuConnect
 					cbOvenOff.Checked = false;
 					nudPreheatValue.Enabled = true;
 					if(!clsOven.TempUnit)			
-						nudPreheatValue.Value = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp);
+						nudPreheatValue.Value = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp);
 					else if(bTempUnit == clsOven.TempUnit)
 						nudPreheatValue.Value = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[2].temp;
 				}
@@ -1929,7 +1929,7 @@ namespace MenuConnect
 					cbOvenOff.Checked = false;
 					nudPreheatValue.Enabled = true;
 					if(!clsOven.TempUnit)			
-						nudPreheatValue.Value = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp);
+						nudPreheatValue.Value = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp);
 					else if(bTempUnit == clsOven.TempUnit)
 						nudPreheatValue.Value = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[3].temp;
 				}
@@ -1982,7 +1982,7 @@ namespace MenuConnect
 					cbOvenOff.Checked = false;
 					nudPreheatValue.Enabled = true;
 					if(!clsOven.TempUnit)			
-						nudPreheatValue.Value = (short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp);
+						nudPreheatValue.Value = (short)Module1.nLibUtilConvertToCelsius(clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp);
 					else if(bTempUnit == clsOven.TempUnit)
 						nudPreheatValue.Value = clsOven.AutoPreheatTimer[nCurrentDay].setpoint[4].temp;
 				}
@@ -2356,8 +2356,8 @@ namespace MenuConnect
 			// uses MinFan.
 			if(!clsOven.TempUnit)
 			{
-				swTempUpperLimit=(short) MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.MaxTemp);
-				swTempDownLimit=(short)MenuConnect.Module1.nLibUtilConvertToCelsius(clsOven.MinTemp);
+				swTempUpperLimit=(short) Module1.nLibUtilConvertToCelsius(clsOven.MaxTemp);
+				swTempDownLimit=(short)Module1.nLibUtilConvertToCelsius(clsOven.MinTemp);
 			}
 			else if(bTempUnit == clsOven.TempUnit)
 			{
@@ -2375,13 +2375,13 @@ namespace MenuConnect
 			{
 				//If nuc value is higher than max temp but not zero
 				if((short)nudPreheatValue.Value > swTempUpperLimit && 0 != (short)nudPreheatValue.Value ){
-					szErrorMessage = MenuConnect.Module1.szGetMessageText("MSG_VALUE_IS_HIGH",szLanguage,szApplicationPath);
+					szErrorMessage = Module1.szGetMessageText("MSG_VALUE_IS_HIGH",szLanguage,szApplicationPath);
 					if(null == szErrorMessage)
 						szErrorMessage = "Value is high"; //Default valid
 					MessageBox.Show(szErrorMessage);
 				}//If nuc value is lower than min temp but not zero
 				else if((short)nudPreheatValue.Value < swTempDownLimit && 0 != (short)nudPreheatValue.Value ){
-					szErrorMessage = MenuConnect.Module1.szGetMessageText("MSG_VALUE_IS_LOW",szLanguage,szApplicationPath);
+					szErrorMessage = Module1.szGetMessageText("MSG_VALUE_IS_LOW",szLanguage,szApplicationPath);
 					if(null == szErrorMessage)
 						szErrorMessage = "Value is low"; //Default valid
 					MessageBox.Show(szErrorMessage);
@@ -2393,7 +2393,7 @@ namespace MenuConnect
 					// This is the reverse of the display conversion. A value typed in Celsius is
 					// stored through nLibUtilConvertToFahrenheit when TempUnit is false.
 					if(!clsOven.TempUnit)			
-						clsOven.AutoPreheatTimer[nCurrentDay].setpoint[nCurrentPreheat].temp=(short)MenuConnect.Module1.nLibUtilConvertToFahrenheit((short)nudPreheatValue.Value);
+						clsOven.AutoPreheatTimer[nCurrentDay].setpoint[nCurrentPreheat].temp=(short)Module1.nLibUtilConvertToFahrenheit((short)nudPreheatValue.Value);
 					else if(bTempUnit == clsOven.TempUnit)
 						clsOven.AutoPreheatTimer[nCurrentDay].setpoint[nCurrentPreheat].temp=(short)nudPreheatValue.Value;
 						

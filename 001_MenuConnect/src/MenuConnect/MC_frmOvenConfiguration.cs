@@ -514,7 +514,7 @@ namespace MenuConnect
 				clsOvenBuff.CurrentLanguage					= 0;
 				// A new file always starts with one language, English, in slot 0. The other font
 				// slots are left as the new buffer holds them.
-				clsOvenBuff.LanguageCount					= (short)1;
+				clsOvenBuff.LanguageCount					= (sbyte)1;
 				clsOvenBuff.Fonts[0].Language			= "English";
 				clsOvenBuff.Fonts[0].LanguageName		= "ENGLISH";
 				// A new file gets a default screen saver logo scaled to 123x57: image 1 for the

@@ -738,6 +738,58 @@ namespace MenuConnect
 			this.vPrintPage(e);
 		}
 
+		// The temperature list of the oven type in the profile's unit.
+		private unsafe byte** ppucGetTempTable()
+		{
+			_MK_MK1_PROFILE* pstMenuKeyProfile = (_MK_MK1_PROFILE*)(Module1.pucMkAppGetKeyBuff() + 2024);
+			if (this.ucOvenType == 0)
+			{
+				return (pstMenuKeyProfile->ucTempUnit == 1) ? Module1.pucMkAppGetMenuKeyOne400TempC() : Module1.pucMkAppGetMenuKeyOne400TempF();
+			}
+			return (pstMenuKeyProfile->ucTempUnit == 1) ? Module1.pucMkAppGetMenuKeyOne500TempC() : Module1.pucMkAppGetMenuKeyOne500TempF();
+		}
+
+		// Programs lie from byte 0 of the key; per stage the time in seconds and the indexes into the
+		// power and temperature lists, so a unit change shows the same temperatures in the new unit.
+		private unsafe void vLoadProgramsValues()
+		{
+			_MK_MK1_PROGRAM* pstProgram = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+			for (int i = 0; i < this.dgvMenuKeyOne.RowCount; i++, pstProgram++)
+			{
+				for (int j = 0; j < 3; j++)
+				{
+					this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 1].Value = Module1.szMkConvertSecToTimeString((short)pstProgram->usTime[j]);
+					this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 2].Value = Module1.szMkAppTableItem(Module1.pucMkAppGetMenuKeyOnePwr(), pstProgram->ucPower[j]);
+					this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 3].Value = Module1.szMkAppTableItem(this.ppucGetTempTable(), pstProgram->ucTemp[j]);
+				}
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool bSaveProgramsValues()
+		{
+			if (!this.bValidateInputValue())
+			{
+				return false;
+			}
+			_MK_MK1_PROGRAM* pstProgram = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+			for (int i = 0; i < this.dgvMenuKeyOne.RowCount; i++, pstProgram++)
+			{
+				for (int j = 0; j < 3; j++)
+				{
+					pstProgram->usTime[j] = (ushort)Module1.swMkConvertTimeStringToSec(Convert.ToString(this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 1].Value));
+					pstProgram->ucPower[j] = Module1.ucMkAppTableIndex(Module1.pucMkAppGetMenuKeyOnePwr(), Convert.ToString(this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 2].Value));
+					pstProgram->ucTemp[j] = Module1.ucMkAppTableIndex(this.ppucGetTempTable(), Convert.ToString(this.dgvMenuKeyOne.Rows[i].Cells[j * 3 + 3].Value));
+				}
+			}
+			return true;
+		}
+
+		private void vPrintPage(PrintPageEventArgs e)
+		{
+			Module1.vMkAppPrintGrid(e, this.dgvMenuKeyOne, this.Text, ref Module1.nMk401PrintProgramIndex);
+		}
+
 		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

@@ -764,13 +764,12 @@ private void vEditGridViewValue() {
         }
         else if(0x01 == nCol % 3) {                            //  Edit Fan
             comEditItem.Items.Clear();
-            // The option table is a zero-terminated array of 4-byte pointers to zero-terminated
-            // byte strings. Each byte becomes one char, so the reading only holds where pointers
-            // are 32-bit.
+            // The option table is a null-terminated array of pointers to zero-terminated byte
+            // strings. Each byte becomes one char.
             ppucMenuKeyFan                        = Module1.pucMkAppGetMenuKey2Fan();
-            while(0 != *(int*)ppucMenuKeyFan) {
-                pucKeyTemp                        = (byte*)*(int*)ppucMenuKeyFan;
-                ppucMenuKeyFan                    = (byte**)((byte*)ppucMenuKeyFan + 4); //we are reading an int. = 4 bytes
+            while(null != *ppucMenuKeyFan) {
+                pucKeyTemp                        = *ppucMenuKeyFan;
+                ppucMenuKeyFan                    = ppucMenuKeyFan + 1; //we are reading a pointer
                 szItemName                        = "";
                 while(0 != *pucKeyTemp) {
                     nKeySound                        = *pucKeyTemp;
@@ -789,9 +788,9 @@ private void vEditGridViewValue() {
         else if(0x02 == nCol % 3) {                            //  Edit Microwave Power Level
             comEditItem.Items.Clear();
             ppucMenuKeyMicPwr                       = Module1.pucMkAppGetMenuKey2MicPwr();
-            while(0 != *(int*)ppucMenuKeyMicPwr) {
-                pucKeyTemp                          = (byte*)*(int*)ppucMenuKeyMicPwr;
-                ppucMenuKeyMicPwr                   = (byte**)((byte*)ppucMenuKeyMicPwr + 4);
+            while(null != *ppucMenuKeyMicPwr) {
+                pucKeyTemp                          = *ppucMenuKeyMicPwr;
+                ppucMenuKeyMicPwr                   = ppucMenuKeyMicPwr + 1;
                 szItemName                          = "";
                 while(0 != *pucKeyTemp) {
                     nKeySound                       = *pucKeyTemp;

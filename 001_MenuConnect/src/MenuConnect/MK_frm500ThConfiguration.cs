@@ -301,13 +301,12 @@ namespace MenuConnect
 
 				strTemp = "";
 				comReadyBand.Items.Clear(); //empty the combobox
-				// The item list is an array of 4-byte string pointers ending in a zero entry. Each
-				// pointer is read as an int, so addresses must fit in 32 bits.
-				while ((*(int *) ppucItem) != 0)
+				// The item list is an array of string pointers ending in a null entry.
+				while (*ppucItem != null)
 				{
 					//as long as the list pointer still is in the list
-					pucText = (byte *) *(int *) ppucItem;
-					ppucItem = (byte **) ((long) ppucItem + 4);
+					pucText = *ppucItem;
+					ppucItem++;
 					strTemp = "";
 					// Each string is zero-terminated, and each byte becomes one char with no
 					// decoding.
@@ -333,17 +332,17 @@ namespace MenuConnect
 				int unSelectIdx = 0;
 				ushort usTemp;
 
-				// The preheat list has the same layout as the ready-band list: 4-byte pointers
-				// ending in a zero entry.
+				// The preheat list has the same layout as the ready-band list: pointers ending in a
+				// null entry.
 				ppucItem = Module1.pucMkAppGetMenuKeyOne500ThPreheat();
 
 				strTemp = "";
 				comPreheat.Items.Clear(); //empty the combobox
-				while ((*(int *) ppucItem) != 0)
+				while (*ppucItem != null)
 				{
 					//as long as the list pointer still is in the list
-					pucText = (byte *) *(int *) ppucItem;
-					ppucItem = (byte **) ((long) ppucItem + 4);
+					pucText = *ppucItem;
+					ppucItem++;
 					strTemp = "";
 					while (*pucText != 0)
 					{
@@ -360,7 +359,7 @@ namespace MenuConnect
 				// directly as the combobox index.
 				unSelectIdx = Module1.nMkGetTh500Preheat();
 				ppucItem = Module1.pucMkAppGetMenuKeyOne500ThPreheat();
-				pucText = (byte *) (*(int *)((long) ppucItem + unSelectIdx * 4));
+				pucText = ppucItem[unSelectIdx];
 
 				while (*(byte *) pucText != 0)
 				{

@@ -599,7 +599,7 @@ namespace MenuConnect
                 //
                 Byte** ppPowers = (Byte**)Module1.pucMkAppGetMenuKeyOnePwr();
                 //
-                while (0 != (Int32)(*ppPowers))
+                while (null != *ppPowers)
                 {
                     Byte* pszString = *ppPowers++;
                     //
@@ -1000,6 +1000,55 @@ namespace MenuConnect
         private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             vPrintPage(e);
+        }
+
+
+        /// <summary>
+        /// Load the programs: from byte 0 of the key, per stage the time in seconds and the index
+        /// into the power list
+        /// </summary>
+        private unsafe void vLoadProgramsValues()
+        {
+            _MK_MK1_PROGRAM* pstProgram = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+            for (int i = 0; i < dgvMenuKeyOne.RowCount; i++, pstProgram++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    dgvMenuKeyOne.Rows[i].Cells[j * 2 + 1].Value = Module1.szMkConvertSecToTimeString((short)pstProgram->usTime[j]);
+                    dgvMenuKeyOne.Rows[i].Cells[j * 2 + 2].Value = Module1.szMkAppTableItem(Module1.pucMkAppGetMenuKeyOnePwr(), pstProgram->ucPower[j]);
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Save the programs back to the key
+        /// </summary>
+        public unsafe Boolean bSaveProgramsValues()
+        {
+            if (!bValidateInputValue())
+            {
+                return false;
+            }
+            _MK_MK1_PROGRAM* pstProgram = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+            for (int i = 0; i < dgvMenuKeyOne.RowCount; i++, pstProgram++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    pstProgram->usTime[j] = (ushort)Module1.swMkConvertTimeStringToSec(Convert.ToString(dgvMenuKeyOne.Rows[i].Cells[j * 2 + 1].Value));
+                    pstProgram->ucPower[j] = Module1.ucMkAppTableIndex(Module1.pucMkAppGetMenuKeyOnePwr(), Convert.ToString(dgvMenuKeyOne.Rows[i].Cells[j * 2 + 2].Value));
+                }
+            }
+            return true;
+        }
+
+
+        /// <summary>
+        /// Print a page of programs
+        /// </summary>
+        private void vPrintPage(PrintPageEventArgs e)
+        {
+            Module1.vMkAppPrintGrid(e, dgvMenuKeyOne, this.Text, ref Module1.nMk500THPrintProgramIndex);
         }
 
 

@@ -722,6 +722,73 @@ namespace MenuConnect
 		}
 
 
+		/// <summary>
+		/// Reads an Intel HEX menu file into the key buffer and opens the editor of its type: a file of
+		/// at most 2048 bytes (128 records) is a MenuKey one picked by the profile's oven class, a
+		/// larger one a MenuKey2 picked by its controller type.
+		/// </summary>
+		private void vReadHexFile(string szFilePath)
+		{
+			Form            frmOpenMenu         = null;
+			byte[]          arucMenuKeyFile     = new byte[Module1.MK_MK2_KEY_SIZE];
+			byte             *pucDataBuffer       = Module1.pucMkAppGetKeyBuff();
+
+			if (!Module1.bReadIntelHexFile(szFilePath, arucMenuKeyFile)) {
+				MessageBox.Show("Invalid MenuKey File");
+				szHexFileName = null;
+				return;
+			}
+			System.Runtime.InteropServices.Marshal.Copy(arucMenuKeyFile, 0, (IntPtr)pucDataBuffer, arucMenuKeyFile.Length);
+
+			if (File.ReadAllLines(szFilePath).Length <= Module1.MK_MK1_KEY_SIZE / 16 + 1) {
+				switch (((_MK_MK1_PROFILE *)(pucDataBuffer + 2024))->ucOvenType)
+				{
+					case 0x00: frmOpenMenu = new MK_frm400_500DataEntry(false, 0); break;
+					case 0x01: frmOpenMenu = new MK_frmMicrocookHDDataEntry(false); break;
+					case 0x02: frmOpenMenu = new MK_frm400_500DataEntry(false, 2); break;
+					case 0x03: frmOpenMenu = new MK_frm500ThDataEntry(false); break;
+				}
+			}
+			else {
+				switch (((_MK_MK2_PROFILE *)(pucDataBuffer + 31504))->ubControllerType)
+				{
+					case 0x00:
+					case 0xff: frmOpenMenu = new MK_frm402S1GDataEntry(false); frmOpenMenu.Text = "MenuKey2 - 402s (1st Generation) - " + szGetFileName(); break;
+					case 0x01: frmOpenMenu = new MK_frm402S2GDataEntry(false); frmOpenMenu.Text = "MenuKey2 - 402s - " + szGetFileName(); break;
+					case 0x03: frmOpenMenu = new MK_frm504NGODataEntry(false); frmOpenMenu.Text = "MenuKey2 - 504 - " + szGetFileName(); break;
+				}
+			}
+
+			if (frmOpenMenu == null) {
+				MessageBox.Show("Unknown Oven Type");
+				szHexFileName = null;
+				return;
+			}
+			frmOpenMenu.MdiParent       = this;
+			frmOpenMenu.Show();
+
+			msiNewFile.Enabled          = false;
+			msiOpenFile.Enabled         = false;
+			msiSaveFile.Enabled         = true;
+			msiSaveFileAs.Enabled       = true;
+			msiReadMenuKey.Enabled      = false;
+			msiFirmwareUpdate.Enabled   = false;
+			msiWriteMenuKey.Enabled     = true;
+			msiPrintFileData.Enabled    = true;
+		}
+
+		// Reads the attached menu key through the SPI adapter into the key buffer.
+		private void vReadKeyData()
+		{
+			throw new NotImplementedException();
+		}
+
+		// Writes a firmware hex file to the oven controller through the SPI adapter.
+		private void vFirmwareUpdate(string szFirmwarePath)
+		{
+			throw new NotImplementedException();
+		}
+
 		#region Exit menu
 		private void msiExit_Click(object sender, System.EventArgs e)
 		{

@@ -705,6 +705,45 @@ namespace MenuConnect
             return (Time);
         }
 
+        /// <summary>
+        /// Programs lie from byte 0 of the key; per stage the time in seconds, kept in the 1725
+        /// scale, and the index into the HD power list. A STIR stage 2 greys its time.
+        /// </summary>
+        private unsafe void vLoadProgramsValues()
+        {
+            _MK_MK1_PROGRAM* prog = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+            for (int i = 0; i < dgvMenuKeyOne.RowCount; i++, prog++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    dgvMenuKeyOne.Rows[i].Cells[j * 2 + 1].Value = Module1.szMkConvertSecToTimeString((short)iHD1725To1925(prog->usTime[j]));
+                    dgvMenuKeyOne.Rows[i].Cells[j * 2 + 2].Value = Module1.szMkAppTableItem(Module1.pucMkAppGetMenuKeyOneHdPwr(), prog->ucPower[j]);
+                }
+                dgvMenuKeyOne.Rows[i].Cells[3].Style.ForeColor = (dgvMenuKeyOne.Rows[i].Cells[4].Value.ToString() == "STIR") ? Color.Gray : Color.Black;
+            }
+        }
+        public unsafe bool bSaveProgramsValues()
+        {
+            if (!bValidateInputValue())
+                return (false);
+            _MK_MK1_PROGRAM* prog = (_MK_MK1_PROGRAM*)Module1.pucMkAppGetKeyBuff();
+            for (int i = 0; i < dgvMenuKeyOne.RowCount; i++, prog++)
+            {
+                for (int j = 0; j < 3; j++)
+                {
+                    prog->usTime[j] = (ushort)iHD1925To1725(Module1.swMkConvertTimeStringToSec(Convert.ToString(dgvMenuKeyOne.Rows[i].Cells[j * 2 + 1].Value)));
+                    prog->ucPower[j] = Module1.ucMkAppTableIndex(Module1.pucMkAppGetMenuKeyOneHdPwr(), Convert.ToString(dgvMenuKeyOne.Rows[i].Cells[j * 2 + 2].Value));
+                }
+            }
+            return (true);
+        }
+        // The 30 programs fit on one page.
+        private void vPrintPage(PrintPageEventArgs e)
+        {
+            int iRow = 0;
+            Module1.vMkAppPrintGrid(e, dgvMenuKeyOne, this.Text, ref iRow);
+        }
+
         /*    
 		Events
 		*/
