@@ -11,7 +11,8 @@ using System.Runtime.InteropServices;
 public struct _SMOOTHIE_APP_STRINGS { }
 
 /// <summary>
-/// Header of a smoothie .cbr file: identification, file version, display type and the counts.
+/// Header of a smoothie .cbr file: identification, file version, display type and the counts
+/// (extended blend and mix profiles per cup slot).
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct tagES_CBRHEADERINFO
@@ -26,6 +27,8 @@ public unsafe struct tagES_CBRHEADERINFO
 	public byte ubNumFlavors;
 	public byte ubNumMixins;
 	public byte ubNumCups;
+	public fixed byte ubNumBlendProfiles[8];
+	public fixed byte ubNumMixProfiles[8];
 }
 
 /// <summary>
@@ -281,4 +284,85 @@ public unsafe struct _ES_PROGRAM_TEMPLATE
 {
 	public fixed byte ubName[28];
 	public fixed byte ubProgram[64 * 244];
+}
+
+// Records of the .cbr file that keep what the editor holds and the display records above keep
+// only in the display's units, shortened or not at all. 16-bit words are big-endian.
+
+/// <summary>
+/// Cleaning settings of ES_CLEANING_OPTIONS that the configuration records do not carry.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct _ES_CLEANING_VALUES
+{
+	public byte ubClothColor;
+	public byte ubCleaningTools;
+	public byte ubPersonalProtection;
+	public byte ubPostCleaningCalibration;
+	public byte ubPostSanitationRinse;
+	public byte ubWaterSavingEnabled;
+	public byte ubUShapedRinseNozzle;
+}
+
+/// <summary>
+/// The items of a category: their count and 32 indexes (-1 after the last).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public unsafe struct _ES_CATEGORY_ITEMS
+{
+	public short swItemsCounts;
+	public fixed short swItemsIndex[32];
+}
+
+/// <summary>
+/// Quantities (tenths of a gram), ice pause and profiles of one cup program of a recipe (28 bytes).
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public unsafe struct _ES_PROGRAM_VALUES
+{
+	public fixed ushort uwFlavorQty[3];
+	public ushort uwWaterQty;
+	public ushort uwIceQty;
+	public byte ubIcePause;
+	public byte ubHasBlendProfile;
+	public fixed byte ubBlendPF[6];
+	public fixed byte ubMixPF[6];
+	public short swExtendedBlendPF;
+	public short swExtendedMixPF;
+}
+
+/// <summary>
+/// The selected mixins of a recipe and the values of its 16 x 4 cup programs.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public unsafe struct _ES_RECIPE_VALUES
+{
+	public fixed byte ubSelectedMixins[4];
+	public fixed byte ubProgram[64 * 28];
+
+	public _ES_PROGRAM_VALUES* Program { get { fixed (byte* p = ubProgram) return (_ES_PROGRAM_VALUES*)p; } }
+}
+
+/// <summary>
+/// Volume (tenths of a millilitre) and height (tenths of a centimetre) of a cup.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public struct _ES_CUP_VALUES
+{
+	public ushort uwVolume;
+	public byte ubHeight;
+}
+
+/// <summary>
+/// An extended blend or mix profile: ids, UTF-8 name and 21 steps of position, period, dwell
+/// (words) and speed.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public unsafe struct _ES_EXTENDED_PROFILE
+{
+	public byte ubId;
+	public byte ubCupId;
+	public byte ubStepsCount;
+	public fixed byte ubName[44];
+	public fixed byte ubStep[21 * 7];
 }

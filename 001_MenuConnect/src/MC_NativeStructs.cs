@@ -36,13 +36,23 @@ public unsafe struct _MC_ARRAY7<T> where T : unmanaged
 }
 
 /// <summary>
-/// One text in the oven's single-byte (BTS) coding, zero terminated: a preheat label of up to
-/// 20 characters (MC_frmEditPreheats) plus its terminator.
+/// One text in the oven's BTS coding, zero terminated: a preheat label of up to 20 characters
+/// (MC_frmEditPreheats), up to 3 bytes each in the UTF-8 coded languages, plus its terminator.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct _MC_BTS_STRING
 {
-	public fixed byte vBtsBuff[22];
+	public fixed byte vBtsBuff[64];
+}
+
+/// <summary>
+/// A language name in the oven's BTS coding, zero terminated; [i] gives byte i in place.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Pack = 1)]
+public unsafe struct _MC_BTS_NAME
+{
+	public fixed byte vBtsBuff[32];
+	public ref byte this[int i] { get { fixed (byte* p = vBtsBuff) return ref p[i]; } }
 }
 
 /// <summary>
@@ -87,7 +97,7 @@ public struct _MC_LANGUAGE_FONT
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct _MC_LANGUAGE_NAME
 {
-	public fixed byte ubLanguageName[24];
+	public _MC_BTS_NAME ubLanguageName;
 	public byte ubFontTabIndex;
 	public ushort unFontCharWidth;
 	public ushort unFontCharHeight;
@@ -239,11 +249,13 @@ public unsafe struct _MC_ASI_RECIPE
 }
 
 /// <summary>
-/// Category record: icon, four 22-byte names and up to 64 recipe indexes (-1 = free).
+/// Category record: icon, four 22-byte names and up to 64 recipe indexes (-1 = free); a super
+/// group (e2s star) lists categories instead of recipes.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct _MC_CATEGORY
 {
+	public byte ubIsSuperGroup;
 	public byte ubIconIndex;
 	public fixed byte ubName[4 * 22];
 	public byte ubItemsCount;
@@ -251,16 +263,19 @@ public unsafe struct _MC_CATEGORY
 }
 
 /// <summary>
-/// Header of a .cbr file: identification, file version and the member counts.
+/// Header of a .cbr file: identification, file version, oven model, the member counts and
+/// whether a screen saver image follows.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Pack = 1)]
 public unsafe struct tagCBRHEADERINFO
 {
 	public fixed byte ubFileId[4];
 	public ushort uwVersion;
+	public fixed byte ubOvenModel[32];
 	public ushort uwNumIcons;
 	public ushort uwNumCategories;
 	public ushort uwNumRecipes;
+	public byte ubScreenSaver;
 }
 
 /// <summary>

@@ -282,14 +282,9 @@ partial class Module1
     internal static unsafe void vMkAppMk2SetChecksum()
     {
         int i;
-        ushort usChecksum = 0;
+        ushort usChecksum = usMkAppMk2Checksum();
         byte* pucKeyBuff = pucMkAppGetKeyBuff();
 
-        for (i = 0; i <= 31506; i++)
-        {
-            if ((i <= 559) || ((i >= 612) && (i <= 614)) || ((i >= 624) && (i <= 29625)) || (i >= 31505))
-                usChecksum = (ushort)(usChecksum + pucKeyBuff[i] * i);
-        }
         for (i = 0; i < 4; i++)
         {
             pucKeyBuff[608 + i] = (byte)((usChecksum >> (12 - i * 4)) & 0x0F);
@@ -332,15 +327,109 @@ partial class Module1
         System.IO.File.WriteAllText(szFilePath, objHex.ToString());
     }
 
-    // Writing a key goes through the SPI adapter (FTCSPI).
-    internal static void vMkAppWriteKey2Data()
+    // The 16-bit MenuKey2 checksum over the logo, key code, preheat, programs and profile bytes 1-2.
+    internal static unsafe ushort usMkAppMk2Checksum()
     {
-        throw new NotImplementedException();
+        ushort usChecksum = 0;
+        byte* pucKeyBuff = pucMkAppGetKeyBuff();
+
+        for (int i = 0; i <= 31506; i++)
+        {
+            if ((i <= 559) || ((i >= 612) && (i <= 614)) || ((i >= 624) && (i <= 29625)) || (i >= 31505))
+                usChecksum = (ushort)(usChecksum + pucKeyBuff[i] * i);
+        }
+        return usChecksum;
     }
 
-    internal static void vMkAppWriteKeyOneData()
+    // True when the nibbles at 608-611 hold the image's checksum, as on a written MenuKey2.
+    internal static unsafe bool bMkAppMk2ChecksumValid()
     {
-        throw new NotImplementedException();
+        byte* pucKeyBuff = pucMkAppGetKeyBuff();
+        return usMkAppMk2Checksum() == ((pucKeyBuff[608] << 12) | (pucKeyBuff[609] << 8) | (pucKeyBuff[610] << 4) | pucKeyBuff[611]);
+    }
+
+    /// <summary>
+    /// Writes (bWrite) or reads nSize bytes of the menu key from address 0 through the first SPI
+    /// adapter. The key is a serial EEPROM: each 64-byte page is written as WREN (0x06) then WRITE
+    /// (0x02, address high, low) with the page's bytes; a read is READ (0x03, 0, 0) of all bytes. The
+    /// adapter is closed whatever happens; an error is shown with the adapter's text and gives false.
+    /// </summary>
+    internal static unsafe bool bMkAppSpiTransfer(byte* pucData, int nSize, bool bWrite)
+    {
+        int nAddress;
+        uint dwHandle = 0, dwNumDevices, dwLocationID = 0, dwBytesRead;
+        Ft_Init_Condition stInitCondition = new Ft_Init_Condition();
+        Ft_Wait_Data_Write stWaitDataWrite = new Ft_Wait_Data_Write();
+        Ft_Higher_Output_Pins stHigherOutputPins = new Ft_Higher_Output_Pins();
+        Ft_Chip_Select_Pins stChipSelectPins = new Ft_Chip_Select_Pins();
+        Ft_Input_Output_Pins stInputOutputPins = new Ft_Input_Output_Pins();
+        sbyte* pszDeviceName = stackalloc sbyte[100];
+        sbyte* pszLanguage = stackalloc sbyte[3];
+        a.bx stControl;
+        a.ci* pstData = (a.ci*)Marshal.AllocHGlobal(sizeof(a.ci));
+
+        pszLanguage[0] = (sbyte)'E';
+        pszLanguage[1] = (sbyte)'N';
+        pszLanguage[2] = 0;
+        // Chip select idles high; the clock is 12 MHz / ((1 + 5) * 2) = 1 MHz.
+        stInitCondition.bChipSelectPinState = 1;
+        stChipSelectPins.bADBUS3ChipSelectPinState = 1;
+
+        ftStatus = SPI_GetNumDevices(&dwNumDevices);
+        if (0 == ftStatus)
+            ftStatus = SPI_GetDeviceNameLocID(0, pszDeviceName, 100, &dwLocationID);
+        if (0 == ftStatus)
+            ftStatus = SPI_OpenEx(pszDeviceName, dwLocationID, &dwHandle);
+        if (0 == ftStatus)
+            ftStatus = SPI_InitDevice(dwHandle, 5);
+        if (0 == ftStatus)
+            ftStatus = SPI_SetGPIOs(dwHandle, &stChipSelectPins, &stInputOutputPins);
+        for (nAddress = 0; bWrite && (0 == ftStatus) && (nAddress < nSize); nAddress += 64)
+        {
+            stControl.b[0] = 0x06;
+            ftStatus = SPI_Write(dwHandle, &stInitCondition, 1, 0, 8, &stControl, 1, 0, 0, pstData, 0, &stWaitDataWrite, &stHigherOutputPins);
+            stControl.b[0] = 0x02;
+            stControl.b[1] = (byte)(nAddress >> BYTE_SIZE);
+            stControl.b[2] = (byte)nAddress;
+            for (int i = 0; i < 64; i++)
+                pstData->b[i] = pucData[nAddress + i];
+            if (0 == ftStatus)
+                ftStatus = SPI_Write(dwHandle, &stInitCondition, 1, 0, 24, &stControl, 3, 1, 64 * 8, pstData, 64, &stWaitDataWrite, &stHigherOutputPins);
+        }
+        if (!bWrite && (0 == ftStatus))
+        {
+            stControl.b[0] = 0x03;
+            stControl.b[1] = 0;
+            stControl.b[2] = 0;
+            ftStatus = SPI_Read(dwHandle, &stInitCondition, 1, 0, 24, &stControl, 3, 1, 1, (uint)nSize * 8, pstData, &dwBytesRead, &stHigherOutputPins);
+            for (int i = 0; (0 == ftStatus) && (i < nSize); i++)
+                pucData[i] = pstData->b[i];
+        }
+        if (0 != dwHandle)
+            SPI_Close(dwHandle);
+        Marshal.FreeHGlobal((IntPtr)pstData);
+
+        if (0 != ftStatus)
+        {
+            SPI_GetErrorCodeString(pszLanguage, ftStatus, pszDeviceName, 100);
+            MessageBox.Show("MenuKey adapter error: " + new string(pszDeviceName));
+            return false;
+        }
+        return true;
+    }
+
+    // Writes the MenuKey2 image, its checksum updated, to the key.
+    internal static unsafe void vMkAppWriteKey2Data()
+    {
+        vMkAppMk2SetChecksum();
+        if (bMkAppSpiTransfer(pucMkAppGetKeyBuff(), MK_MK2_KEY_SIZE, true))
+            MessageBox.Show("MenuKey Write Complete");
+    }
+
+    internal static unsafe void vMkAppWriteKeyOneData()
+    {
+        if (bMkAppSpiTransfer(pucMkAppGetKeyBuff(), MK_MK1_KEY_SIZE, true))
+            MessageBox.Show("MenuKey Write Complete");
     }
 
     // The text of entry nIndex of an option table; an index past the end gives the first entry.

@@ -19,4 +19,20 @@ partial class Module1
     {
         return szGetBTSString((sbyte*)stBtsString.vBtsBuff, szLanguage);
     }
+
+    /// <summary>
+    /// Text of a language name record (zero-terminated BTS buffer) in the given language.
+    /// </summary>
+    internal static unsafe string szGetBTSString(_MC_BTS_NAME stBtsName, string szLanguage)
+    {
+        return szGetBTSString((sbyte*)stBtsName.vBtsBuff, szLanguage);
+    }
+
+    /// <summary>
+    /// Language id of a language name record, as the oven stores it.
+    /// </summary>
+    internal static unsafe string szGetEmbeddedLanguage(_MC_BTS_NAME stBtsName)
+    {
+        return szGetEmbeddedLanguage((sbyte*)stBtsName.vBtsBuff);
+    }
 }

@@ -11,8 +11,6 @@ namespace MenuConnect
 		[STAThread]
 		private static void Main()
 		{
-			Form clsMainWindow = null;
-
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
@@ -22,16 +20,23 @@ namespace MenuConnect
 			if (clsSplashScreen.ShowDialog() != DialogResult.OK)
 				return;
 
-			switch (clsSplashScreen.nApplicationIndex)
+			Application.Run(clsGetMainWindow(clsSplashScreen.nApplicationIndex));
+		}
+
+		/// <summary>
+		/// The main window of the application chosen on the splash screen.
+		/// </summary>
+		internal static Form clsGetMainWindow(int nApplicationIndex)
+		{
+			switch (nApplicationIndex)
 			{
-				case 0: clsMainWindow = new MC_frmMdiParent(); break;
-				case 1: clsMainWindow = new ES_frmMain(); break;
-				case 2: clsMainWindow = new MK_frmMdiParent(); break;
-				case 3: clsMainWindow = new FM_frmProductSettings(); break;
-				case 4: clsMainWindow = new PHU_MenuConnect.frmMainWindow(); break;
-				case 5: clsMainWindow = new AllaRel.frmMain(); break;
+				case 0: return new MC_frmMdiParent();
+				case 1: return new ES_frmMain();
+				case 2: return new MK_frmMdiParent();
+				case 3: return new FM_frmProductSettings();
+				case 4: return new PHU_MenuConnect.frmMainWindow();
+				default: return new AllaRel.frmMain();
 			}
-			Application.Run(clsMainWindow);
 		}
 	}
 }

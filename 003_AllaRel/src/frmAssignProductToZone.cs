@@ -106,6 +106,14 @@ namespace AllaRel
                         Color backColor = Color.FromArgb(176, 255, 255);
                         dgvProducts.Rows[i].DefaultCellStyle.BackColor = backColor;
                     }
+
+                    // A product that does not fit the slot is greyed out, which keeps it from being
+                    // accepted.
+                    if (validFlag)
+                    {
+                        dgvProducts.Rows[i].DefaultCellStyle.BackColor = SystemColors.InactiveCaption;
+                        dgvProducts.Rows[i].DefaultCellStyle.ForeColor = SystemColors.InactiveCaptionText;
+                    }
                 }
                 else
                 {

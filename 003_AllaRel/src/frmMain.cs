@@ -275,7 +275,7 @@ namespace AllaRel
 
         private void msiExit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();        /* closing the main window asks each menu file to save and ends Application.Run */
         }
     }
 }

@@ -292,7 +292,8 @@ namespace AllaRel
                 // Restores the earlier selection by row index. Callers must keep currentProduct_m
                 // below the new row count, as the add and delete paths do.
                 currentProduct_m = prev_product;
-                dgvProducts.FirstDisplayedScrollingRowIndex = currentProduct_m;
+                dgvProducts.FirstDisplayedScrollingRowIndex = Math.Min(currentProduct_m, scrollBarProducts.Maximum - 1);    /* Mono scrolls past the last row */
+                dgvProducts.ClearSelection();     /* Mono keeps the row it selected on Add */
                 dgvProducts.Rows[currentProduct_m].Selected = true;
             }
             else
@@ -342,7 +343,8 @@ namespace AllaRel
             if (dgvGroups.Rows.Count > 0)
             {
                 currentGroup_m = prev_group;
-                dgvGroups.FirstDisplayedScrollingRowIndex = currentGroup_m;
+                dgvGroups.FirstDisplayedScrollingRowIndex = Math.Min(currentGroup_m, scrollBarGroups.Maximum - 1);    /* Mono scrolls past the last row */
+                dgvGroups.ClearSelection();     /* Mono keeps the row it selected on Add */
                 dgvGroups.Rows[currentGroup_m].Selected = true;
                 loadGroupInfo();
             }
@@ -505,6 +507,7 @@ namespace AllaRel
             edit_product = new frmEditProduct((int)prodId, 0, menuFile_m);
             if (edit_product.ShowDialog() == DialogResult.OK)
             {
+                prodId = menuFile_m.products[productIndex].id;      /* the dialog may change the id */
                 /* Update groups if required */
                 if (prevPanSize != menuFile_m.products[productIndex].panSize ||
                     prevHoldTemp != (int)menuFile_m.products[productIndex].holdTemp ||

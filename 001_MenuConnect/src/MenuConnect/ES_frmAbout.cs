@@ -126,7 +126,8 @@ namespace MenuConnect {
                 MessageBox.Show( OLEDBExcep.Message );
             }
 
-            lblVersion.Text = szGetText( szLanguage, lblVersion.Name ) + " " + Application.ProductVersion;
+            // The version the splash screen shows for the smoothie editor.
+            lblVersion.Text = szGetText( szLanguage, lblVersion.Name ) + " " + "0.0.64";
             btnOK.Text = szGetText( szLanguage, btnOK.Name );
             szStrTemp = szGetText( szLanguage, this.Name );
 

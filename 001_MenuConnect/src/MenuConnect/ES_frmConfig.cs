@@ -91,6 +91,7 @@ namespace MenuConnect
 		private void vInitialization()
 		{
 			int i;
+			int nLanguages = (int)_BIC_LANGUAGES.BIC_TURKISH + 1;
 
 			szApplicationPath = Application.ExecutablePath;
 			i = szApplicationPath.LastIndexOf('\\');
@@ -100,11 +101,10 @@ namespace MenuConnect
 			LanguageDBConnection.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source = " + szApplicationPath + "ES\\AppDatabase\\ES_Language.mdb";
 			vSetLanguage();
 
-			nSelectedLanguages = (int)_BIC_LANGUAGES.BIC_TURKISH + 1;
-			arszLanguages = new string[nSelectedLanguages];
-			arszLanguagesNames = new string[nSelectedLanguages];
+			arszLanguages = new string[nLanguages];
+			arszLanguagesNames = new string[nLanguages];
 			lstLanguages.Items.Clear();
-			for(i = 0; i < nSelectedLanguages; i++)
+			for(i = 0; i < nLanguages; i++)
 			{
 				arszLanguages[i] = Module1.szGetBicLanguage((_BIC_LANGUAGES)i);
 				arszLanguagesNames[i] = Module1.szGetLanguageName(arszLanguages[i]);

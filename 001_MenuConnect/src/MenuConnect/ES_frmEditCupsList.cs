@@ -99,6 +99,7 @@ namespace MenuConnect
             this.btnRemove.Location = new System.Drawing.Point(233, 77);
             this.btnRemove.Name = "btnRemove";
             this.btnRemove.Size = new System.Drawing.Size(52, 49);
+            this.btnRemove.Text = "<<";
             this.btnRemove.TabIndex = 27;
             this.btnRemove.UseVisualStyleBackColor = false;
             this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
@@ -184,6 +185,7 @@ namespace MenuConnect
             this.btnAdd.Location = new System.Drawing.Point(233, 165);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(52, 49);
+            this.btnAdd.Text = ">>";
             this.btnAdd.TabIndex = 29;
             this.btnAdd.UseVisualStyleBackColor = false;
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);

@@ -190,6 +190,7 @@ namespace MenuConnect
 			this.btnAdd.Location = new System.Drawing.Point(233, 191);
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(52, 49);
+			this.btnAdd.Text = ">>";
 			this.btnAdd.TabIndex = 19;
 			this.btnAdd.UseVisualStyleBackColor = false;
 			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
@@ -203,6 +204,7 @@ namespace MenuConnect
 			this.btnRemove.Location = new System.Drawing.Point(233, 56);
 			this.btnRemove.Name = "btnRemove";
 			this.btnRemove.Size = new System.Drawing.Size(52, 49);
+			this.btnRemove.Text = "<<";
 			this.btnRemove.TabIndex = 17;
 			this.btnRemove.UseVisualStyleBackColor = false;
 			this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
@@ -226,6 +228,7 @@ namespace MenuConnect
 			this.btnMoveDown.Location = new System.Drawing.Point(512, 215);
 			this.btnMoveDown.Name = "btnMoveDown";
 			this.btnMoveDown.Size = new System.Drawing.Size(52, 65);
+			this.btnMoveDown.Text = "Down";
 			this.btnMoveDown.TabIndex = 23;
 			this.btnMoveDown.UseVisualStyleBackColor = false;
 			this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
@@ -239,6 +242,7 @@ namespace MenuConnect
 			this.btnMoveUp.Location = new System.Drawing.Point(512, 12);
 			this.btnMoveUp.Name = "btnMoveUp";
 			this.btnMoveUp.Size = new System.Drawing.Size(52, 65);
+			this.btnMoveUp.Text = "Up";
 			this.btnMoveUp.TabIndex = 22;
 			this.btnMoveUp.UseVisualStyleBackColor = false;
 			this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
@@ -252,6 +256,7 @@ namespace MenuConnect
 			this.btnSwap.Location = new System.Drawing.Point(233, 123);
 			this.btnSwap.Name = "btnSwap";
 			this.btnSwap.Size = new System.Drawing.Size(52, 49);
+			this.btnSwap.Text = "<>";
 			this.btnSwap.TabIndex = 24;
 			this.btnSwap.UseVisualStyleBackColor = false;
 			this.btnSwap.Click += new System.EventHandler(this.btnSwap_Click);

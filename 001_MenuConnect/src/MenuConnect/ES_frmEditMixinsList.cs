@@ -170,6 +170,7 @@ namespace MenuConnect
 			this.btnRemove.Location = new System.Drawing.Point(233, 77);
 			this.btnRemove.Name = "btnRemove";
 			this.btnRemove.Size = new System.Drawing.Size(52, 49);
+			this.btnRemove.Text = "<<";
 			this.btnRemove.TabIndex = 22;
 			this.btnRemove.UseVisualStyleBackColor = false;
 			this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
@@ -214,6 +215,7 @@ namespace MenuConnect
 			this.btnAdd.Location = new System.Drawing.Point(233, 165);
 			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(52, 49);
+			this.btnAdd.Text = ">>";
 			this.btnAdd.TabIndex = 24;
 			this.btnAdd.UseVisualStyleBackColor = false;
 			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);

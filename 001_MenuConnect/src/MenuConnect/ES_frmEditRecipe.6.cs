@@ -926,14 +926,53 @@ namespace MenuConnect
 			vLoadMixinProgram(nProgramIndex);
 		}
 
-		private void vSelectPorgarmTempalte()
+		/// <summary>
+		/// Gives the recipe the cup programs of a template picked from CUPTEMPLATES.dat.
+		/// </summary>
+		private unsafe void vSelectPorgarmTempalte()
 		{
-			throw new NotImplementedException();
+			_ES_PROGRAM_TEMPLATE stTemplate;
+			string[] arszNames = Module1.arszEsGetRecipeTemplateNames();
+			int nIndex = Module1.nEsSelectTemplate(arszNames, btnSelectTemplate.Text);
+
+			if ((nIndex >= 0) && Module1.bEsReadRecipeTemplate(nIndex, &stTemplate))
+			{
+				Module1.vEsCopyFromProgramTemplate(&stTemplate, arstCBRRecipes[nRecipeIndex]);
+				vLoadMixinProgram(nProgramIndex);
+				nTemplateIndex = nIndex;
+				szTemplateName = arszNames[nIndex];
+				gbPrograms.Text = szTemplateName;
+			}
 		}
 
-		private void vSavePorgarmTempalte()
+		/// <summary>
+		/// Saves the recipe's cup programs as a template; a name already in the file is replaced.
+		/// </summary>
+		private unsafe void vSavePorgarmTempalte()
 		{
-			throw new NotImplementedException();
+			_ES_PROGRAM_TEMPLATE stTemplate;
+			string[] arszNames = Module1.arszEsGetRecipeTemplateNames();
+			ES_frmSaveProfileTemplate SavePrTemplate = new ES_frmSaveProfileTemplate(szLanguage);
+			int nIndex;
+
+			SavePrTemplate.Text = btnSaveTemplate.Text;
+			SavePrTemplate.txtTemplateName.Text = szTemplateName;
+			if (SavePrTemplate.ShowDialog() == DialogResult.OK)
+			{
+				vSaveMixinProgram(nProgramIndex);
+				nIndex = Array.IndexOf(arszNames, SavePrTemplate.txtTemplateName.Text);
+				if (nIndex < 0)
+				{
+					nIndex = arszNames.Length;
+				}
+				Module1.vEsCopyToProgramTemplate(&stTemplate, arstCBRRecipes[nRecipeIndex], SavePrTemplate.txtTemplateName.Text);
+				if (Module1.bEsWriteRecipeTemplate(nIndex, &stTemplate))
+				{
+					nTemplateIndex = nIndex;
+					szTemplateName = SavePrTemplate.txtTemplateName.Text;
+					gbPrograms.Text = szTemplateName;
+				}
+			}
 		}
 	}
 }

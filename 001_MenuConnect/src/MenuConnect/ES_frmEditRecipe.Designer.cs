@@ -2870,7 +2870,7 @@ namespace MenuConnect
             this.Name = "ES_frmEditRecipe";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "New / Edit Recipe";
             ((System.ComponentModel.ISupportInitialize)(this.nudP0Flavor0)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudP0Flavor1)).EndInit();

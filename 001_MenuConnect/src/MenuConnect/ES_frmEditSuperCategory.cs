@@ -276,12 +276,13 @@ namespace MenuConnect {
                 MessageBox.Show( OLEDBExcep.Message );
             }
 
-            lblCategoryImage.Text = szGetText( szLanguage, lblCategoryImage.Name );
-            lblCategoryName.Text = szGetText( szLanguage, lblCategoryName.Name );
-            btnNewImage.Text = szGetText( szLanguage, btnNewImage.Name );
-            btnCancel.Text = szGetText( szLanguage, btnCancel.Name );
-            btnSaveCategory.Text = szGetText( szLanguage, btnSaveCategory.Name );
-            szStrTemp = szGetText( szLanguage, this.Name );
+            // A text missing from the language database keeps the designer's English text.
+            lblCategoryImage.Text = szGetText( szLanguage, lblCategoryImage.Name ) ?? lblCategoryImage.Text;
+            lblCategoryName.Text = szGetText( szLanguage, lblCategoryName.Name ) ?? lblCategoryName.Text;
+            btnNewImage.Text = szGetText( szLanguage, btnNewImage.Name ) ?? btnNewImage.Text;
+            btnCancel.Text = szGetText( szLanguage, btnCancel.Name ) ?? btnCancel.Text;
+            btnSaveCategory.Text = szGetText( szLanguage, btnSaveCategory.Name ) ?? btnSaveCategory.Text;
+            szStrTemp = szGetText( szLanguage, this.Name ) ?? this.Text;
 
             if((OLEDBReader != null) && !OLEDBReader.IsClosed) {
                 OLEDBReader.Close();
@@ -303,7 +304,7 @@ namespace MenuConnect {
                 szGetTextMsg = OLEDBReader.GetString( 0 );
             }
             catch {
-                szGetTextMsg = szTextId;
+                szGetTextMsg = null;
             }
             return szGetTextMsg;
         }

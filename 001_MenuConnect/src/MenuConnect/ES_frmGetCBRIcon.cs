@@ -77,7 +77,9 @@ namespace MenuConnect {
             this.lstViewIcons.Name = "lstViewIcons";
             this.lstViewIcons.Size = new System.Drawing.Size(460, 300);
             this.lstViewIcons.TabIndex = 0;
+            this.lstViewIcons.TileSize = new System.Drawing.Size(74, 71);
             this.lstViewIcons.UseCompatibleStateImageBehavior = false;
+            this.lstViewIcons.View = System.Windows.Forms.View.Tile;
             this.lstViewIcons.SelectedIndexChanged += new System.EventHandler(this.lstViewIcons_SelectedIndexChanged);
             this.lstViewIcons.DoubleClick += new System.EventHandler(this.lstViewIcons_DoubleClick);
             // 

@@ -450,9 +450,9 @@ namespace MenuConnect
             bError = !bFileOpen;
             if (bError)
             {
-                stCBRConfig.SmoothieUiType = (sbyte)smoothieType;
                 // After a failed load the editor is reset to an empty menu, not left half-loaded.
                 bCBRFileInitialize(false);
+                stCBRConfig.SmoothieUiType = (sbyte)smoothieType;
             }
 
             // All views are refreshed in both cases, so after a load error they show the empty

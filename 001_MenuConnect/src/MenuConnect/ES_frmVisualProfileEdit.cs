@@ -1439,8 +1439,8 @@ namespace MenuConnect
 
         /// <summary>
         /// Follows a new step count: steps added at the end repeat the last position with 0.5 s at
-        /// speed 0, the last two steps keep speed 0, rows and markers past the count are hidden,
-        /// and cells that cannot be edited are greyed.
+        /// speed 0, the last two steps keep speed 0, markers past the count are hidden, and rows
+        /// past the count and cells that cannot be edited are greyed.
         /// </summary>
         private void vUpdateStepsCount()
         {
@@ -1461,7 +1461,7 @@ namespace MenuConnect
 
             for (nCount = 0; nCount < this.arobjPoints.Length; nCount++)
             {
-                dgvProfileSteps.Rows[nCount].Visible = (nCount < nStepsCount);
+                dgvProfileSteps.Rows[nCount].DefaultCellStyle.BackColor = (nCount < nStepsCount) ? SystemColors.Window : SystemColors.InactiveCaption;
                 this.arobjPoints[nCount].Visible = (nCount < nStepsCount);
                 dgvProfileSteps.Rows[nCount].Cells[1].Style.BackColor = (nCount < nStepsCount - 1) ? SystemColors.Window : SystemColors.InactiveCaption;
                 dgvProfileSteps.Rows[nCount].Cells[3].Style.BackColor = (nCount < nStepsCount - 2) ? SystemColors.Window : SystemColors.InactiveCaption;
@@ -1596,19 +1596,97 @@ namespace MenuConnect
             vUpdateGraph();
         }
 
+        /// <summary>
+        /// Stores the table as template szName (in the units of bSaveProfile); the loaded
+        /// template, or one of the same name, is replaced, any other name is added.
+        /// </summary>
         private void vWriteTemplateData(string szName)
         {
-            throw new NotImplementedException();
+            int nCount;
+            CultureInfo myCInfo = new CultureInfo("en-US", false);
+            List<ES_EXTENDED_BLEND_PROFILE> arstTemplates = Module1.arstEsReadProfileTemplates();
+            ES_EXTENDED_BLEND_PROFILE stTemplate = new ES_EXTENDED_BLEND_PROFILE();
+
+            stTemplate.name = szName;
+            stTemplate.stepsCount = (byte)this.nudStepsCount.Value;
+            stTemplate.steps = new ES_EXTENDED_BLEND_STEP[21];
+            for (nCount = 0; nCount < stTemplate.stepsCount; nCount++)
+            {
+                double dTempPos = Convert.ToDouble(this.dgvProfileSteps.Rows[nCount].Cells[1].Value, myCInfo);
+                if (this.stConfig.UnitsIsEnglish)
+                {
+                    dTempPos = Module1.dLibUtilInchToCentiMeter(dTempPos);
+                }
+                stTemplate.steps[nCount] = new ES_EXTENDED_BLEND_STEP();
+                stTemplate.steps[nCount].position = (ushort)((uint)(dTempPos * 10) & 0xffff);
+                stTemplate.steps[nCount].period = (ushort)((uint)(Convert.ToDouble(this.dgvProfileSteps.Rows[nCount].Cells[2].Value, myCInfo) * 10) & 0xffff);
+                stTemplate.steps[nCount].speed = Convert.ToByte(this.dgvProfileSteps.Rows[nCount].Cells[3].Value);
+            }
+
+            if ((this.nTemplateIndex < 0) || (this.nTemplateIndex >= arstTemplates.Count))
+            {
+                this.nTemplateIndex = arstTemplates.FindIndex(delegate(ES_EXTENDED_BLEND_PROFILE st) { return st.name == szName; });
+            }
+            if (this.nTemplateIndex < 0)
+            {
+                this.nTemplateIndex = arstTemplates.Count;
+                arstTemplates.Add(stTemplate);
+            }
+            else
+            {
+                arstTemplates[this.nTemplateIndex] = stTemplate;
+            }
+            if (Module1.bEsWriteProfileTemplates(arstTemplates))
+            {
+                this.szTemplateName = szName;
+                this.txtTemplateName.Text = szName;
+            }
         }
 
+        /// <summary>
+        /// Fills the table with a template picked by the user; name and cup stay the profile's.
+        /// </summary>
         private void vLoadProfileTemplate()
         {
-            throw new NotImplementedException();
+            List<ES_EXTENDED_BLEND_PROFILE> arstTemplates = Module1.arstEsReadProfileTemplates();
+            ES_EXTENDED_BLEND_PROFILE stOldProfile = this.stProfile;
+            int nIndex = Module1.nEsSelectTemplate(arstTemplates.ConvertAll(delegate(ES_EXTENDED_BLEND_PROFILE st) { return st.name; }).ToArray(), this.btnLoadTemplate.Text);
+
+            if (nIndex >= 0)
+            {
+                this.szTemplateName = arstTemplates[nIndex].name;
+                arstTemplates[nIndex].name = this.txtProfileName.Text;
+                this.stProfile = arstTemplates[nIndex];
+                this.vLoadProfile();
+                this.stProfile = stOldProfile;
+                this.nTemplateIndex = nIndex;
+                this.txtTemplateName.Text = this.szTemplateName;
+            }
         }
 
+        /// <summary>
+        /// Deletes a template picked by the user from the templates file.
+        /// </summary>
         private void vDeleteProfileTemplate()
         {
-            throw new NotImplementedException();
+            List<ES_EXTENDED_BLEND_PROFILE> arstTemplates = Module1.arstEsReadProfileTemplates();
+            int nIndex = Module1.nEsSelectTemplate(arstTemplates.ConvertAll(delegate(ES_EXTENDED_BLEND_PROFILE st) { return st.name; }).ToArray(), this.btnDelete.Text);
+
+            if (nIndex >= 0)
+            {
+                arstTemplates.RemoveAt(nIndex);
+                Module1.bEsWriteProfileTemplates(arstTemplates);
+                if (nIndex == this.nTemplateIndex)
+                {
+                    this.nTemplateIndex = -1;
+                    this.szTemplateName = null;
+                    this.txtTemplateName.Text = "";
+                }
+                else if (nIndex < this.nTemplateIndex)
+                {
+                    this.nTemplateIndex--;
+                }
+            }
         }
     }
 }

@@ -1095,9 +1095,10 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
 
         pConf = this.Location;
         pGrid = dgvProductButtons.Location;
-        // Besides the form and grid offsets, Y loses a fixed 25 pixels. With a result of 70 and
-        // 20-pixel rows, the drop lands on row 3. A drop above the first row gives a negative Y.
-        point.Y = e.Y - pConf.Y - pGrid.Y - 25;
+        // The window frame above the client area differs between systems, so the screen
+        // position is mapped into the grid. With a result of 70 and 20-pixel rows, the drop
+        // lands on row 3.
+        point = dgvProductButtons.PointToClient(new Point(e.X, e.Y));
         // Integer division turns the pixel offset into a button row, so the row height must match
         // RowTemplate.Height (20).
         nRowIndex = point.Y / dgvProductButtons.Rows[0].Height;

@@ -644,7 +644,7 @@ namespace MenuConnect
 			lstViewCBRIcons.SelectedItems.Clear();
 
 			// Icons have no ordering, so the move buttons are hidden on that tab.
-			if(tabCBRFile.SelectedTab.Equals(tabCBRIcons))
+			if(tabCBRIcons.Equals(tabCBRFile.SelectedTab))
 			{
 				btnMoveUp.Visible = false;
 				btnMoveDown.Visible = false;
@@ -658,7 +658,7 @@ namespace MenuConnect
 			if("eikon e2s star" == clsOven.OvenModel)
 			{
 				// For this model the categories tab is not paged.
-				if(tabCBRFile.SelectedTab.Equals(tabCBRCategories))
+				if(tabCBRCategories.Equals(tabCBRFile.SelectedTab))
 				{
 					btnPageUp.Visible = false;
 					btnPageDown.Visible = false;

@@ -647,6 +647,47 @@ namespace MenuConnect
 		#endregion
 
 		/*-----------------------------------------------------------------------*/
+		/** 	Method to initialize the dialog										**/
+		/*-----------------------------------------------------------------------*/
+		private void vInitialization()
+		{
+			string szUnit;
+
+			szApplicationPath = Application.ExecutablePath;
+			szApplicationPath = szApplicationPath.Remove(szApplicationPath.LastIndexOf('\\') + 1);
+			LanguageDBConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source = " + szApplicationPath + "MC\\AppDatabase\\MC_Language.mdb");
+
+			arszDaysOfWeek = new string[7];
+			arszTempUnits = new string[2];
+			arszAutoTemp = new string[2];
+			vSetLanguage();
+
+			// Values are shown in Celsius (index 0) when TempUnit is false, as in MC_frmEditPreheats.
+			szUnit = clsOven.TempUnit ? arszTempUnits[1] : arszTempUnits[0];
+			lblPreheatUnit.Text = szUnit;
+			lblPreheat0Unit.Text = szUnit;
+			lblPreheat1Unit.Text = szUnit;
+			lblPreheat2Unit.Text = szUnit;
+			lblPreheat3Unit.Text = szUnit;
+			lblPreheat4Unit.Text = szUnit;
+
+			if (!System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported)
+			{
+				BackColor = SystemColors.Control;
+				btnCancel.BackColor = SystemColors.Control;
+				gbOvenAutoPreheat.BackColor = SystemColors.Control;
+			}
+			vUiDpiScale();
+			// lstAppIcons is filled by vUiDpiScale.
+			gbOvenAutoPreheat.imgImage = lstAppIcons.Images[0];
+
+			nCurrentDay = 0;
+			txtCurrentDay.Text = arszDaysOfWeek[nCurrentDay];
+			vUpdateAutoPreheatView();
+		}//End vInitialization
+
+
+		/*-----------------------------------------------------------------------*/
 		/** 	Method to set language of dialog										**/
 		/*-----------------------------------------------------------------------*/
 		private void vSetLanguage()

@@ -22,5 +22,36 @@ namespace MenuConnect {
         /// </summary>
         private System.Windows.Forms.ImageList lstAppIconsBuff;
         private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// Captions from the language database (ids "17:"), then the band buttons in the order of
+        /// Module1.pswGetTempBands with the oven's current band checked.
+        /// </summary>
+        private void vSetLanguage()
+        {
+            int i;
+
+            try
+            {
+                LanguageDBConnection.Open();
+            }
+            catch (System.Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+            Text = clsOven.OvenModel + " - " + szGetText(szLanguage, Name);
+            gbTempBands.Text = szGetText(szLanguage, gbTempBands.Name);
+            arrbTempBands = new RadioButton[] { rbTempBand0, rbTempBand1, rbTempBand2, rbTempBand3, rbTempBand4, rbTempBand5, rbTempBand6 };
+            for (i = 0; i < arrbTempBands.Length; i++)
+            {
+                arrbTempBands[i].Text = szGetText(szLanguage, arrbTempBands[i].Name);
+                arrbTempBands[i].Checked = (clsOven.TempBand == Module1.pswGetTempBands()[i]);
+            }
+            if (OLEDBReader != null && !OLEDBReader.IsClosed)
+            {
+                OLEDBReader.Close();
+            }
+            LanguageDBConnection.Close();
+        }
     }
 }

@@ -990,6 +990,27 @@ namespace MenuConnect
 		}
 		
 		/// <summary>
+		/// After the languages dialog (szOldLang holds the four language slots as they were), each
+		/// preheat label moves to the slot of its language; labels of removed languages are dropped.
+		/// </summary>
+		private void vModifyPreheatsLanguageChanges(string[] szOldLang)
+		{
+			int			i, j, k;
+			string[,]	arszOldLabel	= (string[,])clsOvenBuff.OvenPreheat.Label.Clone();
+
+			for( j=0; j<4; j++ )
+			{
+				for( k=0; k<4; k++ )
+				{
+					if( clsOvenBuff.Fonts[j].Language != null && szOldLang[k] == clsOvenBuff.Fonts[j].Language )
+						break;
+				}
+				for( i=0; i<6; i++ )
+					clsOvenBuff.OvenPreheat.Label[i,j] = (k < 4) ? arszOldLabel[i,k] : null;
+			}
+		}
+
+		/// <summary>
 		/// The managed path releases the components first and always reaches the base dispose
 		/// through the finally block, even if releasing throws.
 		/// </summary>

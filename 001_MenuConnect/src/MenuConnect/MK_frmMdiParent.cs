@@ -729,7 +729,6 @@ namespace MenuConnect
 		/// </summary>
 		private void vReadHexFile(string szFilePath)
 		{
-			Form            frmOpenMenu         = null;
 			byte[]          arucMenuKeyFile     = new byte[Module1.MK_MK2_KEY_SIZE];
 			byte             *pucDataBuffer       = Module1.pucMkAppGetKeyBuff();
 
@@ -739,8 +738,17 @@ namespace MenuConnect
 				return;
 			}
 			System.Runtime.InteropServices.Marshal.Copy(arucMenuKeyFile, 0, (IntPtr)pucDataBuffer, arucMenuKeyFile.Length);
+			vOpenKeyBuffer(File.ReadAllLines(szFilePath).Length <= Module1.MK_MK1_KEY_SIZE / 16 + 1);
+		}
 
-			if (File.ReadAllLines(szFilePath).Length <= Module1.MK_MK1_KEY_SIZE / 16 + 1) {
+		// Opens the editor of the key in the buffer: a MenuKey one by its oven class, a MenuKey2 by
+		// its controller type.
+		private void vOpenKeyBuffer(bool bMenuKeyOne)
+		{
+			Form            frmOpenMenu         = null;
+			byte             *pucDataBuffer       = Module1.pucMkAppGetKeyBuff();
+
+			if (bMenuKeyOne) {
 				switch (((_MK_MK1_PROFILE *)(pucDataBuffer + 2024))->ucOvenType)
 				{
 					case 0x00: frmOpenMenu = new MK_frm400_500DataEntry(false, 0); break;
@@ -777,16 +785,39 @@ namespace MenuConnect
 			msiPrintFileData.Enabled    = true;
 		}
 
-		// Reads the attached menu key through the SPI adapter into the key buffer.
+		// Reads the attached menu key through the SPI adapter into the key buffer and opens its
+		// editor: a key whose MenuKey2 checksum holds is a MenuKey2, any other a MenuKey one.
 		private void vReadKeyData()
 		{
-			throw new NotImplementedException();
+			this.Cursor = Cursors.WaitCursor;
+			bool bRead = Module1.bMkAppSpiTransfer(Module1.pucMkAppGetKeyBuff(), Module1.MK_MK2_KEY_SIZE, false);
+			this.Cursor = Cursors.Default;
+			if (bRead) {
+				szHexFileName = null;
+				vOpenKeyBuffer(!Module1.bMkAppMk2ChecksumValid());
+			}
 		}
 
-		// Writes a firmware hex file to the oven controller through the SPI adapter.
+		// Writes a firmware hex file through the SPI adapter to the key, which carries it to the
+		// oven controller; bytes the file leaves out are erased (0xFF).
 		private void vFirmwareUpdate(string szFirmwarePath)
 		{
-			throw new NotImplementedException();
+			byte[]          arucFirmware        = new byte[Module1.MK_MK2_KEY_SIZE];
+
+			for (int i = 0; i < arucFirmware.Length; i++) {
+				arucFirmware[i] = 0xFF; }
+			if (!File.Exists(szFirmwarePath) || !Module1.bReadIntelHexFile(szFirmwarePath, arucFirmware)) {
+				MessageBox.Show("Invalid Firmware File");
+				return;
+			}
+			this.Cursor = Cursors.WaitCursor;
+			fixed (byte* pucFirmware = arucFirmware) {
+				if (Module1.bMkAppSpiTransfer(pucFirmware, arucFirmware.Length, true)) {
+					this.Cursor = Cursors.Default;
+					MessageBox.Show("Firmware Update Complete");
+				}
+			}
+			this.Cursor = Cursors.Default;
 		}
 
 		#region Exit menu

@@ -103,7 +103,9 @@ namespace MenuConnect
 			formsize = new System.Drawing.Size();
 
 			//get system settings
-			Module1.vReadSystemDPI(this.CreateGraphics().GetHdc());
+			System.Drawing.Graphics clsGraphics = this.CreateGraphics();
+			Module1.vReadSystemDPI(clsGraphics.GetHdc());
+			clsGraphics.ReleaseHdc();
 
             System.Drawing.Size oSize = this.Size;
             // The form is resized by the system scale, so 800 by 600 at a scale of 1.25 becomes
