@@ -54,15 +54,19 @@ static int bNoDevice(void)
 static const char *szKeyFile(void)
 {
 	static char szPath[4096];
+	char *pc;
 	const char *sz = getenv("FTCSPI_KEY_FILE");
 	if (sz && *sz)
 		return sz;
 	if ((sz = getenv("XDG_DATA_HOME")) && *sz)
-		snprintf(szPath, sizeof szPath, "%s/FTCSPI", sz);
+		snprintf(szPath, sizeof szPath, "%s/FTCSPI/menukey.bin", sz);
 	else
-		snprintf(szPath, sizeof szPath, "%s/.local/share/FTCSPI", getenv("HOME") ? getenv("HOME") : ".");
-	mkdir(szPath, 0755);
-	strcat(szPath, "/menukey.bin");
+		snprintf(szPath, sizeof szPath, "%s/.local/share/FTCSPI/menukey.bin", getenv("HOME") ? getenv("HOME") : ".");
+	for (pc = strchr(szPath + 1, '/'); pc; pc = strchr(pc + 1, '/')) {
+		*pc = 0;
+		mkdir(szPath, 0755);
+		*pc = '/';
+	}
 	return szPath;
 }
 

@@ -235,6 +235,8 @@ public class SmoothieTests
 		int nMessages = 0;
 		using (ES_frmMain clsMain = clsNewMenu(1))
 		{
+			// The list of a page keeps the focus while the pages are rebuilt.
+			clsMain.ActiveControl = F<ListView>(clsMain, "lstViewCBRSuperCategories");
 			Run(clsMain, "msiOpenCBRFile_Click", f => { if (bIsMessage(f)) { nMessages++; f.DialogResult = DialogResult.OK; } else vChooseFile(f, szFile); });
 			Assert.Equal(1, nMessages);
 			Assert.Equal(1, F<ES_CONFIGURATION>(clsMain, "stCBRConfig").SmoothieUiType);

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -55,6 +54,11 @@ public class SolrovoTests
 			else
 				f.DialogResult = eMessage;
 		});
+	}
+
+	private static Control[] All(Control clsControl)
+	{
+		return clsControl.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
 	}
 
 	private static frmMain NewMain()
@@ -195,9 +199,13 @@ public class SolrovoTests
 		Assert.Equal("SOLROVO - SolrovoTests.solrovo", clsFile.Text);
 		byte[] arbySaved = Bytes(Menu(clsFile));
 
-		// Save As writes a copy under the name the dialog returns.
-		Get<SaveFileDialog>(clsMain, "dlgSaveFile").FileName = szCopy;
-		Run(() => Click(clsMain, "msiSaveMenuFileAs_Click"), f => { }, DialogResult.OK);
+		// Save As writes a copy under the name typed into the file dialog.
+		FormDriver.Answer<object>(() => { Click(clsMain, "msiSaveMenuFileAs_Click"); return null; }, f =>
+		{
+			Control[] arclsControls = All(f);
+			arclsControls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = szCopy;
+			arclsControls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+		});
 		Assert.Equal(szCopy, clsFile.menuFileName_m);
 		Assert.Equal(File.ReadAllBytes(szFile), File.ReadAllBytes(szCopy));
 		Run(() => clsFile.Close(), f => { }, DialogResult.No);
@@ -345,13 +353,9 @@ public class SolrovoTests
 		Assert.Equal(new uint[] { 0, 0, 0 }, Slots(stMenu.dayParts[0], 3));
 		Assert.Equal("Eggs", Slot(clsFile, 3, 0).Text);
 
-		Run(() =>
-		{
-			Call(clsFile, "btnZoneDayPart_MouseDown", Slot(clsFile, 3, 0), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-			Stopwatch clsWatch = Stopwatch.StartNew();
-			while (Get<Timer>(clsFile, "keyHoldTimer").Enabled && clsWatch.ElapsedMilliseconds < 5000)
-				Application.DoEvents();
-		}, f => { });
+		Call(clsFile, "btnZoneDayPart_MouseDown", Slot(clsFile, 3, 0), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+		Assert.True(Get<Timer>(clsFile, "keyHoldTimer").Enabled);
+		Run(() => Click(clsFile, "keyHoldTimer_Tick"), f => { });
 		Assert.Equal(new uint[] { 2, 0, 0 }, Slots(stMenu.dayParts[1], 3));
 		Assert.Equal("Hash", Slot(clsFile, 3, 0).Text);
 		Exit(clsMain);

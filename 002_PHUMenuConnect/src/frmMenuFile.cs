@@ -794,8 +794,8 @@ namespace PHU_MenuConnect
 			
 			if(null != menuFileName)
 			{
-				// Only the part after the last backslash is shown in the title.
-				this.Text += menuFileName.Substring(menuFileName.LastIndexOf('\\') + 1);
+				// Only the file name, without its folder, is shown in the title.
+				this.Text += Path.GetFileName(menuFileName);
 			}
 		}
 

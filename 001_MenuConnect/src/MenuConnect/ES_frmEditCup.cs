@@ -262,7 +262,7 @@ namespace MenuConnect
             this.txtCupName.BorderStyle = BorderStyle.FixedSingle;
             this.txtCupName.Font = new Font("Courier New", 20.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtCupName.Location = new Point(6, 159);
-            this.txtCupName.MaxLength = 22;
+            this.txtCupName.MaxLength = 21;
             this.txtCupName.Multiline = true;
             this.txtCupName.Name = "txtCupName";
             this.txtCupName.Size = new Size(215, 76);

@@ -132,7 +132,7 @@ namespace MenuConnect
             this.txtFlavorName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.txtFlavorName.Font = new System.Drawing.Font("Courier New", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtFlavorName.Location = new System.Drawing.Point(6, 168);
-            this.txtFlavorName.MaxLength = 22;
+            this.txtFlavorName.MaxLength = 21;
             this.txtFlavorName.Multiline = true;
             this.txtFlavorName.Name = "txtFlavorName";
             this.txtFlavorName.Size = new System.Drawing.Size(215, 76);

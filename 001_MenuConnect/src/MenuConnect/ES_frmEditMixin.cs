@@ -126,7 +126,7 @@ namespace MenuConnect
 			this.txtMixinName.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txtMixinName.Font = new System.Drawing.Font("Courier New", 20.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.txtMixinName.Location = new System.Drawing.Point(6, 159);
-			this.txtMixinName.MaxLength = 22;
+			this.txtMixinName.MaxLength = 21;
 			this.txtMixinName.Multiline = true;
 			this.txtMixinName.Name = "txtMixinName";
 			this.txtMixinName.Size = new System.Drawing.Size(215, 76);

@@ -337,9 +337,9 @@ namespace MenuConnect
         private void vSetMainTabPageView()
         {
             // The pages are cleared and added again so their order stays fixed and the profile
-            // page can be inserted after the recipes. The focus leaves the pages first: Mono's
-            // TabControl fails when the page holding the focus is removed.
-            if (tabCBRFile.ContainsFocus) btnCBRConfiguration.Focus();
+            // page can be inserted after the recipes. The active control leaves the pages first:
+            // Mono's TabControl fails when the page holding it is removed.
+            if (tabCBRFile.Contains(this.ActiveControl)) this.ActiveControl = btnCBRConfiguration;
             tabCBRFile.TabPages.Clear();
 
             tabCBRFile.TabPages.Add(tabCBRSuperCategories);
@@ -378,7 +378,7 @@ namespace MenuConnect
             int nMixTabIndex = tabMixProfiles.SelectedIndex;
             ES_EXTENDED_BLEND_PROFILE extProfile = null;
 
-            if (tabBlendProfiles.ContainsFocus || tabMixProfiles.ContainsFocus) btnCBRConfiguration.Focus();
+            if (tabBlendProfiles.Contains(this.ActiveControl) || tabMixProfiles.Contains(this.ActiveControl)) this.ActiveControl = btnCBRConfiguration;
             tabBlendProfiles.TabPages.Clear();
             tabMixProfiles.TabPages.Clear();
             if (stCBRMenuCounts.NumCups > 0)

@@ -48,7 +48,7 @@ namespace MenuConnect
             //
             // lblProductName
             //
-            this.lblProductName.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProductName.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lblProductName.Location = new System.Drawing.Point(12, 17);
             this.lblProductName.Name = "lblProductName";
             this.lblProductName.Size = new System.Drawing.Size(248, 25);
@@ -63,7 +63,7 @@ namespace MenuConnect
             this.lblVersion.Name = "lblVersion";
             this.lblVersion.Size = new System.Drawing.Size(237, 23);
             this.lblVersion.TabIndex = 2;
-            this.lblVersion.Text = "Version 0.0.93";
+            this.lblVersion.Text = "Version 0.0.7";
             this.lblVersion.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             //
             // FM_frmAbout

@@ -592,8 +592,12 @@ namespace MenuConnect
                 nProductId = Module1.nPageIndex * 5 + nIndex;
                 if (null != arstProductMenu[nMenuIndex].ButtonNames[nProductId])
                 {
+                    // Text is placed in hundredths of an inch: some GDI+ versions do not scale
+                    // text positions given in inches.
+                    e.Graphics.PageUnit = GraphicsUnit.Display;
                     e.Graphics.DrawString(arstProductMenu[nMenuIndex].ButtonNames[nProductId], objFont,
-                                          Brushes.Black, 0f, fOffsetHeight, objStringFormat);
+                                          Brushes.Black, 0f, fOffsetHeight * 100, objStringFormat);
+                    e.Graphics.PageUnit = GraphicsUnit.Inch;
                 }
                 // The bottom rule is at row top + 0.55, which leaves a 0.2 inch gap before the
                 // next row's top rule.

@@ -1896,6 +1896,11 @@ namespace MenuConnect
         /// </summary>
         private void dgvMenuItems_SelectionChanged(object sender, EventArgs e)
         {
+            if (0 == dgvMenuItems.SelectedRows.Count)
+            {
+                return;
+            }
+
             // An assignment of 0xFF marks a button with no product. The row is only loaded, which
             // blanks the fields, and nothing is saved into the buffer.
             if (0xFF == arucButtonAssignments[dgvMenuItems.SelectedRows[0].Index])

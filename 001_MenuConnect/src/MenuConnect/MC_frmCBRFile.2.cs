@@ -270,13 +270,13 @@ namespace MenuConnect
 		{
 			if (enableSave)
 			{
-				((MC_frmMdiParent)ParentForm).msiSaveCBRFile.Enabled = true;
-				((MC_frmMdiParent)ParentForm).msiSaveCBRFileAs.Enabled = true;
+				((MC_frmMdiParent)MdiParent).msiSaveCBRFile.Enabled = true;
+				((MC_frmMdiParent)MdiParent).msiSaveCBRFileAs.Enabled = true;
 			}
 			else
 			{
-				((MC_frmMdiParent)ParentForm).msiSaveCBRFile.Enabled = false;
-				((MC_frmMdiParent)ParentForm).msiSaveCBRFileAs.Enabled = false;
+				((MC_frmMdiParent)MdiParent).msiSaveCBRFile.Enabled = false;
+				((MC_frmMdiParent)MdiParent).msiSaveCBRFileAs.Enabled = false;
 			}
 		}
 

@@ -1921,11 +1921,11 @@ namespace MenuConnect
 					{
 						// The grid holds "mm:ss". The "00:" prefix makes it parse as a time of
 						// day, and anything unparsable resets to zero.
-						timeEditWindow.Text = "00:" + System.Convert.ToString(dgvRecipeData.SelectedCells[0].Value);
+						timeEditWindow.Value = DateTime.Parse("00:" + System.Convert.ToString(dgvRecipeData.SelectedCells[0].Value));
 					}
 					catch (Exception)
 					{
-						timeEditWindow.Text = "00:00:00";
+						timeEditWindow.Value = DateTime.Parse("00:00:00");
 					}
 					timeEditWindow.Visible = true;
 					timeEditWindow.Focus();
@@ -2084,7 +2084,7 @@ namespace MenuConnect
 				if (null == szMsg)
 					szMsg = "Max stage time is 10 minutes";
 				MessageBox.Show(szMsg);
-				timeEditWindow.Text = "00:10:00";
+				timeEditWindow.Value = DateTime.Parse("00:10:00");
 			}
 
 			dgvRecipeData.SelectedCells[0].Value = timeEditWindow.Text;

@@ -451,11 +451,11 @@ namespace MenuConnect
 				{
 					// The cell holds "mm:ss" while the picker parses a full time, so a zero hour
 					// is put in front. Text that will not parse falls back to zero.
-					this.timeEditItem.Text = "00:" + Convert.ToString(text);
+					this.timeEditItem.Value = DateTime.Parse("00:" + Convert.ToString(text));
 				}
 				catch (Exception)
 				{
-					this.timeEditItem.Text = "00:00:00";
+					this.timeEditItem.Value = DateTime.Parse("00:00:00");
 				}
 				this.timeEditItem.Location = p;
 				this.timeEditItem.Visible = true;
@@ -555,7 +555,7 @@ namespace MenuConnect
 				if (!Module1.bMkValidateStageTime(this.timeEditItem, 600))
 				{
 					this.timeEditItem.Focus();
-					this.timeEditItem.Text = "00:10:00";
+					this.timeEditItem.Value = DateTime.Parse("00:10:00");
 					result = false;
 				}
 				else
@@ -706,7 +706,7 @@ namespace MenuConnect
 			if (!Module1.bMkValidateStageTime(this.timeEditItem, 600))
 			{
 				this.timeEditItem.Focus();
-				this.timeEditItem.Text = "00:10:00";
+				this.timeEditItem.Value = DateTime.Parse("00:10:00");
 				return;
 			}
 			// The picker shows "mm:ss", so the cell stores minutes and seconds only.

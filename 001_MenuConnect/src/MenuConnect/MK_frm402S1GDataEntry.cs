@@ -753,10 +753,10 @@ private void vEditGridViewValue() {
             try {
                 // The picker format is mm:ss, so an hour field "00:" is added in front of the
                 // cell's "m:ss" text.
-                timeEditItem.Text                = "00:" + Convert.ToString(szItemValue);
+                timeEditItem.Value                = DateTime.Parse("00:" + Convert.ToString(szItemValue));
             }
             catch(Exception) {
-                timeEditItem.Text                = "00:00:00";
+                timeEditItem.Value                = DateTime.Parse("00:00:00");
             }
             timeEditItem.Location                = pointLocation;
             timeEditItem.Visible                 = true;
@@ -1050,7 +1050,7 @@ private bool bValidateInputValue() {
     else if(timeEditItem.Visible == true) {
         if(Module1.bMkValidateStageTime(timeEditItem, 600) == false) {
             timeEditItem.Focus();
-            timeEditItem.Text        = "00:10:00";
+            timeEditItem.Value        = DateTime.Parse("00:10:00");
             bSuccess               = false;
         }
         else {
@@ -1125,7 +1125,7 @@ private void nudEditItem_Leave(object sender, EventArgs e) {
 private void timeEditItem_Leave (object sender, EventArgs e) {
     if(Module1.bMkValidateStageTime(timeEditItem, 600) == false) {
         timeEditItem.Focus();
-        timeEditItem.Text       = "00:10:00";
+        timeEditItem.Value       = DateTime.Parse("00:10:00");
     }
     else {
         dgvMenuKey2.SelectedCells[0].Value    = timeEditItem.Text;

@@ -580,11 +580,11 @@ namespace MenuConnect
                 {
                     // Cells store "mm:ss", and the "00:" prefix makes that an "hh:mm:ss" string
                     // for the picker. If the text cannot be parsed, the picker falls back to zero.
-                    timeEditItem.Text = "00:" + Convert.ToString(szContent);
+                    timeEditItem.Value = DateTime.Parse("00:" + Convert.ToString(szContent));
                 }
                 catch (Exception)
                 {
-                    timeEditItem.Text = "00:00:00"; ;
+                    timeEditItem.Value = DateTime.Parse("00:00:00"); ;
                 }
                 //
                 timeEditItem.Location = stXY;
@@ -702,7 +702,7 @@ namespace MenuConnect
                 {
                     //
                     timeEditItem.Focus();
-                    timeEditItem.Text = "00:10:00";
+                    timeEditItem.Value = DateTime.Parse("00:10:00");
                     Ret = false;
                 }
                 else
@@ -980,7 +980,7 @@ namespace MenuConnect
                 timeEditItem.Focus();
                 // An invalid time is replaced with 10:00 and the picker keeps focus, so the cell
                 // is never written with a rejected time.
-                timeEditItem.Text = "00:10:00";
+                timeEditItem.Value = DateTime.Parse("00:10:00");
             }
             else
             {

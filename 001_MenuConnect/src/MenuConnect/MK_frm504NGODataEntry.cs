@@ -344,12 +344,12 @@ namespace MenuConnect
                 {
                     // The cell holds "mm:ss". Prefixing "00:" lets the picker read it as a time of
                     // day, with the custom format showing minutes and seconds.
-                    timeEditItem.Text = "00:" + Convert.ToString(szEditString);
+                    timeEditItem.Value = DateTime.Parse("00:" + Convert.ToString(szEditString));
                 }
                 catch (Exception exception2)
                 {
                     Exception exception = exception2;
-                    timeEditItem.Text = "00:00:00";
+                    timeEditItem.Value = DateTime.Parse("00:00:00");
                 }
 
                 timeEditItem.Location = cEditPoint;
@@ -610,7 +610,7 @@ namespace MenuConnect
                     timeEditItem.Focus();
                     // A rejected stage time resets to 10:00 in the "mm:ss" view. Here "00:10:00"
                     // reads as 10 minutes.
-                    timeEditItem.Text = "00:10:00";
+                    timeEditItem.Value = DateTime.Parse("00:10:00");
 
                     bRet = false;
                     goto End;
@@ -819,7 +819,7 @@ namespace MenuConnect
             if (Module1.bMkValidateStageTime(timeEditItem, _MK_MK2_SECONDS_OF_MAX_TIMER) == false)
             {
                 timeEditItem.Focus();
-                timeEditItem.Text = "00:10:00";
+                timeEditItem.Value = DateTime.Parse("00:10:00");
 
                 goto End;
             }

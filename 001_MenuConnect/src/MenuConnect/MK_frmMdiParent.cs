@@ -806,7 +806,7 @@ namespace MenuConnect
 
 			for (int i = 0; i < arucFirmware.Length; i++) {
 				arucFirmware[i] = 0xFF; }
-			if (!File.Exists(szFirmwarePath) || !Module1.bReadIntelHexFile(szFirmwarePath, arucFirmware)) {
+			if (!Module1.bReadIntelHexFile(szFirmwarePath, arucFirmware)) {
 				MessageBox.Show("Invalid Firmware File");
 				return;
 			}

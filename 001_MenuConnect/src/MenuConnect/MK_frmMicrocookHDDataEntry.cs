@@ -461,11 +461,11 @@ namespace MenuConnect
                     {
                         // The picker uses an mm:ss format, so a zero hour is put in front of the
                         // cell's "mm:ss" text. Text that does not parse falls back to zero.
-                        timeEditItem.Text = "00:" + Convert.ToString(sz);
+                        timeEditItem.Value = DateTime.Parse("00:" + Convert.ToString(sz));
                     }
                     catch (Exception)
                     {
-                        timeEditItem.Text = "00:00:00";
+                        timeEditItem.Value = DateTime.Parse("00:00:00");
                     }
                     timeEditItem.Location = pos;
                     timeEditItem.Visible = true;
@@ -517,7 +517,7 @@ namespace MenuConnect
                 if (!Module1.bMkValidateStageTime(timeEditItem, 600))
                 {
                     timeEditItem.Focus();
-                    timeEditItem.Text = "00:10:00";
+                    timeEditItem.Value = DateTime.Parse("00:10:00");
                     bInputOk = false;
                 }
                 else
@@ -797,7 +797,7 @@ namespace MenuConnect
             if (!Module1.bMkValidateStageTime(timeEditItem, 600))
             {
                 timeEditItem.Focus();
-                timeEditItem.Text = "00:10:00";
+                timeEditItem.Value = DateTime.Parse("00:10:00");
             }
             else
             {
