@@ -16,21 +16,33 @@ using Xunit;
 public class EikonEditingTests
 {
 	private readonly List<string> arszMessages = new List<string>();
-	private readonly HashSet<Form> setAnswered = new HashSet<Form>();
+	private readonly Stack<Action<Form>> stkHandlers = new Stack<Action<Form>>();
 	private readonly string szDir = Path.Combine(Path.GetTempPath(), "EikonEditingTests");
+
+	private static MC_frmMdiParent clsParent;
 
 	public EikonEditingTests()
 	{
+		if (clsParent == null)
+		{
+			clsParent = new MC_frmMdiParent();
+			clsParent.Show();
+		}
 		Directory.CreateDirectory(szDir);
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(szDir, "data"));
 	}
 
-	/// <summary>Answers message boxes with szAnswer (keeping their text) and hands other forms to answer.</summary>
+	/// <summary>
+	/// Answers message boxes with nAnswer (keeping their text) and hands other forms to answer;
+	/// only the innermost Drive answers, so a dialog's own dialogs go to the Drive around them.
+	/// </summary>
 	private T Drive<T>(Func<T> job, Action<Form> answer, DialogResult nAnswer = DialogResult.Yes)
 	{
-		return FormDriver.Answer(job, f =>
+		HashSet<Form> setAnswered = new HashSet<Form>();
+		Action<Form> handler = null;
+		handler = f =>
 		{
-			if (!setAnswered.Add(f))
+			if (stkHandlers.Peek() != handler || !setAnswered.Add(f))
 				return;
 			FieldInfo clsText = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 			if (clsText == null)
@@ -40,12 +52,20 @@ public class EikonEditingTests
 			}
 			arszMessages.Add((string)clsText.GetValue(f));
 			f.DialogResult = nAnswer;
-		});
+		};
+		stkHandlers.Push(handler);
+		try { return FormDriver.Answer(job, handler); }
+		finally { stkHandlers.Pop(); }
 	}
 
 	private void Run(object clsForm, string szHandler, Action<Form> answer = null, DialogResult nAnswer = DialogResult.Yes)
 	{
 		Drive(() => Call(clsForm, szHandler, null, EventArgs.Empty), answer ?? (f => f.Close()), nAnswer);
+	}
+
+	private void DoubleClick(object clsForm, string szHandler, Action<Form> answer)
+	{
+		Drive(() => Call(clsForm, szHandler, null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), answer);
 	}
 
 	private static object Call(object clsObject, string szName, params object[] arArgs)
@@ -74,6 +94,7 @@ public class EikonEditingTests
 			else
 				f.Close();
 		});
+		clsFile.MdiParent = clsParent;
 		clsFile.Show();
 		return clsFile;
 	}
@@ -82,11 +103,18 @@ public class EikonEditingTests
 	{
 		string szFile = Path.Combine(szDir, szName + ".cbr");
 		Assert.True(clsFile.bSaveCBRFile(szFile));
-		clsFile.Close();
+		Close(clsFile);
 		MC_frmCBRFile clsOpened = Drive(() => new MC_frmCBRFile("English", szFile), f => f.Close());
 		Assert.True(clsOpened.bOvenInitialized);
+		clsOpened.MdiParent = clsParent;
 		clsOpened.Show();
 		return clsOpened;
+	}
+
+	/// <summary>Closes a menu window, answering No to its "Save File?".</summary>
+	private void Close(Form clsForm)
+	{
+		Drive(() => { clsForm.Close(); return 0; }, f => f.Close(), DialogResult.No);
 	}
 
 	/// <summary>Fills the recipe editor's name and stage 1 as a user does, then saves.</summary>
@@ -158,8 +186,204 @@ public class EikonEditingTests
 		Assert.Equal(new[] { "Pizza", "Toast" }, RecipeNames(clsOpened));
 		MC_RECIPE clsPizza = RecipeAt(clsOpened, 0);
 		Assert.Equal(1, clsPizza.StageCount);
-		Assert.Equal(180, clsPizza.Stage[0].Temp);
+		Assert.Equal(356, clsPizza.Stage[0].Temp);	// 180 °C, kept in °F
 		Assert.Equal(45, clsPizza.Stage[0].Time);
-		clsOpened.Close();
+		Close(clsOpened);
+	}
+
+	/// <summary>Names the category and picks its icon through MC_frmSelectCBRIcon, then saves.</summary>
+	private void EditCategory(Form f, string szName, int nIcon)
+	{
+		Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
+		{
+			((MC_frmSelectCBRIcon)s).lstViewIcons.Items[nIcon].Selected = true;
+			s.DialogResult = DialogResult.OK;
+		});
+		DataGridView dgvName = Get<DataGridView>(f, "dgvCategoryName");
+		dgvName.ClearSelection();
+		dgvName.Rows[0].Cells[1].Selected = true;
+		Get<CustomTextBox>(f, "txtEditName").vSetText(szName);
+		Call(f, "btnAcceptName_Click", null, EventArgs.Empty);
+		Call(f, "btnSaveCategory_Click", null, EventArgs.Empty);
+		if (f.DialogResult == DialogResult.None)
+			f.Close();
+	}
+
+	private static string[] CategoryNames(MC_frmCBRFile clsFile)
+	{
+		MC_MENU_COUNT clsCount = Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount");
+		return Get<MC_CATEGORY[]>(clsFile, "arclsCBRCategories").Take(clsCount.NumCategories).Select(c => c.Name[0]).ToArray();
+	}
+
+	[Fact]
+	public void CategoriesNewEditAssignDeleteSavedAndOpened()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza");
+		NewRecipe(clsFile, "Toast");
+		ListView lstCategories = Get<ListView>(clsFile, "lstViewCBRCategories");
+		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRCategories");
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 1));
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 0));
+		Assert.Contains("Name is duplicated", arszMessages);
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Drinks", 0));
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Old", 0));
+		Assert.Equal(new[] { "Snacks", "Drinks", "Old" }, CategoryNames(clsFile));
+
+		Select(lstCategories, 1);
+		Run(clsFile, "btnCBREditCategory_Click", f => EditCategory(f, "Pastry", 1));
+		Select(lstCategories, 2);
+		Run(clsFile, "btnCBRDeleteCategory_Click");
+		Select(lstCategories, 0);
+		DoubleClick(clsFile, "lstViewCBRCategories_MouseDoubleClick", f =>
+		{
+			Select(Get<ListView>(f, "lstViewAppRecipes"), 1);
+			Call(f, "btnAdd_Click", null, EventArgs.Empty);
+			f.Close();
+		});
+
+		MC_frmCBRFile clsOpened = SaveAndOpen(clsFile, "categories");
+		Assert.Equal(new[] { "Snacks", "Pastry" }, CategoryNames(clsOpened));
+		MC_CATEGORY clsSnacks = Get<MC_CATEGORY[]>(clsOpened, "arclsCBRCategories")[0];
+		Assert.Equal(1, clsSnacks.IconIndex);
+		Assert.Equal(1, clsSnacks.ItemsCounts);
+		Assert.Equal("Pizza", RecipeAt(clsOpened, clsSnacks.RecipesIndex[0]).Name[0]);
+		Close(clsOpened);
+	}
+
+	[Fact]
+	public void PressNGoEditListMoveDoubleClickSavedAndOpened()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza");
+		NewRecipe(clsFile, "Toast");
+		NewRecipe(clsFile, "Bagel");
+		Assert.Contains(Get<TabPage>(clsFile, "tabCBRPressNGo"), Get<TabControl>(clsFile, "tabCBRFile").TabPages.Cast<TabPage>());
+		Run(clsFile, "btnCBRPressNGoEditList_Click", f =>
+		{
+			foreach (int i in new[] { 2, 0 })
+			{
+				Select(Get<ListView>(f, "lstViewAppRecipes"), i);
+				Call(f, "btnAdd_Click", null, EventArgs.Empty);
+			}
+			f.Close();
+		});
+		ListView lstPressNGo = Get<ListView>(clsFile, "lstViewCBRPressNGo");
+		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRPressNGo");
+		Assert.Equal(new[] { "Pizza", "Bagel" }, ((ListViewNF)lstPressNGo).DisplayText.Take(lstPressNGo.Items.Count));
+		Select(lstPressNGo, 1);
+		Run(clsFile, "btnMoveUp_Click");
+		Select(lstPressNGo, 0);
+		DoubleClick(clsFile, "lstViewCBRPressNGo_MouseDoubleClick", f => EditRecipe(f, "Bun", "200", "02:00"));
+
+		MC_frmCBRFile clsOpened = SaveAndOpen(clsFile, "pressngo");
+		short[] arswPressNGo = Get<short[]>(clsOpened, "arswCBRPressNGo");
+		Assert.Equal(new[] { "Bun", "Pizza" }, arswPressNGo.TakeWhile(i => i >= 0).Select(i => RecipeAt(clsOpened, i).Name[0]));
+		Close(clsOpened);
+	}
+
+	/// <summary>Answers Mono's file dialog of dlgFile as a user does: types the path and presses Open.</summary>
+	private static void PickFile(FileDialog dlgFile, string szPath)
+	{
+		Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlgFile);
+		((ComboBox)field("fileNameComboBox")).Text = szPath;
+		((Button)field("openSaveButton")).PerformClick();
+	}
+
+	private string NewImage(string szName, Color clrFill)
+	{
+		string szPath = Path.Combine(szDir, szName);
+		using (Bitmap bmpImage = new Bitmap(90, 60))
+		{
+			using (Graphics g = Graphics.FromImage(bmpImage))
+				g.Clear(clrFill);
+			bmpImage.Save(szPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+		}
+		return szPath;
+	}
+
+	[Fact]
+	public void IconsAddDeleteInUseRefusedSavedAndOpened()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		FileDialog dlgFile = Get<FileDialog>(clsFile, "dlgOpenFile");
+		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("red.jpg", Color.Red)));
+		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("blue.jpg", Color.Blue)));
+		Bitmap[] arimgIcons = Get<Bitmap[]>(clsFile, "arimgCBRIcons");
+		Assert.Equal(4, Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons);
+		Assert.Equal(new Size(43, 43), arimgIcons[2].Size);
+
+		Run(clsFile, "btnCBRNewRecipe_Click", f =>
+		{
+			Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
+			{
+				((MC_frmSelectCBRIcon)s).lstViewIcons.Items[3].Selected = true;
+				s.DialogResult = DialogResult.OK;
+			});
+			EditRecipe(f, "Blue", "200", "01:00");
+		});
+		Assert.Equal(3, RecipeAt(clsFile, 0).IconIndex);
+		ListView lstIcons = Get<ListView>(clsFile, "lstViewCBRIcons");
+		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRIcons");
+		Select(lstIcons, 3);
+		Run(clsFile, "btnCBRDeleteIcon_Click");
+		Assert.Equal("Icon is used", arszMessages.Last());
+		Select(lstIcons, 2);
+		Run(clsFile, "btnCBRDeleteIcon_Click");
+		Assert.Equal(2, RecipeAt(clsFile, 0).IconIndex);
+
+		MC_frmCBRFile clsOpened = SaveAndOpen(clsFile, "icons");
+		Assert.Equal(3, Get<MC_MENU_COUNT>(clsOpened, "clsCBRMembersCount").NumIcons);
+		Color clrBlue = Get<Bitmap[]>(clsOpened, "arimgCBRIcons")[RecipeAt(clsOpened, 0).IconIndex].GetPixel(20, 20);
+		Assert.True(clrBlue.B > 200 && clrBlue.R < 50, clrBlue.ToString());
+		Close(clsOpened);
+	}
+
+	private MC_frmAppDatabase OpenLibrary()
+	{
+		Call(clsParent, "msiViewAppDataBaseItems_Click", null, EventArgs.Empty);
+		return clsParent.MdiChildren.OfType<MC_frmAppDatabase>().Single();
+	}
+
+	private static string[] LibraryOrder(MC_frmAppDatabase clsLibrary)
+	{
+		return Get<string[]>(clsLibrary, "arszLibIcons").Take(Get<int>(clsLibrary, "nIconsCount")).ToArray();
+	}
+
+	[Fact]
+	public void IconsLibraryAddMoveDeleteKeptAndRebuilt()
+	{
+		string szLib = Path.Combine(szDir, "data", "Fenvinix", "MC");
+		if (Directory.Exists(szLib))
+			Directory.Delete(szLib, true);
+		MC_frmAppDatabase clsLibrary = OpenLibrary();
+		string[] arszDefaults = LibraryOrder(clsLibrary);
+		Assert.NotEmpty(arszDefaults);
+		Assert.True(File.Exists(Path.Combine(szLib, "IconsLib", "0.bmp")));
+
+		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("green.jpg", Color.Green)));
+		string szAdded = arszDefaults.Length + ".bmp";
+		Assert.Equal(szAdded, LibraryOrder(clsLibrary).Last());
+		Assert.Equal(new Size(43, 43), Image.FromFile(Path.Combine(szLib, "IconsLib", szAdded)).Size);
+		ListView lstIcons = Get<ListView>(clsLibrary, "lstViewDatabaseIcons");
+		Select(lstIcons, arszDefaults.Length);
+		Run(clsLibrary, "btnMoveUp_Click");
+		Select(lstIcons, 0);
+		Run(clsLibrary, "btnDeleteIcon_Click");
+		string[] arszOrder = LibraryOrder(clsLibrary);
+		Assert.Equal(szAdded, arszOrder[arszOrder.Length - 2]);
+		Assert.DoesNotContain("0.bmp", arszOrder);
+		clsLibrary.Close();
+
+		clsLibrary = OpenLibrary();
+		Assert.Equal(arszOrder, LibraryOrder(clsLibrary));
+		clsLibrary.Close();
+		File.WriteAllText(Path.Combine(szLib, "IconsOrders.ini"), "");
+		File.SetAttributes(Path.Combine(szLib, "IconsOrders.ini"), FileAttributes.ReadOnly);
+		File.Delete(Path.Combine(szLib, "IconsOrders.ini"));
+		clsLibrary = OpenLibrary();
+		Assert.Equal(arszDefaults, LibraryOrder(clsLibrary));
+		Assert.False(File.Exists(Path.Combine(szLib, "IconsLib", szAdded)));
+		clsLibrary.Close();
 	}
 }

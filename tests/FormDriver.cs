@@ -12,6 +12,31 @@ using Xunit;
 /// </summary>
 internal static class FormDriver
 {
+	private static readonly System.Collections.Generic.Dictionary<Form, DateTime> dictModalSince = new System.Collections.Generic.Dictionary<Form, DateTime>();
+	private static System.Threading.Timer clsWatchdog;
+
+	/// <summary>
+	/// A modal form that no test answers would stop the whole run: after a minute it is closed, and its test fails.
+	/// </summary>
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void vStartWatchdog()
+	{
+		clsWatchdog = new System.Threading.Timer(o =>
+		{
+			try
+			{
+				foreach (Form clsModal in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+				{
+					if (!dictModalSince.ContainsKey(clsModal))
+						dictModalSince[clsModal] = DateTime.Now;
+					else if (DateTime.Now - dictModalSince[clsModal] > TimeSpan.FromMinutes(1))
+						clsModal.BeginInvoke((Action)(() => clsModal.DialogResult = DialogResult.Cancel));
+				}
+			}
+			catch (InvalidOperationException) { }
+		}, null, 10000, 10000);
+	}
+
 	/// <summary>Runs the job; each modal form it opens is given to answer, which closes it.</summary>
 	internal static T Answer<T>(Func<T> job, Action<Form> answer)
 	{
@@ -36,4 +61,10 @@ internal static class FormDriver
 	{
 		clsControl.GetType().GetMethod(szOnMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { clsArgs.GetType() }, null).Invoke(clsControl, new object[] { clsArgs });
 	}
+}
+
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	internal sealed class ModuleInitializerAttribute : Attribute { }
 }

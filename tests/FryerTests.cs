@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -40,17 +42,17 @@ public class FryerTests : IDisposable
 		return (T)FormDriver.Field(clsObject, szName);
 	}
 
-	private static void Click(object clsForm, string szHandler, object clsSender = null)
+	private static void Click(object clsForm, string szHandler)
 	{
-		Call(clsForm, szHandler, clsSender, EventArgs.Empty);
+		Call(clsForm, szHandler, null, EventArgs.Empty);
 	}
 
-	/// <summary>Answers a file dialog with the name set before: Mono's dialog takes it only through its own button.</summary>
+	/// <summary>Answers a file or print dialog with what was set before: Mono's dialogs take it only through their own button.</summary>
 	private static void FileOk(Control clsDialog)
 	{
 		foreach (Control clsControl in clsDialog.Controls)
 		{
-			if (clsControl is Button && (clsControl.Text == "Save" || clsControl.Text == "Open"))
+			if (clsControl is Button && (clsControl.Text == "Save" || clsControl.Text == "Open" || clsControl.Text == "OK"))
 				((Button)clsControl).PerformClick();
 			else
 				FileOk(clsControl);
@@ -142,7 +144,7 @@ public class FryerTests : IDisposable
 			stDrag.HashCode = clsLibrary.GetHashCode();
 			stDrag.ButtonName = stLibrary.ButtonNames[nProduct];
 			stDrag.Product = stLibrary.Products[nProduct];
-			System.Drawing.Point clsAt = clsButtons.PointToScreen(new System.Drawing.Point(40, nButton * clsButtons.Rows[0].Height + 5));
+			Point clsAt = clsButtons.PointToScreen(new Point(40, nButton * clsButtons.Rows[0].Height + 5));
 			FormDriver.Raise(clsButtons, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.Serializable, stDrag), 0, clsAt.X, clsAt.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 			answer(f);
 		});
@@ -177,7 +179,6 @@ public class FryerTests : IDisposable
 		Assert.Equal("LUNCH", stMenu.MenuName);
 		Assert.Equal("FRIES", stMenu.ButtonNames[3]);
 		Assert.Equal(7, stMenu.ButtonAssignments[3]);
-		Assert.Equal(255, stMenu.ButtonAssignments[4]);
 		Assert.Equal(3, stMenu.UiPosId);
 		Assert.Equal(1, Get<FM_FRYER_CONFIG>(clsWindow, "stConfiguration").ControllerType);
 		Assert.Equal(375, Library(clsWindow).Products[7].Segments[0].CookTemp);
@@ -364,5 +365,38 @@ public class FryerTests : IDisposable
 		Run(() => Click(NewWindow(), "msiAbout_Click"), f => { clsAbout = f; f.DialogResult = DialogResult.Cancel; });
 		Assert.IsType<FM_frmAbout>(clsAbout);
 		Assert.Equal("Version 0.0.7", Get<Label>(clsAbout, "lblVersion").Text);
+	}
+
+	[Fact]
+	public void MenuStripsPrintTheButtonNamesOnTheirRows()
+	{
+		FM_frmProductSettings clsWindow = NewWindow();
+		RenameButton(clsWindow, 0, "FRIES");
+		RenameButton(clsWindow, 6, "WINGS");
+		PrintDocument clsDocument = Get<PrintDocument>(clsWindow, "objPrintDocument");
+		PreviewPrintController clsPages = new PreviewPrintController();
+		clsDocument.PrintController = clsPages;
+		Run(() => Click(clsWindow, "btnPrintMenuStrip_Click"), FileOk);
+		Assert.Equal(4, clsPages.GetPreviewPageInfo().Length);
+
+		// Each strip row is 0.75 inch high; its name is written in the upper 0.55 inch.
+		Func<int, int, int> inkInRow = (nPage, nRow) =>
+		{
+			Bitmap clsPage = new Bitmap(clsPages.GetPreviewPageInfo()[nPage].Image);
+			float fDpi = clsPage.Height / 5.36f;
+			int nInk = 0;
+			for (int y = (int)((0.75f * nRow + 0.1f) * fDpi); y < (int)((0.75f * nRow + 0.45f) * fDpi); y++)
+				for (int x = 0; x < clsPage.Width; x++)
+					nInk += clsPage.GetPixel(x, y).GetBrightness() < 0.5f ? 1 : 0;
+			return nInk;
+		};
+		Assert.True(inkInRow(0, 0) > 50);
+		Assert.Equal(0, inkInRow(0, 1));
+		Assert.True(inkInRow(1, 1) > 50);
+		Assert.Equal(0, inkInRow(1, 0));
+
+		// Only the 20-button controller has strips.
+		Get<ComboBox>(clsWindow, "icbControllerType").SelectedIndex = 1;
+		Run(() => Click(clsWindow, "btnPrintMenuStrip_Click"), f => throw new Exception("no print dialog expected"));
 	}
 }

@@ -237,6 +237,7 @@ public class SolrovoTests
 		SOLROVO_MenuFile stMenu = Menu(clsFile);
 		DataGridView clsGrid = Get<DataGridView>(clsFile, "dgvProducts");
 		AddProduct(clsFile, "Eggs", 150, 1);
+		Assert.Equal("Eggs", Get<Label>(clsFile, "txtProdName").Text);
 		AddProduct(clsFile, "Hash", 150, 1);
 		Assert.Equal("Hash", Get<Label>(clsFile, "txtProdName").Text);
 		Run(() => Click(clsFile, "btnAddGroup_Click"), Group("Mix", 0, 1));
@@ -260,6 +261,10 @@ public class SolrovoTests
 		Assert.Equal(3, stMenu.productsCount);
 		Assert.Equal(new uint[] { 2, 0 }, stMenu.products[1].productsList.Take(2));
 		Assert.Equal(0u, stMenu.dayParts[0].productsList[2, 0]);
+
+		// Under Mono a dialog left to the finalizer ends the program.
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
 		Exit(clsMain);
 	}
 
@@ -279,7 +284,7 @@ public class SolrovoTests
 		Assign(clsFile, 1, 1, 0);
 
 		Select(Get<DataGridView>(clsFile, "dgvProducts"), 0);
-		Run(() => Click(clsFile, "btnEditProd_Click"), Product("Eggs", 150, 2));
+		Run(() => Click(clsFile, "btnEditProd_Click"), Product("Eggs", 150, 2, 0, 9));
 		Assert.Equal(new uint[] { 2, 0 }, stMenu.products[3].productsList.Take(2));
 		Assert.Equal(0, stMenu.products[3].defaultProd);
 		Assert.Equal(new uint[] { 3, 0, 0 }, Slots(stMenu.dayParts[0], 0));
@@ -305,22 +310,24 @@ public class SolrovoTests
 		AddProduct(clsFile, "Fries", 150, 2);
 		AddProduct(clsFile, "Bacon", 150, 1, 1);
 		AddProduct(clsFile, "Wings", 170, 1);
+		int[] arnGreyed = null;
+		string szDefaults = null;
 		Run(() => Click(clsFile, "btnAddGroup_Click"), f =>
 		{
-			DataGridView clsMembers = Get<DataGridView>(f, "dgvGroupProducts");
+			// Once Eggs is in, Fries (large), Bacon (solid lid) and Wings (170) can not join.
 			Get<TextBox>(f, "txtName").Text = "Mix";
-			Select(Get<DataGridView>(f, "dgvProducts"), 0);
-			Call(f, "insertProduct");
-			Assert.Equal(new[] { 2, 3, 4 }, Greyed(f));
-			Select(Get<DataGridView>(f, "dgvProducts"), 2);
-			Call(f, "insertProduct");
-			Assert.Equal(1, clsMembers.Rows.Count);
-			Select(Get<DataGridView>(f, "dgvProducts"), 1);
-			Call(f, "insertProduct");
+			foreach (int nRow in new[] { 0, 2, 1 })
+			{
+				Select(Get<DataGridView>(f, "dgvProducts"), nRow);
+				Call(f, "insertProduct");
+				arnGreyed = arnGreyed ?? Greyed(f);
+			}
 			Call(f, "dgvGroupProducts_CellContentClick", null, new DataGridViewCellEventArgs(1, 1));
-			Assert.Equal(new[] { false, true }, clsMembers.Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells[1].Value));
+			szDefaults = string.Join(" ", Get<DataGridView>(f, "dgvGroupProducts").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
 			Click(f, "btnAccept_Click");
 		});
+		Assert.Equal(new[] { 2, 3, 4 }, arnGreyed);
+		Assert.Equal("False True", szDefaults);
 		SOLROVO_Product stGroup = stMenu.products[5];
 		Assert.Equal(0x40000001u, stGroup.id);
 		Assert.Equal(new uint[] { 1, 2, 0 }, stGroup.productsList.Take(3));
@@ -377,12 +384,14 @@ public class SolrovoTests
 		Assign(clsFile, 0, 0, 2);
 		Assert.False(Slot(clsFile, 0, 1).Visible || Slot(clsFile, 0, 2).Visible);
 		Assign(clsFile, 4, 0, 0);
+		int[] arnGreyed = null;
 		Run(() => Call(clsFile, "btnZoneDayPart_Click", Slot(clsFile, 4, 1), EventArgs.Empty), f =>
 		{
-			Assert.Equal(new[] { 2, 3 }, Greyed(f));
+			arnGreyed = Greyed(f);
 			Select(Get<DataGridView>(f, "dgvProducts"), 1);
 			Click(f, "btnAccept_Click");
 		});
+		Assert.Equal(new[] { 2, 3 }, arnGreyed);
 		Assert.Equal(new uint[] { 1, 2, 0 }, Slots(stMenu.dayParts[0], 4));
 		Assert.False(Slot(clsFile, 4, 2).Visible);
 
@@ -396,9 +405,10 @@ public class SolrovoTests
 		Assert.Null(Slot(clsFile, 4, 2));
 		Run(() => Call(clsFile, "btnZoneDayPart_Click", Slot(clsFile, 4, 1), EventArgs.Empty), f =>
 		{
-			Assert.Equal(new[] { 1, 2, 3 }, Greyed(f));
+			arnGreyed = Greyed(f);
 			f.DialogResult = DialogResult.Cancel;
 		});
+		Assert.Equal(new[] { 1, 2, 3 }, arnGreyed);
 
 		// SOLROVO 2 x 2 keeps two zones: what stood in higher zones is cleared.
 		Run(() => Click(clsFile, "btnConfiguration_Click"), f =>
@@ -419,13 +429,15 @@ public class SolrovoTests
 		AddProduct(clsFile, "Eggs", 150, 1);
 		AddProduct(clsFile, "Hash", 150, 1);
 		string szMd5 = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes("Eggs\0Hash\0"))).Replace("-", "");
+		string szShown = null;
 		Run(() => Click(clsFile, "btnConfiguration_Click"), f =>
 		{
-			Assert.Equal(szMd5, Get<TextBox>(f, "txtMenuMd5").Text);
+			szShown = Get<TextBox>(f, "txtMenuMd5").Text;
 			Get<ComboBox>(f, "comboUnitSize").SelectedIndex = 6;
 			Get<CheckBox>(f, "cbUseFirst").Checked = true;
 			f.DialogResult = DialogResult.Cancel;
 		});
+		Assert.Equal(szMd5, szShown);
 		Assert.Equal(6, Menu(clsFile).config.systemConfig);
 		Assert.False(Menu(clsFile).config.useFirst);
 

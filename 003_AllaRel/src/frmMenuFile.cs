@@ -121,6 +121,7 @@ namespace AllaRel
                     menuFileInitialized = true;
                     Text = "SOLROVO -";
                 }
+                frmConfiguration.Dispose();      /* Mono would crash finalizing the closed dialog */
             }
             else if (readMenuFile())
             {
@@ -199,6 +200,7 @@ namespace AllaRel
             {
                 loadMenuFile();
             }
+            frmConfiguration.Dispose();      /* Mono would crash finalizing the closed dialog */
         }
 
         /*
@@ -444,6 +446,7 @@ namespace AllaRel
                     currentProduct_m = Module1.MenuFile_getMaxProducts(menuFile_m) - 1;
                     loadMenuFile();
                 }
+                edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
             }
             else
             {
@@ -654,6 +657,7 @@ namespace AllaRel
 
                 loadMenuFile();
             }
+            edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
         }
 
         /*
@@ -675,6 +679,7 @@ namespace AllaRel
                     currentProduct_m = Module1.MenuFile_getMaxProducts(menuFile_m) - 1;
                     loadMenuFile();
                 }
+                edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
             }
             else
             {
@@ -898,6 +903,7 @@ namespace AllaRel
                     currentGroup_m = Module1.MenuFile_getMaxGroups(menuFile_m) - 1;
                     loadMenuFile();
                 }
+                edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
             }
             else
             {
@@ -924,6 +930,7 @@ namespace AllaRel
                     currentGroup_m = Module1.MenuFile_getMaxGroups(menuFile_m) - 1;
                     loadMenuFile();
                 }
+                edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
             }
             else
             {
@@ -1019,6 +1026,7 @@ namespace AllaRel
 
                 loadMenuFile();
             }
+            edit_product.Dispose();      /* Mono would crash finalizing the closed dialog */
         }
 
         /*
@@ -1907,6 +1915,7 @@ namespace AllaRel
                         dayPart.productsList[buttonIndex1, buttonIndex2] = assign_product.productId;
                         loadDayParts();
                     }
+                    assign_product.Dispose();      /* Mono would crash finalizing the closed dialog */
                 }
 
                 Color lightGray = Color.LightGray;

@@ -518,7 +518,7 @@ namespace MenuConnect
 
                     if (!clsOven.TempUnit)
                     {
-                        clsOven.OvenPreheat.Settings[i] = Module1.swConvertADCToCelsius(swTemp);
+                        clsOven.OvenPreheat.Settings[i] = (short) Module1.nLibUtilConvertToFahrenheit(Module1.swConvertADCToCelsius(swTemp));
                     }
                     else
                     {

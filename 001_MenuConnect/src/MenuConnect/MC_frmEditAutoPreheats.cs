@@ -267,7 +267,8 @@ namespace MenuConnect
 			// 
 			this.txtCurrentDay.Location = new System.Drawing.Point(117, 31);
 			this.txtCurrentDay.Name = "txtCurrentDay";
-			this.txtCurrentDay.Size = new System.Drawing.Size(97, 13);
+			// Taller than the 13 px text: Mono draws nothing in a label whose height only equals its font's.
+			this.txtCurrentDay.Size = new System.Drawing.Size(97, 16);
 			this.txtCurrentDay.TabIndex = 1;
 			this.txtCurrentDay.Text = "SUNDAY";
 			this.txtCurrentDay.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

@@ -1068,7 +1068,9 @@ namespace MenuConnect
 
       private void msiExit_Click(object sender, System.EventArgs e)
       {
-          System.Windows.Forms.Application.Exit();
+          // Closing the main window ends the program (children ask to save first); under Mono
+          // Application.Exit leaves the message loop running while a menu window is open.
+          Close();
       }
 
       private void msiFormatStick_Click(object sender, System.EventArgs e)

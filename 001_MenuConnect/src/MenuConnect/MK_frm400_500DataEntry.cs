@@ -735,6 +735,7 @@ namespace MenuConnect
 
 		private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			Module1.vMkAppPrintUnits(e.Graphics);
 			this.vPrintPage(e);
 		}
 

@@ -1155,6 +1155,7 @@ namespace MenuConnect
 
         private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Module1.vMkAppPrintUnits(e.Graphics);
             vPrintPage(e);
 
             return;

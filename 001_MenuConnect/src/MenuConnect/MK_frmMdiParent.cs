@@ -823,7 +823,9 @@ namespace MenuConnect
 		#region Exit menu
 		private void msiExit_Click(object sender, System.EventArgs e)
 		{
-			Application.Exit();
+			// Closing the main window ends the program (an open editor asks to save first); under
+			// Mono Application.Exit leaves the message loop running while an editor is open.
+			Close();
 		}
 		#endregion
 

@@ -826,6 +826,7 @@ namespace MenuConnect
         }
         private void objPrintDocument_PrintPage(Object sender, PrintPageEventArgs e)
         {
+            Module1.vMkAppPrintUnits(e.Graphics);
             vPrintPage(e);
         }
     }
