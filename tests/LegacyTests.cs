@@ -315,7 +315,7 @@ public class LegacyTests : IDisposable
 	}
 
 	[Fact]
-	public void UnitChangeConvertsThePreheatsThroughTheSensorScale()
+	public void ConfigurationChangesUnitThroughTheSensorScaleAndGeneration()
 	{
 		for (short sw = 212; sw <= 525; sw++)
 			Assert.Equal(sw, Module1.swMkAppAdcToFahrenheit(Module1.swMkAppFahrenheitToAdc(sw)));
@@ -329,6 +329,11 @@ public class LegacyTests : IDisposable
 		AssertRow(clsEditor, 0, "PIZZA", szCelsius);
 		Run(() => Call(clsEditor, "vEditConfiguration"), f => { Get<RadioButton>(f, "rbTempF").Checked = true; Press(f, "btnAccept"); });
 		Assert.InRange(Convert.ToInt32(Convert.ToString(Grid(clsEditor).Rows[0].Cells[2].Value).Replace("°F", "")), 348, 352);
+
+		// A change of generation reopens the key in the other editor.
+		Run(() => Call(clsEditor, "vEditConfiguration"), f => { Get<RadioButton>(f, "rbOvenType2ndGen").Checked = true; Press(f, "btnAccept"); });
+		Assert.IsType<MK_frm402S2GDataEntry>(clsParent.MdiChildren.Single());
+		AssertRow(clsParent.MdiChildren[0], 0, "PIZZA");
 	}
 
 	[Fact]
