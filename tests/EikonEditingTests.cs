@@ -118,7 +118,7 @@ public class EikonEditingTests
 	}
 
 	/// <summary>Fills the recipe editor's name and stage 1 as a user does, then saves.</summary>
-	private void EditRecipe(Form f, string szName, string szTemp, string szTime)
+	private void EditRecipe(Form f, string szName, string szTemp, string szTime, string szFan = null)
 	{
 		DataGridView dgvName = Get<DataGridView>(f, "dgvRecipeName");
 		DataGridView dgvData = Get<DataGridView>(f, "dgvRecipeData");
@@ -131,6 +131,8 @@ public class EikonEditingTests
 		}
 		dgvData.Rows[0].Cells[1].Value = szTemp;
 		dgvData.Rows[1].Cells[1].Value = szTime;
+		if (szFan != null)
+			dgvData.Rows[2].Cells[1].Value = szFan;
 		Call(f, "btnSaveRecipe_Click", null, EventArgs.Empty);
 		if (f.Visible && f.DialogResult == DialogResult.None)
 			f.Close();
@@ -307,8 +309,8 @@ public class EikonEditingTests
 	{
 		MC_frmCBRFile clsFile = NewFile();
 		FileDialog dlgFile = Get<FileDialog>(clsFile, "dlgOpenFile");
-		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("red.jpg", Color.Red)));
-		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("blue.jpg", Color.Blue)));
+		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("red.img", Color.Red)));
+		Run(clsFile, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("blue.img", Color.Blue)));
 		Bitmap[] arimgIcons = Get<Bitmap[]>(clsFile, "arimgCBRIcons");
 		Assert.Equal(4, Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons);
 		Assert.Equal(new Size(43, 43), arimgIcons[2].Size);
@@ -341,7 +343,9 @@ public class EikonEditingTests
 
 	private MC_frmAppDatabase OpenLibrary()
 	{
-		Call(clsParent, "msiViewAppDataBaseItems_Click", null, EventArgs.Empty);
+		arszMessages.Clear();
+		Run(clsParent, "msiViewAppDataBaseItems_Click");
+		Assert.Empty(arszMessages);
 		return clsParent.MdiChildren.OfType<MC_frmAppDatabase>().Single();
 	}
 
@@ -361,29 +365,206 @@ public class EikonEditingTests
 		Assert.NotEmpty(arszDefaults);
 		Assert.True(File.Exists(Path.Combine(szLib, "IconsLib", "0.bmp")));
 
-		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("green.jpg", Color.Green)));
+		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("green.img", Color.Green)));
 		string szAdded = arszDefaults.Length + ".bmp";
 		Assert.Equal(szAdded, LibraryOrder(clsLibrary).Last());
 		Assert.Equal(new Size(43, 43), Image.FromFile(Path.Combine(szLib, "IconsLib", szAdded)).Size);
 		ListView lstIcons = Get<ListView>(clsLibrary, "lstViewDatabaseIcons");
-		Select(lstIcons, arszDefaults.Length);
+		Select(lstIcons, arszDefaults.Length % 30);
 		Run(clsLibrary, "btnMoveUp_Click");
+		Run(clsLibrary, "btnPageUp_Click");
+		int nFirst = Get<int>(clsLibrary, "nIconPageIndex") * 30;
+		Assert.Equal(arszDefaults.Length / 30 - 1, nFirst / 30);
+		string szGone = LibraryOrder(clsLibrary)[nFirst];
 		Select(lstIcons, 0);
 		Run(clsLibrary, "btnDeleteIcon_Click");
 		string[] arszOrder = LibraryOrder(clsLibrary);
 		Assert.Equal(szAdded, arszOrder[arszOrder.Length - 2]);
-		Assert.DoesNotContain("0.bmp", arszOrder);
+		Assert.DoesNotContain(szGone, arszOrder);
 		clsLibrary.Close();
 
 		clsLibrary = OpenLibrary();
 		Assert.Equal(arszOrder, LibraryOrder(clsLibrary));
 		clsLibrary.Close();
-		File.WriteAllText(Path.Combine(szLib, "IconsOrders.ini"), "");
-		File.SetAttributes(Path.Combine(szLib, "IconsOrders.ini"), FileAttributes.ReadOnly);
 		File.Delete(Path.Combine(szLib, "IconsOrders.ini"));
 		clsLibrary = OpenLibrary();
 		Assert.Equal(arszDefaults, LibraryOrder(clsLibrary));
 		Assert.False(File.Exists(Path.Combine(szLib, "IconsLib", szAdded)));
 		clsLibrary.Close();
+	}
+
+	[Fact]
+	public void IconsListAddsFromLibraryAndRefusesUsedIcons()
+	{
+		MC_frmAppDatabase clsLibrary = OpenLibrary();
+		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("yellow.img", Color.Yellow)));
+		clsLibrary.Close();
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza");
+		Run(clsFile, "btnCBRIconsEditList_Click", f =>
+		{
+			for (int i = 0; i < 50; i++)
+				Call(f, "btnAppPageDown_Click", null, EventArgs.Empty);
+			ListView lstLibrary = Get<ListView>(f, "lstViewAppIcons");
+			Select(lstLibrary, lstLibrary.Items.Count - 1);
+			Call(f, "btnAdd_Click", null, EventArgs.Empty);
+			Select(Get<ListView>(f, "lstViewCBRIcons"), 0);
+			Call(f, "btnRemove_Click", null, EventArgs.Empty);
+			f.Close();
+		});
+		Assert.Equal(3, Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons);
+		Assert.Empty(arszMessages);
+		RecipeAt(clsFile, 0).IconIndex = 2;
+		Run(clsFile, "btnCBRIconsEditList_Click", f =>
+		{
+			Select(Get<ListView>(f, "lstViewCBRIcons"), 2);
+			Call(f, "btnRemove_Click", null, EventArgs.Empty);
+			f.Close();
+		});
+		Assert.Equal(new[] { "Icon is used" }, arszMessages);
+		Assert.Equal(3, Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons);
+		Close(clsFile);
+	}
+
+	[Fact]
+	public void MemoryStickJobsSayTheStickIsNotConnected()
+	{
+		Run(clsParent, "msiFormatStick_Click");
+		Run(clsParent, "msiEnableAutoUpdate_Click");
+		Assert.Equal(new[] { "USB-stick not connected", "USB-stick not connected" }, arszMessages);
+	}
+
+	/// <summary>
+	/// Drops on a list of clsTarget what a drag from clsSource's list puts on the clipboard and
+	/// in the drag text (as the sources' MouseMove handlers do; Mono's X11 drag loop needs a real
+	/// pointer).
+	/// </summary>
+	private DragDropEffects Drop(MC_frmCBRFile clsSource, string szList, string szKind, object clsData, MC_frmCBRFile clsTarget)
+	{
+		MC_OVEN_CONFIGURATION clsOven = clsSource.clsOven;
+		string szText = clsOven.OvenModel + "," + szKind + "," + Get<ListView>(clsSource, szList).GetHashCode() + "," + clsOven.udwRadiantInstalled;
+		for (int i = 0; i < clsOven.LanguageCount; i++)
+			szText += "," + clsOven.Fonts[i].Language;
+		Clipboard.SetDataObject(new DataObject(DataFormats.Serializable, clsData));
+		ListView lstTarget = Get<ListView>(clsTarget, szList);
+		DragEventArgs clsArgs = new DragEventArgs(new DataObject(DataFormats.Text, szText), 0, 0, 0, DragDropEffects.Copy | DragDropEffects.Move, DragDropEffects.None);
+		Call(clsTarget, szList + "_DragEnter", lstTarget, clsArgs);
+		if (clsArgs.Effect != DragDropEffects.None)
+			Drive(() => Call(clsTarget, szList + "_DragDrop", lstTarget, clsArgs), f => f.Close());
+		return clsArgs.Effect;
+	}
+
+	[Fact]
+	public void DragRecipesCategoriesAndLibraryIconsBetweenModels()
+	{
+		MC_frmCBRFile clsE4 = NewFile("eikon e4");
+		FileDialog dlgFile = Get<FileDialog>(clsE4, "dlgOpenFile");
+		Run(clsE4, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("cyan.img", Color.Cyan)));
+		Run(clsE4, "btnCBRNewRecipe_Click", f =>
+		{
+			Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
+			{
+				((MC_frmSelectCBRIcon)s).lstViewIcons.Items[2].Selected = true;
+				s.DialogResult = DialogResult.OK;
+			});
+			EditRecipe(f, "Pizza", "200", "01:00", "20");
+		});
+		Run(clsE4, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 2));
+		DoubleClick(clsE4, "lstViewCBRCategories_MouseDoubleClick", f => { });
+		MC_CATEGORY clsSnacks = Get<MC_CATEGORY[]>(clsE4, "arclsCBRCategories")[0];
+		clsSnacks.RecipesIndex[0] = 0;
+		clsSnacks.ItemsCounts = 1;
+		MC_DRAG_RECIPE clsDragged = new MC_DRAG_RECIPE { clsRecipe = RecipeAt(clsE4, 0), imgRecipeIcon = Get<Bitmap[]>(clsE4, "arimgCBRIcons")[2] };
+
+		MC_frmCBRFile clsE5 = NewFile("eikon e5");
+		Assert.Equal(DragDropEffects.None, Drop(clsE4, "lstViewCBRRecipes", "CBRRECIPE", new[] { clsDragged }, clsE5));
+		MC_frmCBRFile clsE4s = NewFile("eikon e4s");
+		Assert.Equal(DragDropEffects.Copy, Drop(clsE4, "lstViewCBRRecipes", "CBRRECIPE", new[] { clsDragged }, clsE4s));
+		Assert.Equal(new[] { "Pizza" }, RecipeNames(clsE4s));
+		Assert.NotSame(RecipeAt(clsE4, 0), RecipeAt(clsE4s, 0));
+		Assert.Equal(20, RecipeAt(clsE4s, 0).Stage[0].FanSpeed);
+		Assert.Equal(3, Get<MC_MENU_COUNT>(clsE4s, "clsCBRMembersCount").NumIcons);
+
+		MC_DRAG_CATEGORY clsDragCategory = new MC_DRAG_CATEGORY { clsCategory = clsSnacks, imgIcon = clsDragged.imgRecipeIcon, arclsDragRecipe = new[] { clsDragged } };
+		MC_frmCBRFile clsE4b = NewFile("eikon e4");
+		Drop(clsE4, "lstViewCBRCategories", "CBRCATEGORY", clsDragCategory, clsE4b);
+		Assert.Equal(new[] { "Snacks" }, CategoryNames(clsE4b));
+		Assert.Equal("Pizza", RecipeAt(clsE4b, Get<MC_CATEGORY[]>(clsE4b, "arclsCBRCategories")[0].RecipesIndex[0]).Name[0]);
+
+		MC_frmAppDatabase clsLibrary = OpenLibrary();
+		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("pink.img", Color.Pink)));
+		string szIcon = LibraryOrder(clsLibrary).Last();
+		clsLibrary.Close();
+		ListView lstIcons = Get<ListView>(clsE5, "lstViewCBRIcons");
+		DragEventArgs clsArgs = new DragEventArgs(new DataObject(DataFormats.Text, "eikon e4,ICON," + szIcon), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+		Call(clsE5, "lstViewCBRIcons_DragDrop", lstIcons, clsArgs);
+		Assert.Equal(3, Get<MC_MENU_COUNT>(clsE5, "clsCBRMembersCount").NumIcons);
+		foreach (Form clsForm in new[] { clsE4, clsE4b, clsE4s, clsE5 })
+			Close(clsForm);
+	}
+
+	private void SelectLanguage(string szName)
+	{
+		Run(clsParent, "msiSelectLanguage_Click", f =>
+		{
+			ListView lstLanguages = Get<ListView>(f, "lstLanguages");
+			lstLanguages.Items.Cast<ListViewItem>().First(i => i.Text == szName).Selected = true;
+			Call(f, "btnSelect_Click", null, EventArgs.Empty);
+			f.DialogResult = DialogResult.OK;
+		});
+	}
+
+	[Fact]
+	public void LanguageRecaptionsTheMainWindowAndItsChildren()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza");
+		MC_frmAppDatabase clsLibrary = OpenLibrary();
+		try
+		{
+			SelectLanguage("ESPAÑOL");
+			Assert.Equal("&Archivo", Get<ToolStripMenuItem>(clsParent, "msiFile").Text);
+			Assert.Equal("Biblioteca de iconos", clsLibrary.Text);
+			Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRRecipes");
+			Select(Get<ListView>(clsFile, "lstViewCBRRecipes"), 0);
+			Run(clsFile, "btnCBRDeleteRecipe_Click", null, DialogResult.No);
+			Run(clsFile, "btnCBRNewRecipe_Click", f => { Assert.Equal("Guardar receta", Get<Button>(f, "btnSaveRecipe").Text); f.Close(); });
+		}
+		finally
+		{
+			SelectLanguage("ENGLISH");
+		}
+		Assert.Equal("&File", Get<ToolStripMenuItem>(clsParent, "msiFile").Text);
+		Assert.NotEqual("Are you sure you want to delete Recipe?", arszMessages.Single());
+		clsLibrary.Close();
+		Close(clsFile);
+	}
+
+	/// <summary>Prints through szHandler with the default printer (cups-pdf) and returns the new PDF it writes.</summary>
+	private string Print(MC_frmCBRFile clsFile, string szHandler)
+	{
+		string szOut = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+		DateTime dtStart = DateTime.Now;
+		Run(clsFile, szHandler, f => f.DialogResult = DialogResult.OK);
+		for (int i = 0; i < 300; i++)
+		{
+			string szPdf = Directory.Exists(szOut) ? Directory.GetFiles(szOut, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= dtStart.AddSeconds(-1)) : null;
+			if (szPdf != null)
+				return szPdf;
+			System.Threading.Thread.Sleep(100);
+		}
+		return null;
+	}
+
+	[Fact]
+	public void PrintRecipesReachesThePrinter()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza", "220", "01:30");
+		NewRecipe(clsFile, "Toast");
+		string szPdf = Print(clsFile, "btnPrintRecipes_Click");
+		Assert.Empty(arszMessages);
+		Assert.NotNull(szPdf);
+		Close(clsFile);
 	}
 }

@@ -460,11 +460,11 @@ public class SmoothieTests
 			string szEnglish = msiFile.Text;
 			Run(clsMain, "setLanguageToolStripMenuItem_Click", f =>
 			{
-				int nIndex = Array.IndexOf(F<string[]>(f, "arszLanguages"), "French");
+				int nIndex = Array.IndexOf(F<string[]>(f, "arszLanguages"), "Spanish");
 				F<ListView>(f, "lstLanguages").Items[nIndex].Selected = true;
 				Click(f, "btnSelect");
 			});
-			Assert.Equal("French", F<string>(clsMain, "szLanguage"));
+			Assert.Equal("Spanish", F<string>(clsMain, "szLanguage"));
 			Assert.NotEqual(szEnglish, msiFile.Text);
 		}
 	}

@@ -210,7 +210,7 @@ public class SolrovoTests
 		Assert.Equal(File.ReadAllBytes(szFile), File.ReadAllBytes(szCopy));
 		Run(() => clsFile.Close(), f => { }, DialogResult.No);
 
-		Call(clsMain, "openMenuFile", szFile);
+		Run(() => Call(clsMain, "openMenuFile", szFile), f => { }, DialogResult.OK);
 		frmMenuFile clsOpened = (frmMenuFile)clsMain.MdiChildren.Single();
 		SOLROVO_MenuFile stMenu = Menu(clsOpened);
 		Assert.Equal("SOLROVO - SolrovoTests.solrovo", clsOpened.Text);
@@ -261,10 +261,6 @@ public class SolrovoTests
 		Assert.Equal(3, stMenu.productsCount);
 		Assert.Equal(new uint[] { 2, 0 }, stMenu.products[1].productsList.Take(2));
 		Assert.Equal(0u, stMenu.dayParts[0].productsList[2, 0]);
-
-		// Under Mono a dialog left to the finalizer ends the program.
-		GC.Collect();
-		GC.WaitForPendingFinalizers();
 		Exit(clsMain);
 	}
 
@@ -461,13 +457,13 @@ public class SolrovoTests
 		frmMain clsMain = NewMain();
 		frmMenuFile clsFile = NewMenuFile(clsMain, 1);
 		clsFile.menuFileName_m = szFile;
-		Run(() => clsFile.Close(), f => { }, DialogResult.Cancel);
-		Assert.Single(clsMain.MdiChildren);
-		Run(() => clsFile.Close(), f => { }, DialogResult.Yes);
-		Assert.Empty(clsMain.MdiChildren);
-		Assert.True(File.Exists(szFile));
-
 		NewMenuFile(clsMain, 1);
+		Run(() => clsFile.Close(), f => { }, DialogResult.Cancel);
+		Assert.Equal(2, clsMain.MdiChildren.Length);
+		// Yes saves the window being closed, not the other (active) one.
+		Run(() => clsFile.Close(), f => { }, DialogResult.Yes);
+		Assert.Single(clsMain.MdiChildren);
+		Assert.True(File.Exists(szFile));
 		Exit(clsMain);
 		Assert.True(clsMain.IsDisposed);
 	}

@@ -429,7 +429,7 @@ namespace MenuConnect
                         break;
                     }
 
-                    imgPicture = Image.FromFile(szDataPath + "MC\\IconsLib\\" + arszLibIcons[iRow + iFor]);
+                    imgPicture = Image.FromFile((szDataPath + "MC\\IconsLib\\" + arszLibIcons[iRow + iFor]).Replace('\\', Path.DirectorySeparatorChar));
                     imgImage = Module1.imgResizeImage(imgPicture, 43, 43);
 
                     lstDatabaseIcons.Images.Add(imgImage);
@@ -531,7 +531,7 @@ namespace MenuConnect
 
                         try
                         {
-                            imgPicture.Save(szDataPath + "MC\\IconsLib\\" + Convert.ToString(usIndex) + ".bmp");
+                            imgPicture.Save((szDataPath + "MC\\IconsLib\\" + Convert.ToString(usIndex) + ".bmp").Replace('\\', Path.DirectorySeparatorChar));
                             // The new name is appended after the current last icon, so added icons
                             // always go to the end of the order.
                             arszLibIcons[nIconsCount] = Convert.ToString(usIndex) + ".bmp";
@@ -675,7 +675,7 @@ namespace MenuConnect
 
                 for (nFor = 0; nFor < lstDefaultUserIcons.Images.Count; nFor++)
                 {
-                    lstDefaultUserIcons.Images[nFor].Save(szDataPath + "MC\\IconsLib\\" + Convert.ToString(nFor) + ".bmp");
+                    lstDefaultUserIcons.Images[nFor].Save((szDataPath + "MC\\IconsLib\\" + Convert.ToString(nFor) + ".bmp").Replace('\\', Path.DirectorySeparatorChar));
                     arszLibIcons[nFor] = Convert.ToString(nFor) + ".bmp";
                     strWriter.WriteLine(arszLibIcons[nFor]);
                 }

@@ -216,9 +216,9 @@ namespace MenuConnect
                 }
                 try
                 {
-                    imgBitmap = new Bitmap(szDataPath +
+                    imgBitmap = new Bitmap((szDataPath +
                                    @"MC\IconsLib\" +
-                                   arszLibIcons[nAppIconsListIndex + i]);
+                                   arszLibIcons[nAppIconsListIndex + i]).Replace('\\', Path.DirectorySeparatorChar));
                     lstAppIcons.Images.Add(Module1.imgResizeImage(imgBitmap, 43, 43));
                     // Item i uses image i, because the image list was cleared above and filled in
                     // the same order. If a file fails to load, it is skipped in both lists, which
@@ -521,7 +521,7 @@ namespace MenuConnect
                            + arszLibIcons[nRepoIconsPageIndex * 6 + lstViewAppIcons.SelectedItems[0].Index];
                 try
                 {   
-                    imgNewImage = Image.FromFile(FullPath);
+                    imgNewImage = Image.FromFile(FullPath.Replace('\\', Path.DirectorySeparatorChar));
                     // The file is resized to 43x43 before the duplicate check. The comparison
                     // therefore runs on the same size as the stored icons.
                     imgNewImage = Module1.imgResizeImage(imgNewImage, 43, 43);
