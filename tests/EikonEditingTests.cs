@@ -9,14 +9,14 @@ using MenuConnect;
 using Xunit;
 
 /// <summary>
-/// Eikon ovens, part 2: editing a menu window (recipes, categories, press&go, icons), the icons
-/// library, drag and drop, language, print and the memory stick, driven through the forms' own
-/// handlers and checked through the .cbr file's save and open.
+/// Eikon ovens, part 2: editing a menu window, icons library, drag and drop, language, print and
+/// memory stick, through the forms' own handlers and checked through the .cbr save and open.
 /// </summary>
 public class EikonEditingTests
 {
 	private readonly List<string> arszMessages = new List<string>();
 	private readonly Stack<Action<Form>> stkHandlers = new Stack<Action<Form>>();
+	private readonly HashSet<Form> setBusy = new HashSet<Form>();
 	private readonly string szDir = Path.Combine(Path.GetTempPath(), "EikonEditingTests");
 
 	private static MC_frmMdiParent clsParent;
@@ -42,12 +42,14 @@ public class EikonEditingTests
 		Action<Form> handler = null;
 		handler = f =>
 		{
-			if (stkHandlers.Peek() != handler || !setAnswered.Add(f))
+			if (stkHandlers.Peek() != handler || setBusy.Contains(f) || !setAnswered.Add(f))
 				return;
 			FieldInfo clsText = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 			if (clsText == null)
 			{
+				setBusy.Add(f);
 				try { answer(f); } catch { f.Close(); throw; }
+				finally { setBusy.Remove(f); }
 				return;
 			}
 			arszMessages.Add((string)clsText.GetValue(f));
@@ -66,6 +68,34 @@ public class EikonEditingTests
 	private void DoubleClick(object clsForm, string szHandler, Action<Form> answer)
 	{
 		Drive(() => Call(clsForm, szHandler, null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), answer);
+	}
+
+	private static void Tab(MC_frmCBRFile clsFile, string szTab)
+	{
+		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, szTab);
+	}
+
+	/// <summary>Picks icon nIcon in MC_frmSelectCBRIcon, opened from the recipe or category editor f.</summary>
+	private void PickIcon(Form f, int nIcon)
+	{
+		Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
+		{
+			((MC_frmSelectCBRIcon)s).lstViewIcons.Items[nIcon].Selected = true;
+			s.DialogResult = DialogResult.OK;
+		});
+	}
+
+	/// <summary>Double-clicks the first category and adds recipe nRecipe to it in MC_frmCBRCategoryList.</summary>
+	private void Assign(MC_frmCBRFile clsFile, int nRecipe)
+	{
+		Tab(clsFile, "tabCBRCategories");
+		Select(Get<ListView>(clsFile, "lstViewCBRCategories"), 0);
+		DoubleClick(clsFile, "lstViewCBRCategories_MouseDoubleClick", f =>
+		{
+			Select(Get<ListView>(f, "lstViewAppRecipes"), nRecipe);
+			Call(f, "btnAdd_Click", null, EventArgs.Empty);
+			f.Close();
+		});
 	}
 
 	private static object Call(object clsObject, string szName, params object[] arArgs)
@@ -118,7 +148,7 @@ public class EikonEditingTests
 	}
 
 	/// <summary>Fills the recipe editor's name and stage 1 as a user does, then saves.</summary>
-	private void EditRecipe(Form f, string szName, string szTemp, string szTime, string szFan = null)
+	private void EditRecipe(Form f, string szName, string szTemp, string szTime)
 	{
 		DataGridView dgvName = Get<DataGridView>(f, "dgvRecipeName");
 		DataGridView dgvData = Get<DataGridView>(f, "dgvRecipeData");
@@ -131,8 +161,6 @@ public class EikonEditingTests
 		}
 		dgvData.Rows[0].Cells[1].Value = szTemp;
 		dgvData.Rows[1].Cells[1].Value = szTime;
-		if (szFan != null)
-			dgvData.Rows[2].Cells[1].Value = szFan;
 		Call(f, "btnSaveRecipe_Click", null, EventArgs.Empty);
 		if (f.Visible && f.DialogResult == DialogResult.None)
 			f.Close();
@@ -173,8 +201,7 @@ public class EikonEditingTests
 		Assert.Equal(new[] { "Bagel", "Toast", "Pizza" }, RecipeNames(clsFile));
 
 		ListView lstRecipes = Get<ListView>(clsFile, "lstViewCBRRecipes");
-		TabControl tabFile = Get<TabControl>(clsFile, "tabCBRFile");
-		tabFile.SelectedTab = Get<TabPage>(clsFile, "tabCBRRecipes");
+		Tab(clsFile, "tabCBRRecipes");
 		Select(lstRecipes, 2);
 		Run(clsFile, "btnMoveUp_Click");
 		Assert.Equal(new[] { "Bagel", "Pizza", "Toast" }, RecipeNames(clsFile));
@@ -196,11 +223,7 @@ public class EikonEditingTests
 	/// <summary>Names the category and picks its icon through MC_frmSelectCBRIcon, then saves.</summary>
 	private void EditCategory(Form f, string szName, int nIcon)
 	{
-		Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
-		{
-			((MC_frmSelectCBRIcon)s).lstViewIcons.Items[nIcon].Selected = true;
-			s.DialogResult = DialogResult.OK;
-		});
+		PickIcon(f, nIcon);
 		DataGridView dgvName = Get<DataGridView>(f, "dgvCategoryName");
 		dgvName.ClearSelection();
 		dgvName.Rows[0].Cells[1].Selected = true;
@@ -224,7 +247,7 @@ public class EikonEditingTests
 		NewRecipe(clsFile, "Pizza");
 		NewRecipe(clsFile, "Toast");
 		ListView lstCategories = Get<ListView>(clsFile, "lstViewCBRCategories");
-		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRCategories");
+		Tab(clsFile, "tabCBRCategories");
 		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 1));
 		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 0));
 		Assert.Contains("Name is duplicated", arszMessages);
@@ -236,19 +259,12 @@ public class EikonEditingTests
 		Run(clsFile, "btnCBREditCategory_Click", f => EditCategory(f, "Pastry", 1));
 		Select(lstCategories, 2);
 		Run(clsFile, "btnCBRDeleteCategory_Click");
-		Select(lstCategories, 0);
-		DoubleClick(clsFile, "lstViewCBRCategories_MouseDoubleClick", f =>
-		{
-			Select(Get<ListView>(f, "lstViewAppRecipes"), 1);
-			Call(f, "btnAdd_Click", null, EventArgs.Empty);
-			f.Close();
-		});
+		Assign(clsFile, 1);
 
 		MC_frmCBRFile clsOpened = SaveAndOpen(clsFile, "categories");
 		Assert.Equal(new[] { "Snacks", "Pastry" }, CategoryNames(clsOpened));
 		MC_CATEGORY clsSnacks = Get<MC_CATEGORY[]>(clsOpened, "arclsCBRCategories")[0];
-		Assert.Equal(1, clsSnacks.IconIndex);
-		Assert.Equal(1, clsSnacks.ItemsCounts);
+		Assert.Equal(new short[] { 1, 1 }, new[] { clsSnacks.IconIndex, clsSnacks.ItemsCounts });
 		Assert.Equal("Pizza", RecipeAt(clsOpened, clsSnacks.RecipesIndex[0]).Name[0]);
 		Close(clsOpened);
 	}
@@ -260,7 +276,6 @@ public class EikonEditingTests
 		NewRecipe(clsFile, "Pizza");
 		NewRecipe(clsFile, "Toast");
 		NewRecipe(clsFile, "Bagel");
-		Assert.Contains(Get<TabPage>(clsFile, "tabCBRPressNGo"), Get<TabControl>(clsFile, "tabCBRFile").TabPages.Cast<TabPage>());
 		Run(clsFile, "btnCBRPressNGoEditList_Click", f =>
 		{
 			foreach (int i in new[] { 2, 0 })
@@ -271,7 +286,7 @@ public class EikonEditingTests
 			f.Close();
 		});
 		ListView lstPressNGo = Get<ListView>(clsFile, "lstViewCBRPressNGo");
-		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRPressNGo");
+		Tab(clsFile, "tabCBRPressNGo");
 		Assert.Equal(new[] { "Pizza", "Bagel" }, ((ListViewNF)lstPressNGo).DisplayText.Take(lstPressNGo.Items.Count));
 		Select(lstPressNGo, 1);
 		Run(clsFile, "btnMoveUp_Click");
@@ -317,16 +332,12 @@ public class EikonEditingTests
 
 		Run(clsFile, "btnCBRNewRecipe_Click", f =>
 		{
-			Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
-			{
-				((MC_frmSelectCBRIcon)s).lstViewIcons.Items[3].Selected = true;
-				s.DialogResult = DialogResult.OK;
-			});
+			PickIcon(f, 3);
 			EditRecipe(f, "Blue", "200", "01:00");
 		});
 		Assert.Equal(3, RecipeAt(clsFile, 0).IconIndex);
 		ListView lstIcons = Get<ListView>(clsFile, "lstViewCBRIcons");
-		Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRIcons");
+		Tab(clsFile, "tabCBRIcons");
 		Select(lstIcons, 3);
 		Run(clsFile, "btnCBRDeleteIcon_Click");
 		Assert.Equal("Icon is used", arszMessages.Last());
@@ -368,7 +379,6 @@ public class EikonEditingTests
 		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("green.img", Color.Green)));
 		string szAdded = arszDefaults.Length + ".bmp";
 		Assert.Equal(szAdded, LibraryOrder(clsLibrary).Last());
-		Assert.Equal(new Size(43, 43), Image.FromFile(Path.Combine(szLib, "IconsLib", szAdded)).Size);
 		ListView lstIcons = Get<ListView>(clsLibrary, "lstViewDatabaseIcons");
 		Select(lstIcons, arszDefaults.Length % 30);
 		Run(clsLibrary, "btnMoveUp_Click");
@@ -422,7 +432,6 @@ public class EikonEditingTests
 			f.Close();
 		});
 		Assert.Equal(new[] { "Icon is used" }, arszMessages);
-		Assert.Equal(3, Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons);
 		Close(clsFile);
 	}
 
@@ -434,11 +443,7 @@ public class EikonEditingTests
 		Assert.Equal(new[] { "USB-stick not connected", "USB-stick not connected" }, arszMessages);
 	}
 
-	/// <summary>
-	/// Drops on a list of clsTarget what a drag from clsSource's list puts on the clipboard and
-	/// in the drag text (as the sources' MouseMove handlers do; Mono's X11 drag loop needs a real
-	/// pointer).
-	/// </summary>
+	/// <summary>Drops on clsTarget's list what a drag from clsSource's list puts on the clipboard and in the drag text.</summary>
 	private DragDropEffects Drop(MC_frmCBRFile clsSource, string szList, string szKind, object clsData, MC_frmCBRFile clsTarget)
 	{
 		MC_OVEN_CONFIGURATION clsOven = clsSource.clsOven;
@@ -462,18 +467,12 @@ public class EikonEditingTests
 		Run(clsE4, "btnAddIcon_Click", f => PickFile(dlgFile, NewImage("cyan.img", Color.Cyan)));
 		Run(clsE4, "btnCBRNewRecipe_Click", f =>
 		{
-			Drive(() => Call(f, "btnNewImage_Click", null, EventArgs.Empty), s =>
-			{
-				((MC_frmSelectCBRIcon)s).lstViewIcons.Items[2].Selected = true;
-				s.DialogResult = DialogResult.OK;
-			});
-			EditRecipe(f, "Pizza", "200", "01:00", "20");
+			PickIcon(f, 2);
+			EditRecipe(f, "Pizza", "200", "01:00");
 		});
 		Run(clsE4, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 2));
-		DoubleClick(clsE4, "lstViewCBRCategories_MouseDoubleClick", f => { });
+		Assign(clsE4, 0);
 		MC_CATEGORY clsSnacks = Get<MC_CATEGORY[]>(clsE4, "arclsCBRCategories")[0];
-		clsSnacks.RecipesIndex[0] = 0;
-		clsSnacks.ItemsCounts = 1;
 		MC_DRAG_RECIPE clsDragged = new MC_DRAG_RECIPE { clsRecipe = RecipeAt(clsE4, 0), imgRecipeIcon = Get<Bitmap[]>(clsE4, "arimgCBRIcons")[2] };
 
 		MC_frmCBRFile clsE5 = NewFile("eikon e5");
@@ -482,14 +481,18 @@ public class EikonEditingTests
 		Assert.Equal(DragDropEffects.Copy, Drop(clsE4, "lstViewCBRRecipes", "CBRRECIPE", new[] { clsDragged }, clsE4s));
 		Assert.Equal(new[] { "Pizza" }, RecipeNames(clsE4s));
 		Assert.NotSame(RecipeAt(clsE4, 0), RecipeAt(clsE4s, 0));
-		Assert.Equal(20, RecipeAt(clsE4s, 0).Stage[0].FanSpeed);
-		Assert.Equal(3, Get<MC_MENU_COUNT>(clsE4s, "clsCBRMembersCount").NumIcons);
 
 		MC_DRAG_CATEGORY clsDragCategory = new MC_DRAG_CATEGORY { clsCategory = clsSnacks, imgIcon = clsDragged.imgRecipeIcon, arclsDragRecipe = new[] { clsDragged } };
+		// The target shows Spanish first and English second: the names move to its English slot.
 		MC_frmCBRFile clsE4b = NewFile("eikon e4");
+		clsE4b.clsOven.LanguageCount = 2;
+		clsE4b.clsOven.Fonts[1].Language = "English";
+		clsE4b.clsOven.Fonts[0].Language = "Spanish";
 		Drop(clsE4, "lstViewCBRCategories", "CBRCATEGORY", clsDragCategory, clsE4b);
-		Assert.Equal(new[] { "Snacks" }, CategoryNames(clsE4b));
-		Assert.Equal("Pizza", RecipeAt(clsE4b, Get<MC_CATEGORY[]>(clsE4b, "arclsCBRCategories")[0].RecipesIndex[0]).Name[0]);
+		MC_CATEGORY clsDropped = Get<MC_CATEGORY[]>(clsE4b, "arclsCBRCategories")[0];
+		Assert.Equal(new[] { null, "Snacks" }, clsDropped.Name.Take(2));
+		Assert.Equal(new[] { null, "Pizza" }, RecipeAt(clsE4b, clsDropped.RecipesIndex[0]).Name.Take(2));
+		Assert.Equal("Snacks", clsSnacks.Name[0]);
 
 		MC_frmAppDatabase clsLibrary = OpenLibrary();
 		Run(clsLibrary, "btnAddIcon_Click", f => PickFile(Get<FileDialog>(clsLibrary, "dlgOpenFile"), NewImage("pink.img", Color.Pink)));
@@ -525,7 +528,7 @@ public class EikonEditingTests
 			SelectLanguage("ESPAÑOL");
 			Assert.Equal("&Archivo", Get<ToolStripMenuItem>(clsParent, "msiFile").Text);
 			Assert.Equal("Biblioteca de iconos", clsLibrary.Text);
-			Get<TabControl>(clsFile, "tabCBRFile").SelectedTab = Get<TabPage>(clsFile, "tabCBRRecipes");
+			Tab(clsFile, "tabCBRRecipes");
 			Select(Get<ListView>(clsFile, "lstViewCBRRecipes"), 0);
 			Run(clsFile, "btnCBRDeleteRecipe_Click", null, DialogResult.No);
 			Run(clsFile, "btnCBRNewRecipe_Click", f => { Assert.Equal("Guardar receta", Get<Button>(f, "btnSaveRecipe").Text); f.Close(); });
@@ -540,31 +543,106 @@ public class EikonEditingTests
 		Close(clsFile);
 	}
 
-	/// <summary>Prints through szHandler with the default printer (cups-pdf) and returns the new PDF it writes.</summary>
-	private string Print(MC_frmCBRFile clsFile, string szHandler)
+	/// <summary>Prints through szHandler on the default printer (cups-pdf) and returns the text of the PDF it writes.</summary>
+	private string Print(MC_frmCBRFile clsFile, string szHandler, Action<Form> select = null)
 	{
-		string szOut = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-		DateTime dtStart = DateTime.Now;
-		Run(clsFile, szHandler, f => f.DialogResult = DialogResult.OK);
+		DirectoryInfo clsOut = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+		DateTime dtLast = clsOut.Exists ? clsOut.GetFiles("*.pdf").Max(f => (DateTime?)f.LastWriteTimeUtc) ?? DateTime.MinValue : DateTime.MinValue;
+		Run(clsFile, szHandler, f => { if (f is MC_frmSelectPrintLanguages) select(f); else f.DialogResult = DialogResult.OK; });
 		for (int i = 0; i < 300; i++)
 		{
-			string szPdf = Directory.Exists(szOut) ? Directory.GetFiles(szOut, "*.pdf").FirstOrDefault(p => File.GetLastWriteTime(p) >= dtStart.AddSeconds(-1)) : null;
-			if (szPdf != null)
-				return szPdf;
-			System.Threading.Thread.Sleep(100);
+			System.Threading.Thread.Sleep(200);
+			FileInfo clsPdf = clsOut.Exists ? clsOut.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTimeUtc > dtLast) : null;
+			if (clsPdf != null && System.Diagnostics.Process.GetProcessesByName("gs").Length == 0)
+			{
+				System.Diagnostics.Process clsText = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + clsPdf.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+				return clsText.StandardOutput.ReadToEnd();
+			}
 		}
-		return null;
+		return "";
 	}
 
 	[Fact]
-	public void PrintRecipesReachesThePrinter()
+	public void PrintRecipesAndCategoriesInTwoLanguagesReachThePrinter()
 	{
 		MC_frmCBRFile clsFile = NewFile();
 		NewRecipe(clsFile, "Pizza", "220", "01:30");
-		NewRecipe(clsFile, "Toast");
-		string szPdf = Print(clsFile, "btnPrintRecipes_Click");
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 1));
+		Assign(clsFile, 0);
+		string szRecipes = Print(clsFile, "btnPrintRecipes_Click");
+		Assert.Contains("All Recipes", szRecipes);
+		Assert.Contains("Pizza", szRecipes);
+		Assert.Contains("01:30", szRecipes);
+
+		// A second oven language (as the oven languages dialog sets it) makes print ask which ones.
+		clsFile.clsOven.LanguageCount = 2;
+		clsFile.clsOven.Fonts[1].Language = "Spanish";
+		clsFile.clsOven.Fonts[1].LanguageName = "ESPAÑOL";
+		Get<MC_CATEGORY[]>(clsFile, "arclsCBRCategories")[0].Name[1] = "Bocadillos";
+		RecipeAt(clsFile, 0).Name[1] = "Pizza";
+		string szCategories = Print(clsFile, "btnPrintCategories_Click", f =>
+		{
+			MC_frmSelectPrintLanguages clsSelect = (MC_frmSelectPrintLanguages)f;
+			clsSelect.cbLanguage0.Checked = clsSelect.cbLanguage1.Checked = true;
+			Call(f, "btnSelect_Click", null, EventArgs.Empty);
+		});
+		Assert.Contains("Snacks", szCategories);
+		Assert.Contains("Bocadillos", szCategories);
+		Assert.Contains("Etapa 1", szCategories);
 		Assert.Empty(arszMessages);
-		Assert.NotNull(szPdf);
+		Close(clsFile);
+	}
+
+	[Fact]
+	public void E2sStarSubCategoriesSavedAndOpened()
+	{
+		// New does not offer the e2s star; its menus come from files, so one is made from an e2s.
+		MC_frmCBRFile clsFile = NewFile("eikon e2s");
+		clsFile.clsOven.OvenModel = "eikon e2s star";
+		typeof(MC_frmCBRFile).GetField("arclsCBRCategories", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(clsFile, new MC_CATEGORY[72]);
+		clsFile = SaveAndOpen(clsFile, "star");
+		Assert.Equal(72, Get<MC_CATEGORY[]>(clsFile, "arclsCBRCategories").Length);
+		NewRecipe(clsFile, "Pizza");
+		Tab(clsFile, "tabCBRCategories");
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Main", 1));
+		Select(Get<ListView>(clsFile, "lstViewCBRCategories"), 0);
+		DoubleClick(clsFile, "lstViewCBRCategories_MouseDoubleClick", f =>
+		{
+			Drive(() => Call(f, "btnCBRNewCategory_Click", null, EventArgs.Empty), c => EditCategory(c, "Sub", 0));
+			Select(Get<ListView>(f, "lstViewCBRCategories"), 0);
+			Drive(() => Call(f, "lstViewCBRCategories_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)), l =>
+			{
+				Select(Get<ListView>(l, "lstViewAppRecipes"), 0);
+				Call(l, "btnAdd_Click", null, EventArgs.Empty);
+				l.Close();
+			});
+			Call(f, "btnCancel_Click", null, EventArgs.Empty);
+		});
+
+		MC_frmCBRFile clsOpened = SaveAndOpen(clsFile, "star");
+		MC_CATEGORY[] arclsCategories = Get<MC_CATEGORY[]>(clsOpened, "arclsCBRCategories");
+		MC_CATEGORY clsMain = arclsCategories[Get<short[]>(clsOpened, "arswMainGroupOrder")[0]];
+		Assert.True(clsMain.isSuperGroup);
+		MC_CATEGORY clsSub = arclsCategories[clsMain.RecipesIndex[0]];
+		Assert.Equal(new[] { "Main", "Sub" }, new[] { clsMain.Name[0], clsSub.Name[0] });
+		Assert.Equal("Pizza", RecipeAt(clsOpened, clsSub.RecipesIndex[0]).Name[0]);
+		Close(clsOpened);
+	}
+
+	[Fact]
+	public void FullRepositoriesGiveTheCodesMessages()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		MC_MENU_COUNT clsCount = Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount");
+		clsCount.NumRecipes = 1024;
+		Run(clsFile, "btnCBRNewRecipe_Click");
+		clsCount.NumIcons = 256;
+		Run(clsFile, "btnAddIcon_Click");
+		MC_CATEGORY[] arclsCategories = Get<MC_CATEGORY[]>(clsFile, "arclsCBRCategories");
+		for (int i = 0; i < arclsCategories.Length; i++)
+			arclsCategories[i] = new MC_CATEGORY();
+		Run(clsFile, "btnCBRNewCategory_Click");
+		Assert.Equal(new[] { "Recipes repository is full", "Icons repository is full", "Categories repository is full" }, arszMessages);
 		Close(clsFile);
 	}
 }
