@@ -220,6 +220,32 @@ public class EikonEditingTests
 		Close(clsOpened);
 	}
 
+	[Fact]
+	public void RecipePagesAndMovesKeepCategoriesOnTheirRecipes()
+	{
+		MC_frmCBRFile clsFile = NewFile();
+		for (int i = 0; i < 12; i++)
+			NewRecipe(clsFile, "R" + i);
+		Run(clsFile, "btnCBRNewCategory_Click", f => EditCategory(f, "Snacks", 1));
+		Assign(clsFile, 0);
+		MC_CATEGORY clsSnacks = Get<MC_CATEGORY[]>(clsFile, "arclsCBRCategories")[0];
+		Tab(clsFile, "tabCBRRecipes");
+		ListViewNF lstRecipes = (ListViewNF)Get<ListView>(clsFile, "lstViewCBRRecipes");
+		Select(lstRecipes, 0);
+		Run(clsFile, "btnMoveDown_Click");
+		Assert.Equal("R11", RecipeAt(clsFile, clsSnacks.RecipesIndex[0]).Name[0]);
+
+		int nPerPage = Get<int>(clsFile, "nItemsPerPage");
+		Run(clsFile, "btnPageDown_Click");
+		Assert.Equal(RecipeNames(clsFile).Skip(nPerPage), lstRecipes.DisplayText.Take(lstRecipes.Items.Count));
+		string szMoved = RecipeNames(clsFile)[nPerPage];
+		Select(lstRecipes, 0);
+		Run(clsFile, "btnMoveUp_Click");
+		Assert.Equal(0, Get<int>(clsFile, "nRecipesPageIndex"));
+		Assert.Equal(szMoved, lstRecipes.DisplayText[nPerPage - 1]);
+		Close(clsFile);
+	}
+
 	/// <summary>Names the category and picks its icon through MC_frmSelectCBRIcon, then saves.</summary>
 	private void EditCategory(Form f, string szName, int nIcon)
 	{
