@@ -1,8 +1,8 @@
 /*
  * Stand-in for FTDI's FTCSPI.dll: the SPI interface library of an FT2232 USB adapter, here with one
  * menu key attached (MenuConnect's legacy ovens read and write menu keys and firmware through it).
- * Mapped by the dllmap in MenuConnect.exe.config; the entry points bound by ordinal there are the
- * ones below. Calling convention and parameter blocks as in FTCSPI.h (BOOL and DWORD 4 bytes).
+ * Mapped by the dllmap in MenuConnect.exe.config; below are the entry points the program calls.
+ * Calling convention and parameter blocks as in FTCSPI.h (BOOL and DWORD 4 bytes).
  *
  * The key is a serial EEPROM of 32 KiB with 16-bit addresses and 64-byte pages, kept in a file
  * (32768 bytes; a missing file is a blank key, all 0xFF). It understands the commands the program
@@ -35,7 +35,6 @@ typedef DWORD FTC_HANDLE;
 #define FTC_FAILED_TO_COMPLETE_COMMAND 20
 #define FTC_INVALID_DEVICE_NAME_INDEX  22
 #define FTC_INVALID_DEVICE_NAME        25
-#define FTC_INVALID_CLOCK_DIVISOR      29
 
 #define KEY_SIZE   32768
 #define PAGE_SIZE  64
@@ -124,26 +123,10 @@ FTC_STATUS SPI_Close(FTC_HANDLE ftHandle)
 
 FTC_STATUS SPI_InitDevice(FTC_HANDLE ftHandle, DWORD dwClockDivisor)
 {
-	if (HANDLE != ftHandle)
-		return FTC_INVALID_HANDLE;
-	return (dwClockDivisor > 65535) ? FTC_INVALID_CLOCK_DIVISOR : FTC_SUCCESS;
-}
-
-/* 12 MHz / ((1 + divisor) * 2), as the FT2232's MPSSE clock. */
-FTC_STATUS SPI_GetClock(DWORD dwClockDivisor, DWORD *lpdwClockFrequencyHz)
-{
-	if (dwClockDivisor > 65535)
-		return FTC_INVALID_CLOCK_DIVISOR;
-	*lpdwClockFrequencyHz = 12000000 / ((1 + dwClockDivisor) * 2);
-	return FTC_SUCCESS;
-}
-
-FTC_STATUS SPI_SetGPIOs(FTC_HANDLE ftHandle, void *pChipSelectsDisableStates, void *pHighInputOutputPins)
-{
 	return (HANDLE == ftHandle) ? FTC_SUCCESS : FTC_INVALID_HANDLE;
 }
 
-FTC_STATUS SPI_ClearDeviceCmdSequence(FTC_HANDLE ftHandle)
+FTC_STATUS SPI_SetGPIOs(FTC_HANDLE ftHandle, void *pChipSelectsDisableStates, void *pHighInputOutputPins)
 {
 	return (HANDLE == ftHandle) ? FTC_SUCCESS : FTC_INVALID_HANDLE;
 }
@@ -206,7 +189,6 @@ FTC_STATUS SPI_GetErrorCodeString(char *lpLanguage, FTC_STATUS StatusCode, char 
 	case FTC_FAILED_TO_COMPLETE_COMMAND: sz = "Failed to complete command"; break;
 	case FTC_INVALID_DEVICE_NAME_INDEX:  sz = "Invalid device name index"; break;
 	case FTC_INVALID_DEVICE_NAME:        sz = "Invalid device name"; break;
-	case FTC_INVALID_CLOCK_DIVISOR:      sz = "Invalid clock divisor"; break;
 	default:                             sz = "Unknown error"; break;
 	}
 	snprintf(lpErrorMessageBuffer, dwBufferSize, "%s", sz);

@@ -120,6 +120,7 @@ public class EikonTests : IDisposable
 	{
 		Form clsBefore = clsMain.ActiveMdiChild;
 		Get<OpenFileDialog>(clsMain, "dlgOpenFile").FileName = szFile;
+		Get<OpenFileDialog>(clsMain, "dlgOpenFile").FilterIndex = szFile.EndsWith(".hex") ? 2 : 1;
 		Run(() => Click(clsMain, "msiOpenCBRFile_Click"), FileOk);
 		return clsMain.ActiveMdiChild == clsBefore ? null : (MC_frmCBRFile)clsMain.ActiveMdiChild;
 	}

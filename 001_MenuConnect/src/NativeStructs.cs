@@ -1,5 +1,3 @@
-using System.Runtime.InteropServices;
-
 // Buffers of Module1 (obfuscated names kept as they are).
 
 namespace a

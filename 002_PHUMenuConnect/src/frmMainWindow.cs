@@ -1,8 +1,5 @@
 using System;
-using System.Drawing;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.IO;
 
 namespace PHU_MenuConnect
 {
