@@ -197,4 +197,16 @@ partial class Module1
 	{
 		return szGetEmbeddedLanguage((byte*)pcLanguageName);
 	}
+
+	// Mono's libgdiplus places the text of a printer page in points but lines in hundredths of an
+	// inch; under Mono the page is drawn in points scaled to hundredths, so both agree (text comes
+	// out at 72 % of its size).
+	internal static void vSetPrintUnits(Graphics objGraphics)
+	{
+		if (null != Type.GetType("Mono.Runtime"))
+		{
+			objGraphics.PageUnit = GraphicsUnit.Point;
+			objGraphics.ScaleTransform(0.72f, 0.72f);
+		}
+	}
 }

@@ -457,18 +457,6 @@ partial class Module1
         return 0;
     }
 
-    // Mono's libgdiplus places the text of a printer page in points but lines in hundredths of an
-    // inch; under Mono the page is drawn in points scaled to hundredths, so both agree (text comes
-    // out at 72 % of its size).
-    internal static void vMkAppPrintUnits(Graphics objGraphics)
-    {
-        if (null != Type.GetType("Mono.Runtime"))
-        {
-            objGraphics.PageUnit = GraphicsUnit.Point;
-            objGraphics.ScaleTransform(0.72f, 0.72f);
-        }
-    }
-
     /// <summary>
     /// Prints the rows of a MenuKey one editor's grid from nRowIndex on, under the title and the
     /// column headers, and asks for another page while rows are left.

@@ -714,6 +714,7 @@ namespace MenuConnect
 
 		private void clsPrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
+			Module1.vSetPrintUnits(e.Graphics);
 			vPrintCbrDataPrintPage(e);
 		}
 		private void btnPrintPressNGo_Click(object sender, System.EventArgs e)

@@ -1443,7 +1443,7 @@ private void btnConfiguration_Click(object sender, EventArgs e) {
 //*****************************************************************************
 
 private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e) {
-     Module1.vMkAppPrintUnits(e.Graphics);
+     Module1.vSetPrintUnits(e.Graphics);
      vPrintPage(e);
 }
 }   //  End of public class MK_frm402S1GDataEntry 

@@ -999,7 +999,7 @@ namespace MenuConnect
         /// </summary>
         private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Module1.vMkAppPrintUnits(e.Graphics);
+            Module1.vSetPrintUnits(e.Graphics);
             vPrintPage(e);
         }
 

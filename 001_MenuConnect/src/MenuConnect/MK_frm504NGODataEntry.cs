@@ -1155,7 +1155,7 @@ namespace MenuConnect
 
         private void objPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Module1.vMkAppPrintUnits(e.Graphics);
+            Module1.vSetPrintUnits(e.Graphics);
             vPrintPage(e);
 
             return;

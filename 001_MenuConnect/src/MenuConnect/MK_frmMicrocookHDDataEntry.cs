@@ -826,7 +826,7 @@ namespace MenuConnect
         }
         private void objPrintDocument_PrintPage(Object sender, PrintPageEventArgs e)
         {
-            Module1.vMkAppPrintUnits(e.Graphics);
+            Module1.vSetPrintUnits(e.Graphics);
             vPrintPage(e);
         }
     }
