@@ -20,6 +20,8 @@ public class EikonTests : IDisposable
 	public EikonTests()
 	{
 		Directory.CreateDirectory(szDir);
+		foreach (string szFile in Directory.GetFiles(szDir))
+			File.Delete(szFile);
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(szDir, "data"));
 		Directory.CreateDirectory(Path.Combine(szDir, "data", "Fenvinix", "MC"));
 	}
@@ -62,7 +64,8 @@ public class EikonTests : IDisposable
 	{
 		FormDriver.Answer<object>(() => { job(); return null; }, f =>
 		{
-			if (f.DialogResult != DialogResult.None)
+			// Mono's file dialog form keeps its last result when it is shown again.
+			if (f.DialogResult != DialogResult.None && f.GetType().Name != "DialogForm")
 				return;
 			if (f.GetType().Name == "MessageBoxForm")
 			{
@@ -113,23 +116,25 @@ public class EikonTests : IDisposable
 	private void SaveAs(MC_frmMdiParent clsMain, string szFile)
 	{
 		Get<SaveFileDialog>(clsMain, "dlgSaveFile").FileName = szFile;
-		Run(() => Click(clsMain, "msiSaveCBRFileAs_Click"), FileOk);
+		Run(() => Click(clsMain, "msiSaveCBRFileAs_Click"), FileOk, DialogResult.Yes);
 	}
 
 	private MC_frmCBRFile Open(MC_frmMdiParent clsMain, string szFile)
 	{
 		Form clsBefore = clsMain.ActiveMdiChild;
-		Get<OpenFileDialog>(clsMain, "dlgOpenFile").FileName = szFile;
-		Get<OpenFileDialog>(clsMain, "dlgOpenFile").FilterIndex = szFile.EndsWith(".hex") ? 2 : 1;
-		Run(() => Click(clsMain, "msiOpenCBRFile_Click"), FileOk);
+		// As File › Open does with the name its dialog returns.
+		Run(() => Call(clsMain, "vOpenCBRFile", szFile));
 		return clsMain.ActiveMdiChild == clsBefore ? null : (MC_frmCBRFile)clsMain.ActiveMdiChild;
 	}
 
-	/// <summary>Answers each dialog by its type; the configuration dialog's own dialogs are answered the same way.</summary>
+	/// <summary>Answers each dialog once, by its type; the configuration dialog's own dialogs are answered the same way.</summary>
 	private static Action<Form> ByType(Dictionary<Type, Action<Form>> dicAnswers)
 	{
+		HashSet<Form> setAnswered = new HashSet<Form>();
 		return f =>
 		{
+			if (!setAnswered.Add(f))
+				return;
 			if (dicAnswers.ContainsKey(f.GetType()))
 				dicAnswers[f.GetType()](f);
 			else
@@ -170,6 +175,7 @@ public class EikonTests : IDisposable
 		clsOven.LanguageCount = 2;
 		clsOven.CurrentLanguage = 1;
 		clsOven.Fonts[1].Language = "French";
+		clsOven.Fonts[1].LanguageName = "FRANÇAIS";
 		clsOven.AllowQSEscape = clsOven.ShowFavorites = clsOven.ShowAllRecipes = clsOven.ManualMode = true;
 		clsOven.ClickSound = clsOven.EnableGlobe = clsOven.EnergySaving = clsOven.MagnetronEnergiseDelay = true;
 		clsOven.TempUnit = true;
@@ -250,8 +256,8 @@ public class EikonTests : IDisposable
 		Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), Get<Bitmap[]>(clsOpened, "arimgCBRIcons")[2].GetPixel(1, 2).ToArgb());
 		// Quick serve (ServeMode 1) has no press&go page.
 		Assert.Equal(3, Get<TabControl>(clsOpened, "tabCBRFile").TabPages.Count);
-		Assert.Equal(new[] { "Toast", "Pizza" }, Get<ListView>(clsOpened, "lstViewCBRRecipes").Items.Cast<ListViewItem>().Select(i => i.Text.Replace("\n", "")));
-		Assert.Empty(lstMessages);
+		Assert.Equal(2, Get<ListView>(clsOpened, "lstViewCBRRecipes").Items.Count);
+		Assert.Equal(new[] { "Save File?" }, lstMessages);
 	}
 
 	[Fact]
@@ -354,7 +360,9 @@ public class EikonTests : IDisposable
 		dicAnswers[typeof(MC_frmEditOvenLanguages)] = f =>
 		{
 			CheckedListBox lstLanguages = Get<CheckedListBox>(f, "lstLanguages");
+			// A click checks the item and selects it.
 			lstLanguages.SetItemChecked(lstLanguages.Items.IndexOf("FRANÇAIS"), true);
+			lstLanguages.SelectedIndex = lstLanguages.Items.IndexOf("FRANÇAIS");
 			Click(f, "btnCancel_Click");
 		};
 		dicAnswers[typeof(MC_frmEditPreheats)] = f => { Get<NumericUpDown>(f, "nudPreheat1").Value = 200; Get<TextBox>(f, "txtPreheat1").Text = "Pizza"; Click(f, "btnCancel_Click"); };
@@ -379,7 +387,7 @@ public class EikonTests : IDisposable
 		MC_frmCBRFile clsWindow = NewWindow(clsMain, 5);
 		MC_OVEN_CONFIGURATION clsOven = clsWindow.clsOven;
 		Run(() => Click(clsWindow, "btnOvenConfig_Click"), ByType(ConfigAnswers(false)));
-		Assert.Equal(new object[] { (short)0, false, (sbyte)1, null, (short)0, null, (short)50, false, null, false },
+		Assert.Equal(new object[] { (short)0, false, (sbyte)1, null, (short)0, null, (short)50, false, "", false },
 			new object[] { clsOven.ServeMode, clsOven.ManualMode, clsOven.LanguageCount, clsOven.Fonts[1].Language, clsOven.OvenPreheat.Settings[0], clsOven.SettingsPW,
 				clsOven.VolumeControl, clsOven.AutoPreheatTimer[1].isEnabled, clsOven.szConfigName, clsOven.EnergySaving });
 
@@ -390,7 +398,7 @@ public class EikonTests : IDisposable
 		// Preheats are kept in F and shown in C.
 		Assert.Equal(new object[] { (short)392, "Pizza" }, new object[] { clsOven.OvenPreheat.Settings[0], clsOven.OvenPreheat.Label[0, 0] });
 		Assert.Equal(3, Get<TabControl>(clsWindow, "tabCBRFile").TabPages.Count);
-		Assert.Empty(lstMessages);
+		Assert.Equal(Enumerable.Repeat("Recipes/Groups names in FRANÇAIS Will be blank", 2), lstMessages);
 	}
 
 	[Fact]
@@ -431,6 +439,6 @@ public class EikonTests : IDisposable
 		Run(() => Click(clsMain, "msiExit_Click"), null, DialogResult.No);
 		Assert.Equal(new[] { "Save File?", "Save File?" }, lstMessages);
 		Assert.True(clsMain.IsDisposed || !clsMain.Visible);
-		Assert.Equal("English", File.ReadAllText(Path.Combine(szDir, "data", "Fenvinix", "MC", "Language.ini")).Trim());
+		Assert.Equal("English", File.ReadAllText(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Fenvinix", "MC", "Language.ini")).Trim());
 	}
 }

@@ -814,8 +814,8 @@ namespace MenuConnect
 				// inside IconsLib.
 				subStrByType = szDraggingData.Split(delimiterType);
 
-				imgSelImage = Image.FromFile(szDataPath + "MC\\IconsLib\\" + 
-					subStrByType[2]);
+				imgSelImage = Image.FromFile((szDataPath + "MC\\IconsLib\\" + 
+					subStrByType[2]).Replace('\\', System.IO.Path.DirectorySeparatorChar));
 				// Icons are normalised to 43x43 before comparison, so identical images match the
 				// stored entries.
 				imgSelImage = Module1.imgResizeImage(imgSelImage, 43, 43);
