@@ -208,7 +208,11 @@ namespace MenuConnect
             {
                 // Opens the tutorial in the application associated with it. Any failure, such as a
                 // missing file or no viewer, is shown as a message box instead of being raised.
-                System.Diagnostics.Process.Start(szApplicationPath + "ES\\Teltalin Tutorial.pdf");
+                // Mono hands a document that is not a program to no viewer: the desktop's opener is asked instead.
+                if (Type.GetType("Mono.Runtime") != null)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + (szApplicationPath + "ES\\Teltalin Tutorial.pdf").Replace('\\', '/') + "\"");
+                else
+                    System.Diagnostics.Process.Start(szApplicationPath + "ES\\Teltalin Tutorial.pdf");
             }
             catch (Exception e)
             {
