@@ -14,7 +14,6 @@ namespace MenuConnect
 
 		public ListViewNF()
 		{
-			this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
 			this.DoubleBuffered = true;
 		}
 	}
