@@ -578,6 +578,7 @@ public class EikonEditingTests
 		for (int i = 0; i < 300; i++)
 		{
 			System.Threading.Thread.Sleep(200);
+			clsOut.Refresh();
 			FileInfo clsPdf = clsOut.Exists ? clsOut.GetFiles("*.pdf").FirstOrDefault(f => f.LastWriteTimeUtc > dtLast) : null;
 			if (clsPdf != null && System.Diagnostics.Process.GetProcessesByName("gs").Length == 0)
 			{
