@@ -315,6 +315,49 @@ public class LegacyTests : IDisposable
 	}
 
 	[Fact]
+	public void RefusedStageTimeGoesBackIntoItsOwnCellWhenTheGridHasMovedOn()
+	{
+		Form clsEditor = New(4);
+		DataGridView clsGrid = Grid(clsEditor);
+		clsGrid.CurrentCell = clsGrid.Rows[1].Cells[1];
+		Get<DateTimePicker>(clsEditor, "timeEditItem").Value = DateTime.Parse("00:15:00");
+		// Under Mono the grid selects the clicked power cell, and opens its editor, before the time editor is left.
+		Run(() => clsGrid.CurrentCell = clsGrid.Rows[3].Cells[2]);
+		Run(() => Call(clsEditor, "timeEditItem_Leave", null, EventArgs.Empty));
+		Call(clsEditor, "timeEditItem_Leave", null, EventArgs.Empty);
+		Call(clsEditor, "comEditItem_Leave", null, EventArgs.Empty);
+		Assert.Equal("Value is High", lstMessages.Distinct().Single());
+		AssertRow(clsEditor, 1, "10:00", "100%");
+		AssertRow(clsEditor, 3, "00:00", "100%");
+	}
+
+	[Fact]
+	public void HarborRoastPreheatComesBackFromTheFileAndTheKey()
+	{
+		string szFile = Path.Combine(szDir, "harbor.hex");
+		Func<Form, string> Preheat = clsEditor =>
+		{
+			string szPreheat = null;
+			Run(() => Call(clsEditor, "vEditConfiguration"), f => { szPreheat = Get<ComboBox>(f, "comPreheat").Text; Press(f, "btnCancel"); });
+			return szPreheat;
+		};
+		Form clsEditor = New(5, f => Get<ComboBox>(f, "comPreheat").SelectedIndex = 2);
+		clsParent.szHexFileName = szFile;
+		Assert.True(clsParent.bSaveFile());
+		Run(() => Call(clsParent, "vWriteKeyData"));
+		Close(clsEditor);
+		Assert.Equal("0", Preheat(New(5)));
+		Close(clsParent.MdiChildren[0]);
+		Call(clsParent, "vReadHexFile", szFile);
+		Assert.Equal("125", Preheat(clsParent.MdiChildren[0]));
+		Close(clsParent.MdiChildren[0]);
+		New(4);
+		Close(clsParent.MdiChildren[0]);
+		Run(() => Call(clsParent, "vReadKeyData"));
+		Assert.Equal("125", Preheat(clsParent.MdiChildren[0]));
+	}
+
+	[Fact]
 	public void ConfigurationChangesUnitThroughTheSensorScaleAndGeneration()
 	{
 		for (short sw = 212; sw <= 525; sw++)

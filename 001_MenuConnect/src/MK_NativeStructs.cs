@@ -23,7 +23,7 @@ public unsafe struct _MK_MK1_PROGRAM
 
 /// <summary>
 /// MenuKey one profile at byte 2024 of the key image. ucTempUnit is the low byte of usUnits; ucOvenType
-/// holds the eSYS_CLASS the key was created for.
+/// holds the eSYS_CLASS the key was created for, ucPreheat the 500 Harbor Roast preheat (Module1.nMkGetTh500Preheat).
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 public struct _MK_MK1_PROFILE
@@ -32,6 +32,7 @@ public struct _MK_MK1_PROFILE
 	[FieldOffset(2)] public ushort usUnits;
 	[FieldOffset(2)] public byte ucTempUnit;
 	[FieldOffset(4)] public byte ucOvenType;
+	[FieldOffset(5)] public byte ucPreheat;
 }
 
 /// <summary>

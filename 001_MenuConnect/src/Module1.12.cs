@@ -41,8 +41,13 @@ partial class Module1
 	internal const int BASE_SIXTEEN = 16;
 	internal const int BYTE_SIZE = 8;
 
-	// TH500 preheat value (nMkGetTh500Preheat / nMkSetTh500Preheat).
-	private static int vv;
+	// TH500 preheat value (nMkGetTh500Preheat / nMkSetTh500Preheat), the index into its preheat list:
+	// kept in the MenuKey one profile, so that it goes into the file and onto the key with the menu.
+	private static unsafe int vv
+	{
+		get { return ((_MK_MK1_PROFILE*)(pucMkAppGetKeyBuff() + 2024))->ucPreheat; }
+		set { ((_MK_MK1_PROFILE*)(pucMkAppGetKeyBuff() + 2024))->ucPreheat = (byte)value; }
+	}
 
 	private static vc_attributes.YesNoMaybe ju, jz, jx;
 	private static vc_attributes.AccessType jq, jy, jp, js;

@@ -458,6 +458,7 @@ namespace MenuConnect
 					this.timeEditItem.Value = DateTime.Parse("00:00:00");
 				}
 				this.timeEditItem.Location = p;
+				this.timeEditItem.Tag = this.dgvMenuKeyOne.SelectedCells[0];
 				this.timeEditItem.Visible = true;
 				this.timeEditItem.Focus();
 			}
@@ -488,6 +489,7 @@ namespace MenuConnect
 					this.comEditItem.SelectedIndex = 0;
 				}
 				this.comEditItem.Location = p;
+				this.comEditItem.Tag = this.dgvMenuKeyOne.SelectedCells[0];
 				this.comEditItem.Visible = true;
 				this.comEditItem.Focus();
 			}
@@ -539,6 +541,7 @@ namespace MenuConnect
 					this.comEditItem.SelectedIndex = 0;
 				}
 				this.comEditItem.Location = p;
+				this.comEditItem.Tag = this.dgvMenuKeyOne.SelectedCells[0];
 				this.comEditItem.Visible = true;
 				this.comEditItem.Focus();
 			}
@@ -696,8 +699,8 @@ namespace MenuConnect
 			}
 			// The chosen text is written straight into the cell; deselecting it lets the same cell
 			// be picked again to raise SelectionChanged.
-			this.dgvMenuKeyOne.SelectedCells[0].Value = this.comEditItem.Items[this.comEditItem.SelectedIndex].ToString();
-			this.dgvMenuKeyOne.SelectedCells[0].Selected = false;
+			((DataGridViewCell)comEditItem.Tag).Value = this.comEditItem.Items[this.comEditItem.SelectedIndex].ToString();
+			((DataGridViewCell)comEditItem.Tag).Selected = false;
 			this.comEditItem.Visible = false;
 		}
 
@@ -710,8 +713,8 @@ namespace MenuConnect
 				return;
 			}
 			// The picker shows "mm:ss", so the cell stores minutes and seconds only.
-			this.dgvMenuKeyOne.SelectedCells[0].Value = this.timeEditItem.Text;
-			this.dgvMenuKeyOne.SelectedCells[0].Selected = false;
+			((DataGridViewCell)timeEditItem.Tag).Value = this.timeEditItem.Text;
+			((DataGridViewCell)timeEditItem.Tag).Selected = false;
 			this.timeEditItem.Visible = false;
 		}
 

@@ -733,6 +733,7 @@ private void vEditGridViewValue() {
                 txtEditItem.Text                = "";
             }
             txtEditItem.Location                 = pointLocation;
+            txtEditItem.Tag = dgvMenuKey2.SelectedCells[0];
             txtEditItem.Visible                  = true;
             txtEditItem.Focus();
         }
@@ -746,6 +747,7 @@ private void vEditGridViewValue() {
                 nudEditItem.Value                = nVolume;
             }
             nudEditItem.Location                 = pointLocation;
+            nudEditItem.Tag = dgvMenuKey2.SelectedCells[0];
             nudEditItem.Visible                  = true;
             nudEditItem.Focus();
         }
@@ -759,6 +761,7 @@ private void vEditGridViewValue() {
                 timeEditItem.Value                = DateTime.Parse("00:00:00");
             }
             timeEditItem.Location                = pointLocation;
+            timeEditItem.Tag = dgvMenuKey2.SelectedCells[0];
             timeEditItem.Visible                 = true;
             timeEditItem.Focus();
         }
@@ -782,6 +785,7 @@ private void vEditGridViewValue() {
             // handler then picks index 1.
             comEditItem.Text                      = Convert.ToString(szItemValue);
             comEditItem.Location                  = pointLocation;
+            comEditItem.Tag = dgvMenuKey2.SelectedCells[0];
             comEditItem.Visible                   = true;
             comEditItem.Focus();
         }
@@ -801,6 +805,7 @@ private void vEditGridViewValue() {
             }
             comEditItem.Text                        = Convert.ToString(dgvMenuKey2.SelectedCells[0].Value);
             comEditItem.Location                    = pointLocation;
+            comEditItem.Tag = dgvMenuKey2.SelectedCells[0];
             comEditItem.Visible                     = true;
             comEditItem.Focus();
         }
@@ -1075,19 +1080,19 @@ private bool bValidateInputValue() {
 
 //  Combo Box
 private void comEditItem_Leave(object sender, EventArgs e) {
-    // These Leave handlers write to SelectedCells[0], so a cell must still be selected when focus
-    // leaves.
+    // These Leave handlers write to the cell their editor was opened for (its Tag): under Mono the
+    // grid may have selected the clicked cell before the editor is left.
     if(comEditItem.SelectedIndex < 0)
         comEditItem.SelectedIndex   = 1;
-    dgvMenuKey2.SelectedCells[0].Value  = comEditItem.Items[comEditItem.SelectedIndex].ToString();
-    dgvMenuKey2.SelectedCells[0].Selected   = false;
+    ((DataGridViewCell)comEditItem.Tag).Value  = comEditItem.Items[comEditItem.SelectedIndex].ToString();
+    ((DataGridViewCell)comEditItem.Tag).Selected   = false;
     comEditItem.Visible             = false;
 }
 
 //  Name Box
 private void txtEditItem_Leave(object sender, EventArgs e) {
-    dgvMenuKey2.SelectedCells[0].Value  = txtEditItem.Text;
-    dgvMenuKey2.SelectedCells[0].Selected   = false;    //will update gridview
+    ((DataGridViewCell)txtEditItem.Tag).Value  = txtEditItem.Text;
+    ((DataGridViewCell)txtEditItem.Tag).Selected   = false;    //will update gridview
     txtEditItem.Visible             = false;
 }
 
@@ -1114,8 +1119,8 @@ private void nudEditItem_Leave(object sender, EventArgs e) {
         }
         else {
             decValue                               = nudEditItem.Value;
-            dgvMenuKey2.SelectedCells[0].Value     = Convert.ToString(decValue) + szDegree;
-            dgvMenuKey2.SelectedCells[0].Selected  = false;
+            ((DataGridViewCell)nudEditItem.Tag).Value     = Convert.ToString(decValue) + szDegree;
+            ((DataGridViewCell)nudEditItem.Tag).Selected  = false;
             nudEditItem.Visible                    = false;
         }
     }
@@ -1128,8 +1133,8 @@ private void timeEditItem_Leave (object sender, EventArgs e) {
         timeEditItem.Value       = DateTime.Parse("00:10:00");
     }
     else {
-        dgvMenuKey2.SelectedCells[0].Value    = timeEditItem.Text;
-        dgvMenuKey2.SelectedCells[0].Selected = false;  //  Need to refresh
+        ((DataGridViewCell)timeEditItem.Tag).Value    = timeEditItem.Text;
+        ((DataGridViewCell)timeEditItem.Tag).Selected = false;  //  Need to refresh
         timeEditItem.Visible  = false;
     }
 }

@@ -588,6 +588,7 @@ namespace MenuConnect
                 }
                 //
                 timeEditItem.Location = stXY;
+                timeEditItem.Tag = dgvMenuKeyOne.SelectedCells[0];
                 timeEditItem.Visible = true;
                 timeEditItem.Focus();
             }
@@ -615,6 +616,7 @@ namespace MenuConnect
                 //
                 comEditItem.Text = Convert.ToString(dgvMenuKeyOne.SelectedCells[0].Value);
                 comEditItem.Location = stXY;
+                comEditItem.Tag = dgvMenuKeyOne.SelectedCells[0];
                 comEditItem.Visible = true;
                 // Focus is given to the editor so that its Leave handler later writes the value
                 // back.
@@ -931,10 +933,10 @@ namespace MenuConnect
                 comEditItem.SelectedIndex = 1;
             }        
 
-            dgvMenuKeyOne.SelectedCells[0].Value = comEditItem.Items[comEditItem.SelectedIndex].ToString() ;
+            ((DataGridViewCell)comEditItem.Tag).Value = comEditItem.Items[comEditItem.SelectedIndex].ToString() ;
             // Deselecting the cell lets the next click on the same cell raise SelectionChanged
             // again.
-            this.dgvMenuKeyOne.SelectedCells[0].Selected = false;
+            ((DataGridViewCell)comEditItem.Tag).Selected = false;
             comEditItem.Visible = false;
         }
 
@@ -985,9 +987,9 @@ namespace MenuConnect
             else
             {
                 // The picker's text is stored in the cell as shown in its "mm:ss" format.
-                dgvMenuKeyOne.SelectedCells[0].Value = timeEditItem.Text;
+                ((DataGridViewCell)timeEditItem.Tag).Value = timeEditItem.Text;
 
-                this.dgvMenuKeyOne.SelectedCells[0].Selected = false;
+                ((DataGridViewCell)timeEditItem.Tag).Selected = false;
 
                 timeEditItem.Visible = false;
             }

@@ -335,6 +335,7 @@ namespace MenuConnect
 
                 nudEditItem.Location = cEditPoint;
 
+                nudEditItem.Tag = dgvMenuKey2.SelectedCells[0];
                 nudEditItem.Visible = true;
                 nudEditItem.Focus();
             }
@@ -354,6 +355,7 @@ namespace MenuConnect
 
                 timeEditItem.Location = cEditPoint;
 
+                timeEditItem.Tag = dgvMenuKey2.SelectedCells[0];
                 timeEditItem.Visible = true;
                 timeEditItem.Focus();
             }
@@ -386,6 +388,7 @@ namespace MenuConnect
 
                 comEditItem.Location = cEditPoint;
 
+                comEditItem.Tag = dgvMenuKey2.SelectedCells[0];
                 comEditItem.Visible = true;
                 comEditItem.Focus();
             }
@@ -768,8 +771,8 @@ namespace MenuConnect
             }
 
             // This leaves the cell on a list item even if nothing was picked.
-            dgvMenuKey2.SelectedCells[0].Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
-            dgvMenuKey2.SelectedCells[0].Selected = false;
+            ((DataGridViewCell)comEditItem.Tag).Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
+            ((DataGridViewCell)comEditItem.Tag).Selected = false;
 
             comEditItem.Visible = false;
         }
@@ -805,8 +808,8 @@ namespace MenuConnect
             }
 
             iTemp = nudEditItem.Value;
-            dgvMenuKey2.SelectedCells[0].Value = Convert.ToString(iTemp) + szUnit;
-            dgvMenuKey2.SelectedCells[0].Selected = false;
+            ((DataGridViewCell)nudEditItem.Tag).Value = Convert.ToString(iTemp) + szUnit;
+            ((DataGridViewCell)nudEditItem.Tag).Selected = false;
 
             nudEditItem.Visible = false;
 
@@ -824,8 +827,8 @@ namespace MenuConnect
                 goto End;
             }
 
-            dgvMenuKey2.SelectedCells[0].Value = timeEditItem.Text;
-            dgvMenuKey2.SelectedCells[0].Selected = false;
+            ((DataGridViewCell)timeEditItem.Tag).Value = timeEditItem.Text;
+            ((DataGridViewCell)timeEditItem.Tag).Selected = false;
 
             timeEditItem.Visible = false;
 

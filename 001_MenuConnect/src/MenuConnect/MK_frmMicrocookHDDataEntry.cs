@@ -468,6 +468,7 @@ namespace MenuConnect
                         timeEditItem.Value = DateTime.Parse("00:00:00");
                     }
                     timeEditItem.Location = pos;
+                    timeEditItem.Tag = dgvMenuKeyOne.SelectedCells[0];
                     timeEditItem.Visible = true;
                     timeEditItem.Focus();
                 }
@@ -500,6 +501,7 @@ namespace MenuConnect
                         if (comEditItem.SelectedIndex < 0)
                             comEditItem.SelectedIndex = 0;
                         comEditItem.Location = pos;
+                        comEditItem.Tag = dgvMenuKeyOne.SelectedCells[0];
                         comEditItem.Visible = true;
                         comEditItem.Focus();
                     }
@@ -773,21 +775,21 @@ namespace MenuConnect
             // time cell's colour back to black.
             if (comEditItem.SelectedIndex < 0)
                 comEditItem.SelectedIndex = 1;
-            dgvMenuKeyOne.SelectedCells[0].Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
+            ((DataGridViewCell)comEditItem.Tag).Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
             if (comEditItem.Items[comEditItem.SelectedIndex].ToString() == "STIR")
             {
-                dgvMenuKeyOne.Rows[dgvMenuKeyOne.SelectedCells[0].RowIndex].Cells[3].Value = "00:00";
+                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Value = "00:00";
                 Color col;
                 col = Color.Gray;
-                dgvMenuKeyOne.Rows[dgvMenuKeyOne.SelectedCells[0].RowIndex].Cells[3].Style.ForeColor = col;
+                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Style.ForeColor = col;
             }
-            else if (dgvMenuKeyOne.SelectedCells[0].ColumnIndex == 4 && comEditItem.Items[comEditItem.SelectedIndex].ToString() != "STIR")
+            else if (((DataGridViewCell)comEditItem.Tag).ColumnIndex == 4 && comEditItem.Items[comEditItem.SelectedIndex].ToString() != "STIR")
             {
                 Color col;
                 col = Color.Black;
-                dgvMenuKeyOne.Rows[dgvMenuKeyOne.SelectedCells[0].RowIndex].Cells[3].Style.ForeColor = col;
+                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Style.ForeColor = col;
             }
-            dgvMenuKeyOne.SelectedCells[0].Selected = false;
+            ((DataGridViewCell)comEditItem.Tag).Selected = false;
             comEditItem.Visible = false;
         }
         private void timeEditItem_Leave(Object sender, EventArgs e)
@@ -801,8 +803,8 @@ namespace MenuConnect
             }
             else
             {
-                dgvMenuKeyOne.SelectedCells[0].Value = timeEditItem.Text;
-                dgvMenuKeyOne.SelectedCells[0].Selected = false;
+                ((DataGridViewCell)timeEditItem.Tag).Value = timeEditItem.Text;
+                ((DataGridViewCell)timeEditItem.Tag).Selected = false;
                 timeEditItem.Visible = false;
             }
         }
