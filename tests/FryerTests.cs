@@ -348,6 +348,34 @@ public class FryerTests : IDisposable
 	}
 
 	[Fact]
+	public void SegmentedCookingSavesIntoTheProductOfTheRowShown()
+	{
+		FM_frmProductSettings clsWindow = NewWindow();
+		Menu(clsWindow).ButtonAssignments[0] = 4;
+		Menu(clsWindow).ButtonAssignments[1] = 5;
+		Library(clsWindow).Products[5].Segments[0].CookTemp = 375;
+		Action<Form, int, string> edit = (f, nRow, szSegment) =>
+		{
+			DataGridView clsGrid = Get<DataGridView>(f, "dgvMenuItems");
+			clsGrid.CurrentCell = clsGrid.Rows[nRow].Cells[0];
+			Call(f, "lbl" + szSegment + "TempEdit_Click", null, null);
+			Get<NumericUpDown>(f, "nudSegTempEdit").Value = 300;
+			Call(f, "nudSegTempEdit_Leave", null, null);
+		};
+		// Button 2's edits are kept by the change to button 1 and by Save while button 2 is shown.
+		Run(() => Call(clsWindow, "lblSegmentedCooking_LinkClicked", null, null), f =>
+		{
+			edit(f, 1, "Seg2");
+			edit(f, 0, "Seg5");
+			edit(f, 1, "Seg3");
+			Call(f, "btnSave_Click", null, null);
+		});
+		FM_PRODUCT[] arstProducts = Library(clsWindow).Products;
+		Assert.Equal(new[] { 350, 0, 0, 0, 300 }, arstProducts[4].Segments.Select(s => (int)s.CookTemp));
+		Assert.Equal(new[] { 375, 300, 300, 0, 0 }, arstProducts[5].Segments.Select(s => (int)s.CookTemp));
+	}
+
+	[Fact]
 	public void LanguageChoiceRecaptionsTheWindowAndIsKept()
 	{
 		FM_frmProductSettings clsWindow = NewWindow();

@@ -1252,6 +1252,8 @@ namespace MenuConnect
         private void
         vLoadProduct(int nOrder, FM_PRODUCT_MENU stMenuBuff)
         {
+            // The row shown is the one Save and the next row change write back.
+            nPreviousRow = nOrder;
             if (!bIslibProducts)
             {
                 nProductIndex = Module1.nFmGetProductIndex(stMenuBuff, arucButtonAssignments[nOrder]);
@@ -2263,9 +2265,8 @@ namespace MenuConnect
         }
 
         /// <summary>
-        /// RowLeave fires before SelectionChanged. This records the row being left, so
-        /// vSaveProductsSegmented writes the on-screen values back to that row's product before the
-        /// new row is loaded.
+        /// RowLeave fires before SelectionChanged and records the row being left. Under Mono it is
+        /// not raised on every row change, so vLoadProduct records the row shown as well.
         /// </summary>
         private void dgvMenuItems_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
