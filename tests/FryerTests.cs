@@ -400,17 +400,26 @@ public class FryerTests : IDisposable
 	{
 		FM_frmProductSettings clsWindow = NewWindow();
 		RenameButton(clsWindow, 0, "FRIES");
+		RenameButton(clsWindow, 4, "ITEM5");
 		RenameButton(clsWindow, 6, "WINGS");
+		// The printer's own pages (the PostScript that goes to CUPS), drawn by Ghostscript.
+		string szFile = Path.Combine(szDir, "strips.ps");
 		PrintDocument clsDocument = Get<PrintDocument>(clsWindow, "objPrintDocument");
-		PreviewPrintController clsPages = new PreviewPrintController();
-		clsDocument.PrintController = clsPages;
+		clsDocument.BeginPrint += (s, e) =>
+		{
+			clsDocument.PrintController = new StandardPrintController();
+			clsDocument.PrinterSettings.PrintToFile = true;
+			clsDocument.PrinterSettings.PrintFileName = szFile;
+		};
 		Run(() => Click(clsWindow, "btnPrintMenuStrip_Click"), FileOk);
-		Assert.Equal(4, clsPages.GetPreviewPageInfo().Length);
+		System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("gs", "-q -sDEVICE=pnggray -r100 -o \"" + szDir + "/page%d.png\" \"" + szFile + "\"") { UseShellExecute = false }).WaitForExit();
+		string[] arszPages = Directory.GetFiles(szDir, "page*.png").OrderBy(s => s).ToArray();
+		Assert.Equal(4, arszPages.Length);
 
 		// Each strip row is 0.75 inch high; its name is written in the upper 0.55 inch.
 		Func<int, int, int> inkInRow = (nPage, nRow) =>
 		{
-			Bitmap clsPage = new Bitmap(clsPages.GetPreviewPageInfo()[nPage].Image);
+			Bitmap clsPage = new Bitmap(arszPages[nPage]);
 			float fDpi = clsPage.Height / 5.36f;
 			int nInk = 0;
 			for (int y = (int)((0.75f * nRow + 0.1f) * fDpi); y < (int)((0.75f * nRow + 0.45f) * fDpi); y++)
@@ -420,6 +429,7 @@ public class FryerTests : IDisposable
 		};
 		Assert.True(inkInRow(0, 0) > 50);
 		Assert.Equal(0, inkInRow(0, 1));
+		Assert.True(inkInRow(0, 4) > 50);
 		Assert.True(inkInRow(1, 1) > 50);
 		Assert.Equal(0, inkInRow(1, 0));
 

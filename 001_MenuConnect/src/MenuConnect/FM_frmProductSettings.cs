@@ -592,11 +592,11 @@ namespace MenuConnect
                 nProductId = Module1.nPageIndex * 5 + nIndex;
                 if (null != arstProductMenu[nMenuIndex].ButtonNames[nProductId])
                 {
-                    // Text is placed in hundredths of an inch: some GDI+ versions do not scale
-                    // text positions given in inches.
-                    e.Graphics.PageUnit = GraphicsUnit.Display;
+                    // Text is placed in points: Mono's printer pages take text positions in
+                    // points whatever the page unit.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
                     e.Graphics.DrawString(arstProductMenu[nMenuIndex].ButtonNames[nProductId], objFont,
-                                          Brushes.Black, 0f, fOffsetHeight * 100, objStringFormat);
+                                          Brushes.Black, 0f, fOffsetHeight * 72, objStringFormat);
                     e.Graphics.PageUnit = GraphicsUnit.Inch;
                 }
                 // The bottom rule is at row top + 0.55, which leaves a 0.2 inch gap before the
