@@ -387,6 +387,39 @@ public class FryerTests : IDisposable
 	}
 
 	[Fact]
+	public void LinkLabelsShowTheirWholeTextAndAreClickedOnIt()
+	{
+		// The link's blue ink spans its whole text, and the link is found at both ends of the ink.
+		Action<Form, string> check = (f, szLabel) =>
+		{
+			LinkLabel clsLabel = Get<LinkLabel>(f, szLabel);
+			Bitmap clsImage = new Bitmap(clsLabel.Width, clsLabel.Height);
+			clsLabel.DrawToBitmap(clsImage, new Rectangle(Point.Empty, clsLabel.Size));
+			List<Point> lstInk = new List<Point>();
+			for (int y = 0; y < clsImage.Height; y++)
+				for (int x = 0; x < clsImage.Width; x++)
+					if (clsImage.GetPixel(x, y).R < 64 && clsImage.GetPixel(x, y).B > 128)
+						lstInk.Add(new Point(x, y));
+			int nLeft = lstInk.Min(p => p.X), nRight = lstInk.Max(p => p.X), nMiddle = (lstInk.Min(p => p.Y) + lstInk.Max(p => p.Y)) / 2;
+			Assert.True(nRight - nLeft > TextRenderer.MeasureText(clsLabel.Text, clsLabel.Font).Width * 0.8, clsLabel.Text);
+			MethodInfo clsPointInLink = typeof(LinkLabel).GetMethod("PointInLink", BindingFlags.Instance | BindingFlags.NonPublic);
+			Assert.NotNull(clsPointInLink.Invoke(clsLabel, new object[] { nLeft, nMiddle }));
+			Assert.NotNull(clsPointInLink.Invoke(clsLabel, new object[] { nRight, nMiddle }));
+		};
+		FM_frmProductSettings clsWindow = NewWindow();
+		check(clsWindow, "lblMenuItemLib");
+		check(clsWindow, "lblSegmentedCooking");
+		Get<ComboBox>(clsWindow, "comSelection").SelectedIndex = 1;
+		check(clsWindow, "lblMenuItemLib");
+		Run(() => Call(clsWindow, "lblMenuItemLib_LinkClicked", null, null), f =>
+		{
+			check(f, "lblSegmentedCooking");
+			check(f, "lblProductSetUp");
+			Call(f, "btnCancel_Click", null, null);
+		});
+	}
+
+	[Fact]
 	public void AboutShowsTheFryerVersion()
 	{
 		Form clsAbout = null;

@@ -528,7 +528,8 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
         this.lblSegmentedCooking.TabIndex = 60;
         this.lblSegmentedCooking.TabStop = true;
         this.lblSegmentedCooking.Text = "Segmented Cooking";
-        this.lblSegmentedCooking.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+        // Under Mono a LinkLabel's link area lies on its text only for TopLeft text.
+        this.lblSegmentedCooking.TextAlign = System.Drawing.ContentAlignment.TopLeft;
         this.lblSegmentedCooking.Paint += new System.Windows.Forms.PaintEventHandler(this.Label_Paint);
         this.lblSegmentedCooking.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblSegmentedCooking_LinkClicked);
         // 
@@ -541,7 +542,7 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
         this.lblProductSetUp.TabIndex = 61;
         this.lblProductSetUp.TabStop = true;
         this.lblProductSetUp.Text = "Product Set Up";
-        this.lblProductSetUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+        this.lblProductSetUp.TextAlign = System.Drawing.ContentAlignment.TopLeft;
         this.lblProductSetUp.Paint += new System.Windows.Forms.PaintEventHandler(this.Label_Paint);
         this.lblProductSetUp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblProductSetUp_LinkClicked);
         // 

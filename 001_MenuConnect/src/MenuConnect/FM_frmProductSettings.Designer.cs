@@ -607,7 +607,8 @@ namespace MenuConnect
             this.lblSegmentedCooking.TabIndex = 60;
             this.lblSegmentedCooking.TabStop = true;
             this.lblSegmentedCooking.Text = "Segmented Cooking";
-            this.lblSegmentedCooking.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // Under Mono a LinkLabel's link area lies on its text only for TopLeft text.
+            this.lblSegmentedCooking.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.lblSegmentedCooking.Paint += new System.Windows.Forms.PaintEventHandler(this.lblSettings_Paint);
             this.lblSegmentedCooking.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblSegmentedCooking_LinkClicked);
             // 
@@ -620,7 +621,7 @@ namespace MenuConnect
             this.lblMenuItemLib.TabIndex = 59;
             this.lblMenuItemLib.TabStop = true;
             this.lblMenuItemLib.Text = "From Library";
-            this.lblMenuItemLib.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblMenuItemLib.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             this.lblMenuItemLib.Paint += new System.Windows.Forms.PaintEventHandler(this.lblSettings_Paint);
             this.lblMenuItemLib.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lblMenuItemLib_LinkClicked);
             // 
