@@ -672,4 +672,23 @@ public class EikonEditingTests
 		Assert.Equal(new[] { "Recipes repository is full", "Icons repository is full", "Categories repository is full" }, arszMessages);
 		Close(clsFile);
 	}
+
+	[Fact]
+	public void MoveDownRepaintsTheNamesInTheirNewOrder()
+	{
+		Application.EnableVisualStyles();	// as Program.Main
+		MC_frmCBRFile clsFile = NewFile();
+		NewRecipe(clsFile, "Pizza");
+		NewRecipe(clsFile, "Cake");
+		Tab(clsFile, "tabCBRRecipes");
+		ListViewNF lstRecipes = (ListViewNF)Get<ListView>(clsFile, "lstViewCBRRecipes");
+		Select(lstRecipes, 0);
+		Rectangle rcRepainted = Rectangle.Empty;
+		lstRecipes.Invalidated += (s, e) => rcRepainted = Rectangle.Union(rcRepainted, e.InvalidRect);
+		Run(clsFile, "btnMoveDown_Click");
+		Assert.Equal(new[] { "Pizza", "Cake" }, lstRecipes.DisplayText.Take(2));
+		foreach (ListViewItem clsItem in lstRecipes.Items)
+			Assert.True(rcRepainted.Contains(clsItem.Bounds.X + 46, clsItem.Bounds.Y + 70), "name " + clsItem.Index + " not repainted");
+		Close(clsFile);
+	}
 }

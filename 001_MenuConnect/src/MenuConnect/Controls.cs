@@ -16,6 +16,16 @@ namespace MenuConnect
 		{
 			this.DoubleBuffered = true;
 		}
+
+		/// <summary>
+		/// Mono repaints only the icon of an item whose selection changes, not the name drawn under it nor
+		/// the names a move swaps: the whole list is repainted.
+		/// </summary>
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			Invalidate();
+		}
 	}
 
 	/// <summary>
