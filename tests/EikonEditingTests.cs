@@ -691,4 +691,39 @@ public class EikonEditingTests
 			Assert.True(rcRepainted.Contains(clsItem.Bounds.X + 46, clsItem.Bounds.Y + 70), "name " + clsItem.Index + " not repainted");
 		Close(clsFile);
 	}
+
+	/// <summary>Each tile of the full page lies inside the list, where a click on its icon picks it.</summary>
+	private static void AssertTilesFit(ListView lstView, int nTiles)
+	{
+		Assert.Equal(nTiles, lstView.Items.Count);
+		foreach (ListViewItem clsItem in lstView.Items)
+		{
+			Assert.True(lstView.ClientRectangle.Contains(new Rectangle(clsItem.Bounds.Location, ((ListViewNF)lstView).TileSize)), clsItem.Index + " " + clsItem.Bounds);
+			Assert.Same(clsItem, lstView.GetItemAt(clsItem.Bounds.X + 30, clsItem.Bounds.Y + 30));
+		}
+	}
+
+	[Fact]
+	public void EveryTileOfAFullPageIsSeenAndPicked()
+	{
+		Application.EnableVisualStyles();	// as Program.Main
+		MC_frmAppDatabase clsLibrary = OpenLibrary();
+		AssertTilesFit(Get<ListView>(clsLibrary, "lstViewDatabaseIcons"), 30);
+		clsLibrary.Close();
+		foreach (string szModel in new[] { "eikon e4", "eikon e3" })
+		{
+			MC_frmCBRFile clsFile = NewFile(szModel);
+			for (int i = 0; i < Get<int>(clsFile, "nItemsPerPage"); i++)
+				NewRecipe(clsFile, "R" + i);
+			Tab(clsFile, "tabCBRRecipes");
+			AssertTilesFit(Get<ListView>(clsFile, "lstViewCBRRecipes"), Get<int>(clsFile, "nItemsPerPage"));
+			Get<MC_MENU_COUNT>(clsFile, "clsCBRMembersCount").NumIcons = (short)Get<int>(clsFile, "nIconsPerPage");
+			Bitmap[] arimgIcons = Get<Bitmap[]>(clsFile, "arimgCBRIcons");
+			for (int i = 2; i < Get<int>(clsFile, "nIconsPerPage"); i++)
+				arimgIcons[i] = arimgIcons[0];
+			Call(clsFile, "vUpdateViewCBRIcons");
+			AssertTilesFit(Get<ListView>(clsFile, "lstViewCBRIcons"), Get<int>(clsFile, "nIconsPerPage"));
+			Close(clsFile);
+		}
+	}
 }

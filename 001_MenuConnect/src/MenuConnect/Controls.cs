@@ -12,9 +12,22 @@ namespace MenuConnect
 	{
 		public string[] DisplayText = new string[64];
 
+		private Size szTileSize;
+
 		public ListViewNF()
 		{
 			this.DoubleBuffered = true;
+		}
+
+		/// <summary>
+		/// Mono lays tiles TileSize plus 4 x 22 apart and fills a line only up to the width less a scroll
+		/// bar's (16): it is given a tile 6 x 22 smaller, so tiles lie TileSize apart (2 narrower) and a
+		/// page's lines and rows fit as under Windows.
+		/// </summary>
+		public new Size TileSize
+		{
+			get { return szTileSize; }
+			set { szTileSize = value; base.TileSize = (null == Type.GetType("Mono.Runtime")) ? value : new Size(value.Width - 6, value.Height - 22); }
 		}
 
 		/// <summary>

@@ -297,23 +297,23 @@ namespace MenuConnect
                     }
                 }
 
-                g.DrawImage(fadedIcon, (float)(clsListView.TileSize.Width * (clsDrawItemEventArgs.ItemIndex % nItemsPerLine)) + imageOrigin.X, (float)(clsListView.TileSize.Height * (clsDrawItemEventArgs.ItemIndex / nItemsPerLine)) + imageOrigin.Y);
+                g.DrawImage(fadedIcon, (float)clsDrawItemEventArgs.Bounds.X + imageOrigin.X, (float)clsDrawItemEventArgs.Bounds.Y + imageOrigin.Y);
 
                 textBrush = new SolidBrush(SystemColors.ActiveCaptionText);
 
                 // The highlight is centered on textOrigin.X because the text uses centered
                 // alignment, so its left edge is half the text width to the left.
-                g.FillRectangle(new SolidBrush(SystemColors.ActiveCaption), (float)(clsListView.TileSize.Width * (clsDrawItemEventArgs.ItemIndex % nItemsPerLine)) + textOrigin.X - textBounds.Width / 2, (float)(clsListView.TileSize.Height * (clsDrawItemEventArgs.ItemIndex / nItemsPerLine)) + textOrigin.Y, textBounds.Width, textBounds.Height);
+                g.FillRectangle(new SolidBrush(SystemColors.ActiveCaption), (float)clsDrawItemEventArgs.Bounds.X + textOrigin.X - textBounds.Width / 2, (float)clsDrawItemEventArgs.Bounds.Y + textOrigin.Y, textBounds.Width, textBounds.Height);
             }
             else
             {
                 // Draw the icon image.
-                g.DrawImage(bitmapRecipeIcon, (float)(clsListView.TileSize.Width * (clsDrawItemEventArgs.ItemIndex % nItemsPerLine)) + imageOrigin.X, (float)(clsListView.TileSize.Height * (clsDrawItemEventArgs.ItemIndex / nItemsPerLine)) + imageOrigin.Y);
+                g.DrawImage(bitmapRecipeIcon, (float)clsDrawItemEventArgs.Bounds.X + imageOrigin.X, (float)clsDrawItemEventArgs.Bounds.Y + imageOrigin.Y);
 
                 textBrush = new SolidBrush(clsListView.ForeColor);
             }
 
-            g.DrawString(texto, clsListView.Font, textBrush, (float)(clsListView.TileSize.Width * (clsDrawItemEventArgs.ItemIndex % nItemsPerLine)) + textOrigin.X, (float)(clsListView.TileSize.Height * (clsDrawItemEventArgs.ItemIndex / nItemsPerLine)) + textOrigin.Y, format);
+            g.DrawString(texto, clsListView.Font, textBrush, (float)clsDrawItemEventArgs.Bounds.X + textOrigin.X, (float)clsDrawItemEventArgs.Bounds.Y + textOrigin.Y, format);
  
 
         }

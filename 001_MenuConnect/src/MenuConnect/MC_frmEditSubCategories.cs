@@ -365,18 +365,16 @@ namespace MenuConnect
                     }
 
                 }
-                // Tiles are placed by hand in a grid of four per row. Example: item 5 sits in
-                // column 1, row 1, at (94 + x, 94 + y).
-                clsGraphics.DrawImage(imgItemPaintImage, (float)(clsListView.TileSize.Width * (clsEventArgs.ItemIndex % 4) + ptImageLocation.X), (float)(clsListView.TileSize.Height * (clsEventArgs.ItemIndex / 4) + ptImageLocation.Y));
+                clsGraphics.DrawImage(imgItemPaintImage, (float)(clsEventArgs.Bounds.X + ptImageLocation.X), (float)(clsEventArgs.Bounds.Y + ptImageLocation.Y));
                 clrItemColor = SystemColors.ActiveCaptionText;
-                clsGraphics.FillRectangle( new SolidBrush(SystemColors.ActiveCaption), (float)(clsListView.TileSize.Width * (clsEventArgs.ItemIndex % 4) + ptTextLocation.X - szTextSize.Width / 2), (float)(clsListView.TileSize.Height * (clsEventArgs.ItemIndex / 4) + ptTextLocation.Y), szTextSize.Width, szTextSize.Height);
+                clsGraphics.FillRectangle( new SolidBrush(SystemColors.ActiveCaption), (float)(clsEventArgs.Bounds.X + ptTextLocation.X - szTextSize.Width / 2), (float)(clsEventArgs.Bounds.Y + ptTextLocation.Y), szTextSize.Width, szTextSize.Height);
             }
             else
             {
-                clsGraphics.DrawImage(imgItemImage, (float)(clsListView.TileSize.Width * (clsEventArgs.ItemIndex % 4) + ptImageLocation.X), (float)(clsListView.TileSize.Height * (clsEventArgs.ItemIndex / 4) + ptImageLocation.Y));
+                clsGraphics.DrawImage(imgItemImage, (float)(clsEventArgs.Bounds.X + ptImageLocation.X), (float)(clsEventArgs.Bounds.Y + ptImageLocation.Y));
                 clrItemColor = clsListView.ForeColor;
             }
-            clsGraphics.DrawString(szDisplayText, clsListView.Font, new SolidBrush(clrItemColor), (float)(clsListView.TileSize.Width * (clsEventArgs.ItemIndex % 4) + ptTextLocation.X), (float)(clsListView.TileSize.Height * (clsEventArgs.ItemIndex / 4) + ptTextLocation.Y), clsStringCenterFormat);
+            clsGraphics.DrawString(szDisplayText, clsListView.Font, new SolidBrush(clrItemColor), (float)(clsEventArgs.Bounds.X + ptTextLocation.X), (float)(clsEventArgs.Bounds.Y + ptTextLocation.Y), clsStringCenterFormat);
         }
 
         private void vDeleteSubCategory()
