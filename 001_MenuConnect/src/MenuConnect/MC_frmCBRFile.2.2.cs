@@ -241,8 +241,8 @@ namespace MenuConnect
 
 
         /// <summary>
-        /// Owner-draws one recipe tile. Column is ItemIndex % nItemsPerLine and row is ItemIndex /
-        /// nItemsPerLine. For example, with 4 items per line, item 9 sits in column 1, row 2.
+        /// Owner-draws one recipe tile at the item's bounds, where the list lays it out and takes its
+        /// clicks.
         /// </summary>
         void vDrawListItems(DrawListViewItemEventArgs clsDrawItemEventArgs, ListViewNF clsListView)
         {
