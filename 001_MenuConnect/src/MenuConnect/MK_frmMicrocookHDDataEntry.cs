@@ -773,23 +773,24 @@ namespace MenuConnect
             // Leaving the power editor writes the chosen entry into the cell. Picking STIR sets
             // the stage 2 time to 00:00 and greys it out. Any other value in column 4 sets that
             // time cell's colour back to black.
+            DataGridViewCell clsCell = (DataGridViewCell)comEditItem.Tag;
             if (comEditItem.SelectedIndex < 0)
                 comEditItem.SelectedIndex = 1;
-            ((DataGridViewCell)comEditItem.Tag).Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
+            clsCell.Value = comEditItem.Items[comEditItem.SelectedIndex].ToString();
             if (comEditItem.Items[comEditItem.SelectedIndex].ToString() == "STIR")
             {
-                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Value = "00:00";
+                dgvMenuKeyOne.Rows[clsCell.RowIndex].Cells[3].Value = "00:00";
                 Color col;
                 col = Color.Gray;
-                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Style.ForeColor = col;
+                dgvMenuKeyOne.Rows[clsCell.RowIndex].Cells[3].Style.ForeColor = col;
             }
-            else if (((DataGridViewCell)comEditItem.Tag).ColumnIndex == 4 && comEditItem.Items[comEditItem.SelectedIndex].ToString() != "STIR")
+            else if (clsCell.ColumnIndex == 4 && comEditItem.Items[comEditItem.SelectedIndex].ToString() != "STIR")
             {
                 Color col;
                 col = Color.Black;
-                dgvMenuKeyOne.Rows[((DataGridViewCell)comEditItem.Tag).RowIndex].Cells[3].Style.ForeColor = col;
+                dgvMenuKeyOne.Rows[clsCell.RowIndex].Cells[3].Style.ForeColor = col;
             }
-            ((DataGridViewCell)comEditItem.Tag).Selected = false;
+            clsCell.Selected = false;
             comEditItem.Visible = false;
         }
         private void timeEditItem_Leave(Object sender, EventArgs e)
