@@ -420,6 +420,24 @@ public class FryerTests : IDisposable
 	}
 
 	[Fact]
+	public void LanguageAndVatListsShowTheirItemsWhenOpened()
+	{
+		// Each row of the open list is drawn as the combo draws it, in a row of the combo's item height.
+		FM_frmProductSettings clsWindow = NewWindow();
+		foreach (string szCombo in new[] { "comSelection", "comVats" })
+		{
+			ComboBox clsCombo = Get<ComboBox>(clsWindow, szCombo);
+			for (int i = 0; i < clsCombo.Items.Count; i++)
+			{
+				Bitmap clsImage = new Bitmap(clsCombo.Width, clsCombo.ItemHeight);
+				using (Graphics clsGraphics = Graphics.FromImage(clsImage))
+					Call(clsCombo, "HandleDrawItem", new DrawItemEventArgs(clsGraphics, clsCombo.Font, new Rectangle(Point.Empty, clsImage.Size), i, DrawItemState.None));
+				Assert.Contains(Enumerable.Range(0, clsImage.Width * clsImage.Height), n => clsImage.GetPixel(n % clsImage.Width, n / clsImage.Width).GetBrightness() < 0.3f);
+			}
+		}
+	}
+
+	[Fact]
 	public void AboutShowsTheFryerVersion()
 	{
 		Form clsAbout = null;

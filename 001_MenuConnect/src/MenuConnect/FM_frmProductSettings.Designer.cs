@@ -155,7 +155,6 @@ namespace MenuConnect
             this.comSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comSelection.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comSelection.FormattingEnabled = true;
-            this.comSelection.ItemHeight = 16;
             this.comSelection.Location = new System.Drawing.Point(477, 26);
             this.comSelection.Name = "comSelection";
             this.comSelection.Size = new System.Drawing.Size(121, 24);
@@ -167,7 +166,6 @@ namespace MenuConnect
             this.comVats.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comVats.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comVats.FormattingEnabled = true;
-            this.comVats.ItemHeight = 16;
             this.comVats.Location = new System.Drawing.Point(477, 56);
             this.comVats.Name = "comVats";
             this.comVats.Size = new System.Drawing.Size(121, 24);
