@@ -43,12 +43,33 @@ internal static class FormDriver
 		EventHandler idle = (s, e) =>
 		{
 			Form clsModal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-			if (clsModal != null)
+			if (clsModal != null && bThumbnailsStopped(clsModal))
 				answer(clsModal);
 		};
 		Application.Idle += idle;
 		try { return job(); }
 		finally { Application.Idle -= idle; }
+	}
+
+	/// <summary>
+	/// Mono's file dialog draws the thumbnails of a folder's images from a thread that waits, under a lock, for the
+	/// dialog's thread, and closing the dialog takes that lock: a dialog answered while a thumbnail is drawn waits forever.
+	/// So the thumbnails are stopped first, at an idle when none is being drawn; false while one is.
+	/// </summary>
+	private static bool bThumbnailsStopped(Control clsControl)
+	{
+		FieldInfo fiCreator = clsControl.GetType().GetField("thumbCreator", BindingFlags.Instance | BindingFlags.NonPublic);
+		object clsCreator = fiCreator == null ? null : fiCreator.GetValue(clsControl);
+		if (clsCreator != null)
+		{
+			object objLock = Field(clsCreator, "lockobject");
+			if (!System.Threading.Monitor.TryEnter(objLock))
+				return false;
+			clsCreator.GetType().GetField("stopped", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(clsCreator, true);
+			fiCreator.SetValue(clsControl, null);
+			System.Threading.Monitor.Exit(objLock);
+		}
+		return clsControl.Controls.Cast<Control>().All(bThumbnailsStopped);
 	}
 
 	internal static object Field(object clsObject, string szName)
