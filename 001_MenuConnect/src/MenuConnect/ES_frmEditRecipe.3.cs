@@ -125,6 +125,8 @@ namespace MenuConnect
 					stRecoveryRecipe.Program[nMP].Program[nP].FlavorQty[2] = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].FlavorQty[2]; 
 					stRecoveryRecipe.Program[nMP].Program[nP].WaterQty = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].WaterQty;
 					stRecoveryRecipe.Program[nMP].Program[nP].IceQty = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].IceQty;
+					stRecoveryRecipe.Program[nMP].Program[nP].IcePause = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].IcePause;
+					stRecoveryRecipe.Program[nMP].Program[nP].hasBlendProfile = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].hasBlendProfile;
 					// for now hardcode mixin count to four
 					stRecoveryRecipe.Program[nMP].Program[nP].MixinQty[0] = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].MixinQty[0]; 
 					stRecoveryRecipe.Program[nMP].Program[nP].MixinQty[1] = arstCBRRecipes[nRecipeIndex].Program[nMP].Program[nP].MixinQty[1]; 

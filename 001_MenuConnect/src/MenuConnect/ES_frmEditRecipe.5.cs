@@ -654,6 +654,8 @@ namespace MenuConnect
                     arstCBRRecipes[nRecipeIndex].Program[g].Program[p].MixPF.DwellM = stRecoveryRecipe.Program[g].Program[p].MixPF.DwellM;
                     arstCBRRecipes[nRecipeIndex].Program[g].Program[p].MixPF.RepeatCount = stRecoveryRecipe.Program[g].Program[p].MixPF.RepeatCount;
                     arstCBRRecipes[nRecipeIndex].Program[g].Program[p].ExtendedMixPF = stRecoveryRecipe.Program[g].Program[p].ExtendedMixPF;
+                    arstCBRRecipes[nRecipeIndex].Program[g].Program[p].hasBlendProfile = stRecoveryRecipe.Program[g].Program[p].hasBlendProfile;
+                    arstCBRRecipes[nRecipeIndex].Program[g].Program[p].IcePause = stRecoveryRecipe.Program[g].Program[p].IcePause;
                 }
             }
         }
