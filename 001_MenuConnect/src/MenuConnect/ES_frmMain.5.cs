@@ -780,7 +780,11 @@ namespace MenuConnect
                                 return;
                             }
                         }
-                        bSaveCBRFile(szCBRFileName);
+                        if (!bSaveCBRFile(szCBRFileName))
+                        {
+                            e.Cancel=true;
+                            return;
+                        }
                         this.Cursor=System.Windows.Forms.Cursors.WaitCursor;
                         // Blocks the UI for 4 seconds after saving, before the form closes.
                         System.Threading.Thread.Sleep(4000);
