@@ -325,8 +325,8 @@ namespace MenuConnect
 
         private void lstLanguages_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Select is enabled on the first selection change and never disabled again.
-            btnSelect.Enabled = true;
+            // Select is enabled only while an item is selected.
+            btnSelect.Enabled = lstLanguages.SelectedItems.Count > 0;
         }
 
         private void btnSelect_Click(object sender, EventArgs e)
