@@ -949,6 +949,7 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
 
         for (int nIndex = 0; nIndex < 40; nIndex++)
         {
+            Module1.vFmCopyAppProduct(stMenuBuffer.Products[nIndex], stMenuLibrary.Products[nIndex]);
             Module1.vFmCopyAppProduct(stMenu.Products[nIndex], stMenuBuffer.Products[nIndex]);
         }
 
@@ -1644,6 +1645,9 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
         if (!bIsBlank)
         {
             dgvMenuLibrary.SelectedCells[0].Selected = false;
+            // The product shown stays picked, so Save and the links still find it.
+            dgvMenuLibrary.Rows[nPreviousSelected % 20].Cells[nPreviousSelected / 20].Selected = true;
+            return;
         }
 
         // The product previously shown is saved before the new one loads, otherwise unsaved label
@@ -1717,6 +1721,7 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
         if (!bIsBlank)
         {
             dgvMenuLibrary.SelectedCells[0].Selected = false;
+            return;
         }
 
         // Records the slot being left, so SelectionChanged can save it before loading the next
