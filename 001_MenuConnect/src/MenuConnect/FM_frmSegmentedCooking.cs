@@ -1182,11 +1182,12 @@ namespace MenuConnect
             {
                 nProductIndex = stMenuBuff.ButtonAssignments[nPreviousRow];
             }
-            // With no product on the current row, the method returns before the copy-back. Save
-            // then still closes with OK, but buffered edits to other rows are not copied into the
-            // menu.
+            // With no product on the current row, there is nothing on screen to flush, so the
+            // buffered edits to other rows are copied into the menu and the method returns.
             if (0 > nProductIndex)
             {
+                for (int nIndex = 0; nIndex < 40; nIndex++)
+                    Module1.vFmCopyAppProduct(stMenuBuff.Products[nIndex], arstProductBuffer[nIndex]);
                 return;
             }
             else
@@ -1903,10 +1904,11 @@ namespace MenuConnect
                 return;
             }
 
-            // An assignment of 0xFF marks a button with no product. The row is only loaded, which
-            // blanks the fields, and nothing is saved into the buffer.
+            // An assignment of 0xFF marks a button with no product. The row being left is saved
+            // into the buffer, then the new row is loaded, which blanks the fields.
             if (0xFF == arucButtonAssignments[dgvMenuItems.SelectedRows[0].Index])
             {
+                vSaveProductsSegmented(stMenuBuff);
                 vLoadProduct(dgvMenuItems.SelectedRows[0].Index, stMenuBuff);
                 return;
             }
