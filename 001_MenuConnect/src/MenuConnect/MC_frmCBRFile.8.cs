@@ -241,9 +241,9 @@ namespace MenuConnect
                         for (i = 0; i < mc_drag_recipeArray.Length; i++)
                         {
                             // Quick-start is checked before each insert, so a partial drop keeps
-                            // the recipes added so far. It then stops at 64 entries with one
-                            // message.
-                            if (this.swItemsCount(this.arswCBRPressNGo) >= 0x40)
+                            // the recipes added so far. It then stops at 8 entries on the e2s star
+                            // model, or at 64 on other models, with one message.
+                            if (this.swItemsCount(this.arswCBRPressNGo) >= (("eikon e2s star" == this.clsOven.OvenModel) ? 8 : 0x40))
                             {
                                 str = Module1.szGetMessageText("MSG_CAT_FULL", this.szLanguage, this.szApplicationPath);
                                 if (str == null)
@@ -310,7 +310,7 @@ namespace MenuConnect
                 separator = new char[1];
                 separator[0] = ',';
                 strArray = s.Split(separator);
-                uint num = Convert.ToUInt32(strArray[3]);
+                uint num = (strArray.Length > 3) ? Convert.ToUInt32(strArray[3]) : 0;
                 // The e2s, e4 and e4s models accept each other's items. For a target in that
                 // group, the source model is relabelled as the target so the equality test below
                 // passes. An e4 or e4s source dropped on another model keeps its own name and is
@@ -523,7 +523,7 @@ namespace MenuConnect
                 separator = new char[1];
                 separator[0] = ',';
                 strArray = s.Split(separator);
-                uint num = Convert.ToUInt32(strArray[3]);
+                uint num = (strArray.Length > 3) ? Convert.ToUInt32(strArray[3]) : 0;
                 // Same model compatibility rule as the quick-start and recipe lists.
                 if ((((("eikon e2s" == strArray[0]) || ("eikon e4s" == strArray[0])) && ("eikon e4" == this.clsOven.OvenModel)) || ((("eikon e2s" == strArray[0]) || ("eikon e4" == strArray[0])) && ("eikon e4s" == this.clsOven.OvenModel))) || (("eikon e4" == strArray[0]) || ("eikon e4s" == strArray[0])))
                 {
@@ -635,7 +635,7 @@ namespace MenuConnect
                 separator = new char[1];
                 separator[0] = ',';
                 strArray = s.Split(separator);
-                uint num = Convert.ToUInt32(strArray[3]);
+                uint num = (strArray.Length > 3) ? Convert.ToUInt32(strArray[3]) : 0;
                 // Same model compatibility rule as the other list targets.
                 if ((((("eikon e2s" == strArray[0]) || ("eikon e4s" == strArray[0])) && ("eikon e4" == this.clsOven.OvenModel)) || ((("eikon e2s" == strArray[0]) || ("eikon e4" == strArray[0])) && ("eikon e4s" == this.clsOven.OvenModel))) || (("eikon e4" == strArray[0]) || ("eikon e4s" == strArray[0])))
                 {
