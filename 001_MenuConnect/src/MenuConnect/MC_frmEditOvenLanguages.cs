@@ -566,6 +566,14 @@ namespace MenuConnect
             cPointBuf.Y = (int)( Convert.ToSingle( lblDisplayLanguage.Location.Y ) * (double)fVertSize );
             lblDisplayLanguage.Location = cPointBuf;
             
+            cPointBuf.X = (int)( Convert.ToSingle( lblGlobeEnable.Location.X ) * (double)fHorzSize );
+            cPointBuf.Y = (int)( Convert.ToSingle( lblGlobeEnable.Location.Y ) * (double)fVertSize );
+            lblGlobeEnable.Location = cPointBuf;
+            
+            cPointBuf.X = (int)( Convert.ToSingle( cbGlobeEnable.Location.X ) * (double)fHorzSize );
+            cPointBuf.Y = (int)( Convert.ToSingle( cbGlobeEnable.Location.Y ) * (double)fVertSize );
+            cbGlobeEnable.Location = cPointBuf;
+            
             cSizeBuf.Width = (int)( Convert.ToSingle( lstLanguages.Size.Width ) * (double)fHorzSize );
             cSizeBuf.Height = (int)( Convert.ToSingle( lstLanguages.Size.Height ) * (double)fVertSize );
             lstLanguages.Size = cSizeBuf;
