@@ -1432,7 +1432,7 @@ namespace MenuConnect
 					else if (System.Convert.ToString(dgvRecipeData.Rows[3].Cells[i+1].Value).Length <= 0)
 						break;
 				}
-				if((("eikon e6" == clsOven.OvenModel && 2U == clsOven.udwRadiantInstalled) ||
+				if((("eikon e2" == clsOven.OvenModel && 2U == clsOven.udwRadiantInstalled) ||
 					("eikon e6" == clsOven.OvenModel && 2U == clsOven.udwRadiantInstalled)) &&
 					(System.Convert.ToString(dgvRecipeData.Rows[4].Cells[i+1].Value).Length <= 0))
 					break;
