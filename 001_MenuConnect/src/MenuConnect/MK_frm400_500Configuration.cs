@@ -376,9 +376,9 @@ namespace MenuConnect
     {
       if (txtKeyCode.Text.Length > 0)
       {
-        // Here the text is parsed as decimal, e.g. "25" is checked as 25. Hex letters would throw.
-        Int32 iKeyCode = Convert.ToInt32(txtKeyCode.Text);
-        if (iKeyCode < 1 || iKeyCode > 99)
+        // Here the text is parsed as decimal, e.g. "25" is checked as 25. Text with hex letters fails the check.
+        Int32 iKeyCode;
+        if (!Int32.TryParse(txtKeyCode.Text, out iKeyCode) || iKeyCode < 1 || iKeyCode > 99)
         {
           MessageBox.Show("Key code allows entry from 1 to 99");
           // Resets the field to "01", the smallest accepted key code, and keeps the dialog open.
