@@ -189,10 +189,10 @@ partial class Module1
                         ushort lconeR = RGBto565(objectColor);
 
                         //if both pixel values are not the same break.
-                        if ((ldblueL != lconeL) && (ldlueR != lconeR))
+                        if ((ldblueL != lconeL) || (ldlueR != lconeR))
                         {
-                            // A row is counted as different only when both the left and right
-                            // pixels differ; a difference on just one side does not end the match.
+                            // A row is counted as different when either the left or the right
+                            // pixel differs; a difference on just one side ends the match.
                             bPixleNotSame = true;
                             break;
                         }
@@ -776,9 +776,11 @@ partial class Module1
         }
         catch (System.Exception objectEC)
         {
-            // Parse errors here are shown to the user, but the method still returns true.
+            // Parse errors here are shown to the user, and the method returns false.
             err = objectEC;
             System.Windows.Forms.MessageBox.Show(err.Message);
+            strMemDump.Close();
+            return false;
         }
         strMemDump.Close();
         return true;
