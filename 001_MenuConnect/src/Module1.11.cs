@@ -632,13 +632,13 @@ unsafe static partial class Module1
 			// Each char takes two bytes and a zero char follows. A long name of n chars ends at
 			// byte 1+2n+1, so more than 8 chars runs past the short name offset at 19. The short
 			// name has the same limit before it reaches offset 29.
-			for (i = 0; i < stAppProduct.LongName.Length; i++)
+			for (i = 0; i < stAppProduct.LongName.Length && i < 8; i++)
 			{
 				*(Char*)((sbyte*)stCobraProduct + 1 + (i * 2)) = stAppProduct.LongName[i];
 			}
 			*(Char*)((sbyte*)stCobraProduct + 1 + (i * 2)) = (char)0;
 
-			for (i = 0; i < stAppProduct.ShortName.Length; i++)
+			for (i = 0; i < stAppProduct.ShortName.Length && i < 4; i++)
 			{
 				*(Char*)((sbyte*)stCobraProduct + 19 + (i * 2)) = stAppProduct.ShortName[i];
 			}
@@ -944,7 +944,8 @@ unsafe static partial class Module1
 			{
 				//Display the message as ObjectID when the string cannot be read
 				szLanguageString = szMessageID;
-				// The connection is not closed on this path.
+				// The connection is closed on this path too.
+				cnDB.Close();
 				return (szLanguageString);
 			}
 			// An empty translation falls back to the message id, so the caller always gets text to
