@@ -52,6 +52,7 @@ internal partial class Module1
 				stRecipe.Program[num].Program[num2].MixinQty[1] = stRecipe.Program[num + 1].Program[num2].MixinQty[1];
 				stRecipe.Program[num].Program[num2].MixinQty[2] = stRecipe.Program[num + 1].Program[num2].MixinQty[2];
 				stRecipe.Program[num].Program[num2].MixinQty[3] = stRecipe.Program[num + 1].Program[num2].MixinQty[3];
+				stRecipe.Program[num].Program[num2].hasBlendProfile = stRecipe.Program[num + 1].Program[num2].hasBlendProfile;
 				stRecipe.Program[num].Program[num2].BlendPF.RpmT2B = stRecipe.Program[num + 1].Program[num2].BlendPF.RpmT2B;
 				stRecipe.Program[num].Program[num2].BlendPF.Speed = stRecipe.Program[num + 1].Program[num2].BlendPF.Speed;
 				stRecipe.Program[num].Program[num2].BlendPF.DwellB = stRecipe.Program[num + 1].Program[num2].BlendPF.DwellB;
