@@ -449,7 +449,7 @@ internal partial class Module1
                         break;
                     }
                 }
-                if (k >= 4)
+                if ((k >= 4) && (j < 4))
                 {
                     ucTempMixinList[j] = stProgram.Mixins[0];
                     j++;
@@ -464,7 +464,7 @@ internal partial class Module1
                         break;
                     }
                 }
-                if (k >= 4)
+                if ((k >= 4) && (j < 4))
                 {
                     ucTempMixinList[j] = stProgram.Mixins[1];
                     j++;
@@ -479,7 +479,7 @@ internal partial class Module1
                         break;
                     }
                 }
-                if (k >= 4)
+                if ((k >= 4) && (j < 4))
                 {
                     ucTempMixinList[j] = stProgram.Mixins[2];
                     j++;
@@ -494,7 +494,7 @@ internal partial class Module1
                         break;
                     }
                 }
-                if (k >= 4)
+                if ((k >= 4) && (j < 4))
                 {
                     ucTempMixinList[j] = stProgram.Mixins[3];
                     j++;
