@@ -342,7 +342,7 @@ namespace AllaRel
         /// </summary>
         private void initialize(int groupId, int duplicateId)
         {
-            int duplicateIndex = 0;
+            int duplicateIndex = -1;
 
             // Edit group
             if (groupId != 0)
@@ -379,7 +379,7 @@ namespace AllaRel
 
             // A duplicate lists the source group's products. Edit and add go through groupIndex_m
             // instead.
-            if (duplicateIndex > 0)
+            if (duplicateIndex >= 0)
                 loadGroupProducts(duplicateIndex);
             else
                 loadGroupProducts();
