@@ -628,7 +628,8 @@ namespace AllaRel
                                 }
                                 dayPartChecked = true;
                                 break;
-                            } else if( (menuFile_m.config.systemConfig == 10) || (menuFile_m.config.systemConfig == 12) ) {
+                            } else if( ((menuFile_m.config.systemConfig == 10) || (menuFile_m.config.systemConfig == 12))
+                                && dayPart.productsList[productCount, 2] == productId_m ) {
                                 if( dayPart.productsList[productCount, 2] != 0 && MessageBox.Show( "Product will be removed from day-part(s). Continue?", "", MessageBoxButtons.YesNo ) == DialogResult.No ) {
                                     return false;
                                 }
