@@ -1095,6 +1095,10 @@ namespace AllaRel
                     }
                     for (j = 0; j < maxDayPartItems; ++j)
                     {
+                        if (menuFile_m.dayParts[i].productsList[j, 2] == productId)
+                        {
+                            menuFile_m.dayParts[i].productsList[j, 2] = 0;
+                        }
                         if (menuFile_m.dayParts[i].productsList[j, 1] == productId)
                         {
                             menuFile_m.dayParts[i].productsList[j, 1] = 0;
@@ -1842,9 +1846,10 @@ namespace AllaRel
                         productIndex = (int)dayPart.productsList[buttonIndex1, 0];
                         productIndex = Module1.MenuFile_getProductGroupIndex(productIndex, menuFile_m);
                         holdTemp = (int)menuFile_m.products[productIndex].holdTemp;
-                        // Slot 1 may take size 2 while slot 2 is empty, because the pan then spans
-                        // slots 1 and 2. Once slot 2 is used, only size 1 fits.
-                        if (dayPart.productsList[buttonIndex1, 2] > 0)
+                        // Slot 1 may take size 2 while slot 2 is empty and slot 0 holds size 1,
+                        // because the pan then spans slots 1 and 2. Otherwise only size 1 fits.
+                        if (dayPart.productsList[buttonIndex1, 2] > 0 ||
+                            menuFile_m.products[productIndex].panSize == 2)
                         {
                             size = 1;
                         }
