@@ -218,6 +218,17 @@ public class EikonEditingTests
 		Assert.Equal(356, clsPizza.Stage[0].Temp);	// 180 °C, kept in °F
 		Assert.Equal(45, clsPizza.Stage[0].Time);
 		Close(clsOpened);
+
+		// On an e2 with radiant, a stage whose radiant is left blank is not complete: nothing is saved.
+		MC_frmCBRFile clsE2 = NewFile("eikon e2");
+		clsE2.clsOven.udwRadiantInstalled = 2;
+		Run(clsE2, "btnCBRNewRecipe_Click", f =>
+		{
+			Get<DataGridView>(f, "dgvRecipeData").Rows[4].Cells[1].Value = "";
+			EditRecipe(f, "Bagel", "200", "01:30");
+		});
+		Assert.Empty(RecipeNames(clsE2));
+		Close(clsE2);
 	}
 
 	[Fact]
@@ -505,6 +516,10 @@ public class EikonEditingTests
 		Assert.Equal(DragDropEffects.None, Drop(clsE4, "lstViewCBRRecipes", "CBRRECIPE", new[] { clsDragged }, clsE5));
 		MC_frmCBRFile clsE4s = NewFile("eikon e4s");
 		Assert.Equal(DragDropEffects.Copy, Drop(clsE4, "lstViewCBRRecipes", "CBRRECIPE", new[] { clsDragged }, clsE4s));
+		// Icons dragged from the icon list carry no radiant field; the recipe list refuses them.
+		DragEventArgs clsIconArgs = new DragEventArgs(new DataObject(DataFormats.Text, "eikon e4,CBRICON," + Get<ListView>(clsE4, "lstViewCBRIcons").GetHashCode()), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+		Call(clsE4s, "lstViewCBRRecipes_DragEnter", Get<ListView>(clsE4s, "lstViewCBRRecipes"), clsIconArgs);
+		Assert.Equal(DragDropEffects.None, clsIconArgs.Effect);
 		Assert.Equal(new[] { "Pizza" }, RecipeNames(clsE4s));
 		Assert.NotSame(RecipeAt(clsE4, 0), RecipeAt(clsE4s, 0));
 

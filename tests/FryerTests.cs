@@ -317,10 +317,15 @@ public class FryerTests : IDisposable
 		Library(clsWindow, 5, 2, f =>
 		{
 			Get<Label>(f, "txtCookTemp").Text = "390";
+			// A library cell without a name is not picked: the product shown stays.
+			DataGridView clsLibrary = Get<DataGridView>(f, "dgvMenuLibrary");
+			clsLibrary.Rows[19].Cells[1].Value = "";
+			clsLibrary.CurrentCell = clsLibrary.Rows[19].Cells[1];
 			Call(f, "btnSave_Click", null, null);
 			Call(f, "lblProductSetUp_LinkClicked", null, null);
 		});
 		Assert.Equal(5, Menu(clsWindow).ButtonAssignments[2]);
+		Assert.Equal(390, Menu(clsWindow).Products[0].Segments[0].CookTemp);
 		Assert.Equal("PRODUCT 6", Menu(clsWindow).ButtonNames[2]);
 		Assert.True(Get<bool>(clsWindow, "bIsFileModified"));
 
@@ -373,6 +378,15 @@ public class FryerTests : IDisposable
 		FM_PRODUCT[] arstProducts = Library(clsWindow).Products;
 		Assert.Equal(new[] { 350, 0, 0, 0, 300 }, arstProducts[4].Segments.Select(s => (int)s.CookTemp));
 		Assert.Equal(new[] { 375, 300, 300, 0, 0 }, arstProducts[5].Segments.Select(s => (int)s.CookTemp));
+
+		// Button 2's edit is kept by the change to button 3, which has no product, and by Save while it is shown.
+		Run(() => Call(clsWindow, "lblSegmentedCooking_LinkClicked", null, null), f =>
+		{
+			edit(f, 1, "Seg4");
+			Get<DataGridView>(f, "dgvMenuItems").CurrentCell = Get<DataGridView>(f, "dgvMenuItems").Rows[2].Cells[0];
+			Call(f, "btnSave_Click", null, null);
+		});
+		Assert.Equal(new[] { 375, 300, 300, 300, 0 }, arstProducts[5].Segments.Select(s => (int)s.CookTemp));
 	}
 
 	[Fact]

@@ -144,12 +144,15 @@ public class SmoothieEditorTests
 		{
 			ES_RECIPE stRecipe = Get<ES_RECIPE[]>(clsMain, "arstCBRRecipes")[0];
 			ushort usWater = stRecipe.Program[0].Program[0].WaterQty;
+			byte ubBlend = stRecipe.Program[0].Program[0].hasBlendProfile;
 			Get<TextBox>(clsEditor, "txtRecipeName").Text = "Other";
 			Get<NumericUpDown>(clsEditor, "nudP0WaterQty").Value = 4.0m;
+			Get<CheckBox>(clsEditor, "cbP0EnableBlend").Checked = !Get<CheckBox>(clsEditor, "cbP0EnableBlend").Checked;
 			Call(clsEditor, "btnAddMixinProg_Click", null, EventArgs.Empty);
 			Call(clsEditor, "btnCancel_Click", null, EventArgs.Empty);
 			Assert.Equal("Berry", stRecipe.Name[0]);
 			Assert.Equal(usWater, stRecipe.Program[0].Program[0].WaterQty);
+			Assert.Equal(ubBlend, stRecipe.Program[0].Program[0].hasBlendProfile);
 			Assert.Equal(255, stRecipe.Program[1].Mixins[0]);
 		}
 	}

@@ -390,6 +390,14 @@ public class SolrovoTests
 		Assert.Equal(new[] { 2, 3 }, arnGreyed);
 		Assert.Equal(new uint[] { 1, 2, 0 }, Slots(stMenu.dayParts[0], 4));
 		Assert.False(Slot(clsFile, 4, 2).Visible);
+		// Next to a large pan one slot is left, for a small pan only.
+		Assign(clsFile, 1, 0, 1);
+		Run(() => Call(clsFile, "btnZoneDayPart_Click", Slot(clsFile, 1, 1), EventArgs.Empty), f =>
+		{
+			arnGreyed = Greyed(f);
+			f.DialogResult = DialogResult.Cancel;
+		});
+		Assert.Equal(new[] { 1, 2, 3 }, arnGreyed);
 
 		// SOLROVO 5 x 2 has two slots and five zones; slot 1 takes a small pan only.
 		Run(() => Click(clsFile, "btnConfiguration_Click"), f =>
