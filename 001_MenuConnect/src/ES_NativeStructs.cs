@@ -1,8 +1,9 @@
 using System.Runtime.InteropServices;
 
 // Native records of the smoothie blender menu file (.cbr) and its templates.
-// Byte offsets follow the vEsCopyTo* packers (Module1.8/1.9) and the vSet/GetEmbeddedConfig
-// readers (ES_frmMain.2/.3); 16-bit words are stored big-endian (usEndianSwap).
+// Byte offsets follow the vEsCopyTo* packers (Module1.SmoothiePrograms.cs, Module1.SmoothieRecords.cs)
+// and the vSet/GetEmbeddedConfig readers (ES_frmMain.ViewsAndConfigRecords.cs,
+// ES_frmMain.ConfigReadersAndBlendProfiles.cs); 16-bit words are stored big-endian (usEndianSwap).
 // Arrays of records are fixed byte buffers reached through a pointer property.
 
 /// <summary>
@@ -46,9 +47,9 @@ public struct _ES_LANGUAGE_FONT
 }
 
 /// <summary>
-/// Display configuration of the Quarter VGA display (24 bytes). ES_frmMain.2 writes it under the
-/// names UnitsIsEnglish ... MidCleaningOption, ES_frmMain.3 reads it under bUnitsIsEnglish ...
-/// nZone2CleaningOption; both name the same bytes.
+/// Display configuration of the Quarter VGA display (24 bytes). vSetEmbeddedConfig writes it under
+/// the names UnitsIsEnglish ... MidCleaningOption, vGetEmbeddedConfig reads it under
+/// bUnitsIsEnglish ... nZone2CleaningOption; both name the same bytes.
 /// </summary>
 [StructLayout(LayoutKind.Explicit, Size = 24)]
 public unsafe struct _CONFIGURATION

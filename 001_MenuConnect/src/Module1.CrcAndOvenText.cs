@@ -15,7 +15,7 @@ public enum _MC_BTS_FONTS
 }
 
 // Cleaning choices of ES_CLEANING_OPTIONS, numbered as the ESSetup* frame builders of
-// Module1.2 test them.
+// Module1.CleaningSetups.cs test them.
 public enum ES_CleaningToolsOptions { ESCTO_ONEWIPE = 0, ESCTO_TWOWIPE = 1, ESCTO_CLEANINGSTICK = 2 }
 public enum ES_PersonalProtectionOption { ESPPO_MOUTHMASK = 1, ESPPO_AIRHOOD_COVERSWITCH = 2 }
 public enum ES_ClothColorOptions { ESCCO_BLUE = 0, ESCCO_LINT_FREE = 1, ESCCO_YELLOW = 2 }
@@ -23,7 +23,7 @@ public enum ES_CLEANING_TOOLS { CLEANTOOLS_DISPOSABLE_SPONGES = 0, CLEANTOOLS_WI
 public enum ES_CLOTH_COLOR { CLOTH_COLOR_WHITE = 0, CLOTH_COLOR_BLACK = 1, CLOTH_COLOR_BLUE = 2 }
 public enum ES_PERSONAL_PROTECTION { PERSONALPROTECTION_GLOVES_AND_LAB_COAT = 1, PERSONALPROTECTION_GLOVES = 2 }
 
-// Attribute values the flag setters ave...avk of Module1.7 store.
+// Attribute values the flag setters ave...avk of Module1.CleaningStepsAtdToAvk.cs store.
 namespace vc_attributes
 {
 	public enum YesNoMaybe { Unspecified = 0, Yes = 0x0fff001, No = 0x0ff0001, Maybe = 0x0fff101 }
