@@ -22,7 +22,7 @@ namespace MenuConnect
 
 			// get the icon index (1 byte)
 			clsRecipe.IconIndex = (byte)(*(byte*)pstEmbeddedRecipe);
-			// SF#922-B - check that the iconindex is valid
+			// check that the iconindex is valid
 			if( clsRecipe.IconIndex >= clsCBRMembersCount.NumIcons )
 				clsRecipe.IconIndex = 0;
 			//--end--
@@ -154,7 +154,7 @@ namespace MenuConnect
 
 			// get the icon index (1 byte)
 			clsRecipe.IconIndex = (byte)(*(byte*)pstEmbeddedRecipe);
-			// SF#922-B - check that the iconindex is valid
+			// check that the iconindex is valid
 			if( clsRecipe.IconIndex >= clsCBRMembersCount.NumIcons )
 				clsRecipe.IconIndex = 0;
 			//--end--

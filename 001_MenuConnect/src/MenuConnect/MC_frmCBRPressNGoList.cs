@@ -792,7 +792,7 @@ namespace MenuConnect
 			arswCBRPressNGo[swCount] = (short)nAddItemIndex;
 			swCount += 1;
 
-			//change to fixed 9/9/08 to solve the last page full issue
+			// A full last page is shown itself, not the empty page after it.
 			if (swCount % 6 == 0)
 			{
 				nCatRecipesPageIndex = swCount / 6 - 1;
