@@ -22,7 +22,7 @@ public class LanguageTests
 	[Fact]
 	public void EveryMessageTheCodeAsksHasAnEnglishAndASpanishText()
 	{
-		string szSource = Path.Combine(szAppPath, "..", "001_MenuConnect", "src");
+		string szSource = Path.Combine(szAppPath, "..");
 		foreach (string szFile in Directory.GetFiles(szSource, "*.cs", SearchOption.AllDirectories))
 		{
 			foreach (Match clsCall in Regex.Matches(File.ReadAllText(szFile), @"\b(szGetMessageText|szEsGetMessageText|FM_szGetErrorMessageText)\(\s*""(\w+)"""))
