@@ -59,7 +59,7 @@ namespace AllaRel
                     dgvProducts.Rows[i].Cells[0].Value = (i + 1);
                     dgvProducts.Rows[i].Cells[1].Value = menuFile_m.products[i].name;
 
-                    bool validFlag = false;
+                    bool mismatchFlag = false;
 
                     // A hold temperature of zero or less skips the temperature comparison
                     // entirely.
@@ -74,12 +74,12 @@ namespace AllaRel
                             // one at 205.
                             if (Math.Abs(holdTemp - menuFile_m.products[i].holdTemp) > 30)
                             {
-                                validFlag = true;
+                                mismatchFlag = true;
                             }
                         }
                         else if (menuFile_m.products[i].holdTemp != holdTemp)
                         {
-                            validFlag = true;
+                            mismatchFlag = true;
                         }
                     }
 
@@ -89,14 +89,14 @@ namespace AllaRel
                     {
                         if (menuFile_m.products[i].panSize > 1)
                         {
-                            validFlag = true;
+                            mismatchFlag = true;
                         }
                     }
                     else if (panSize == 2)
                     {
                         if (menuFile_m.products[i].panSize > 2)
                         {
-                            validFlag = true;
+                            mismatchFlag = true;
                         }
                     }
 
@@ -109,7 +109,7 @@ namespace AllaRel
 
                     // A product that does not fit the slot is greyed out, which keeps it from being
                     // accepted.
-                    if (validFlag)
+                    if (mismatchFlag)
                     {
                         dgvProducts.Rows[i].DefaultCellStyle.BackColor = SystemColors.InactiveCaption;
                         dgvProducts.Rows[i].DefaultCellStyle.ForeColor = SystemColors.InactiveCaptionText;

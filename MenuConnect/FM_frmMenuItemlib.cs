@@ -1620,10 +1620,10 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
 
     private void dgvMenuLibrary_SelectionChanged(Object sender, EventArgs e)
     {
-        bool bIsBlank;
+        bool bHasName;
         string szName = null;
 
-        bIsBlank = false;
+        bHasName = false;
 
         if (0 == dgvMenuLibrary.SelectedCells.Count)
         {
@@ -1634,15 +1634,14 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
         {
             szName = dgvMenuLibrary.SelectedCells[0].Value.ToString();
 
-            // bIsBlank is true when the cell has a name. A nameless cell has its selection
-            // removed.
+            // A nameless cell has its selection removed.
             if (szName.Length > 0)
             {
-                bIsBlank = true;
+                bHasName = true;
             }
         }
 
-        if (!bIsBlank)
+        if (!bHasName)
         {
             dgvMenuLibrary.SelectedCells[0].Selected = false;
             // The product shown stays picked, so Save and the links still find it.
@@ -1698,10 +1697,10 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
 
     private void dgvMenuLibrary_CellLeave(Object sender, DataGridViewCellEventArgs e)
     {
-        bool bIsBlank;
+        bool bHasName;
         string szName = null;
 
-        bIsBlank = false;
+        bHasName = false;
 
         if (0 == dgvMenuLibrary.SelectedCells.Count)
         {
@@ -1714,11 +1713,11 @@ public class FM_frmMenuItemlib : System.Windows.Forms.Form
 
             if (szName.Length > 0)
             {
-                bIsBlank = true;
+                bHasName = true;
             }
         }
 
-        if (!bIsBlank)
+        if (!bHasName)
         {
             dgvMenuLibrary.SelectedCells[0].Selected = false;
             return;
