@@ -629,9 +629,8 @@ unsafe static partial class Module1
 			int i;
 
 			*(byte*)stCobraProduct = stAppProduct.ProdId;
-			// Each char takes two bytes and a zero char follows. A long name of n chars ends at
-			// byte 1+2n+1, so more than 8 chars runs past the short name offset at 19. The short
-			// name has the same limit before it reaches offset 29.
+			// Each char takes two bytes and a zero char follows, so the long name holds at most 8
+			// chars before the short name offset at 19, and the short name at most 4 before 29.
 			for (i = 0; i < stAppProduct.LongName.Length && i < 8; i++)
 			{
 				*(Char*)((sbyte*)stCobraProduct + 1 + (i * 2)) = stAppProduct.LongName[i];
@@ -648,8 +647,6 @@ unsafe static partial class Module1
 			*(byte*)((sbyte*)stCobraProduct + 30) = stAppProduct.InstantOnTime;
 			*(byte*)((sbyte*)stCobraProduct + 31) = stAppProduct.HoldTime;
 
-			// The segment and alert blocks are written after the names so that their bytes
-			// overwrite any name bytes that overflowed.
 			for (i = 0; i < 5; i++)
 			{
 				*(short*)(((sbyte*)stCobraProduct) + 32 + (i * 2)) = stAppProduct.Segments[i].CookTime;

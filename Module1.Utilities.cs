@@ -161,7 +161,7 @@ partial class Module1
     {
         System.Drawing.Color objectColor;
         short retVal = INVALID_ICON_ID;
-        bool loThDontFind = false;
+        bool bFound = false;
 
         // Returns the first repository slot that matches; null slots are skipped, so an all-null
         // repository gives INVALID_ICON_ID.
@@ -179,20 +179,18 @@ partial class Module1
                         // Pixels are compared after reduction to RGB565, so colours that differ
                         // only in the dropped low bits count as equal.
                         objectColor = bmpIcon.GetPixel(((BUTTON_ICON_WIDTH / 2) - j), k);
-                        ushort ldblueL = RGBto565(objectColor);
+                        ushort usNewLeft = RGBto565(objectColor);
                         objectColor = arbmpIconsRepo[i].GetPixel(((BUTTON_ICON_WIDTH / 2) - j), k);
-                        ushort lconeL = RGBto565(objectColor);
+                        ushort usRepoLeft = RGBto565(objectColor);
 
                         objectColor = bmpIcon.GetPixel(j + (BUTTON_ICON_WIDTH / 2), k);
-                        ushort ldlueR = RGBto565(objectColor);
+                        ushort usNewRight = RGBto565(objectColor);
                         objectColor = arbmpIconsRepo[i].GetPixel(j + (BUTTON_ICON_WIDTH / 2), k);
-                        ushort lconeR = RGBto565(objectColor);
+                        ushort usRepoRight = RGBto565(objectColor);
 
-                        //if both pixel values are not the same break.
-                        if ((ldblueL != lconeL) || (ldlueR != lconeR))
+                        // A difference in either the left or the right pixel ends the match.
+                        if ((usNewLeft != usRepoLeft) || (usNewRight != usRepoRight))
                         {
-                            // A row is counted as different when either the left or the right
-                            // pixel differs; a difference on just one side ends the match.
                             bPixleNotSame = true;
                             break;
                         }
@@ -206,13 +204,13 @@ partial class Module1
 
                 if (!bPixleNotSame)
                 {
-                    loThDontFind = true;
+                    bFound = true;
                     retVal = (short)i;
                     break;
                 }
             }
         }
-        if (loThDontFind)
+        if (bFound)
             return retVal;
         return INVALID_ICON_ID;
     }
