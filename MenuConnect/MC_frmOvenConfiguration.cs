@@ -368,8 +368,7 @@ namespace MenuConnect
 
 
 			// The ovens database is only opened and closed here as a check. If it cannot be
-			// opened, the message is shown and loading stops, leaving the buffer and controls at
-			// their defaults.
+			// opened, the message is shown and loading goes on, since nothing on this form reads it.
 			try
 			{
 				OvensDBConnection.Open();
@@ -378,7 +377,6 @@ namespace MenuConnect
 			{
 				excTemp = exc;
 				MessageBox.Show(excTemp.Message);
-				return;
 			}
 			if (OLEDBReader != null && !OLEDBReader.IsClosed)
 				OLEDBReader.Close();

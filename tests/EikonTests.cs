@@ -399,6 +399,16 @@ public class EikonTests : IDisposable
 		Assert.Equal(new object[] { (short)392, "Pizza" }, new object[] { clsOven.OvenPreheat.Settings[0], clsOven.OvenPreheat.Label[0, 0] });
 		Assert.Equal(3, Get<TabControl>(clsWindow, "tabCBRFile").TabPages.Count);
 		Assert.Equal(Enumerable.Repeat("Recipes/Groups names in FRANÇAIS Will be blank", 2), lstMessages);
+
+		// An ovens database that cannot be opened is reported, and Save still keeps the configuration.
+		string szModel = clsOven.OvenModel, szCwd = Environment.CurrentDirectory;
+		Directory.CreateDirectory(Path.Combine(szDir, "MC", "AppDatabase"));
+		File.WriteAllText(Path.Combine(szDir, "MC", "AppDatabase", "MC_Ovens.mdb"), "not a database");
+		File.Copy(Path.Combine("MC", "AppDatabase", "MC_Language.mdb"), Path.Combine(szDir, "MC", "AppDatabase", "MC_Language.mdb"), true);
+		Environment.CurrentDirectory = szDir;
+		try { Run(() => Click(clsWindow, "btnOvenConfig_Click"), f => { Environment.CurrentDirectory = szCwd; Click(f, "btnAccept_Click"); }); }
+		finally { Environment.CurrentDirectory = szCwd; }
+		Assert.Equal(new object[] { szModel, "My menu", true, 3 }, new object[] { clsOven.OvenModel, clsOven.szConfigName, clsOven.EnergySaving, lstMessages.Count });
 	}
 
 	[Fact]
