@@ -482,10 +482,11 @@ namespace MenuConnect
 			// An empty box skips the range check and goes straight to save.
 			if (txtKeyCode.Text.Length > 0)
 			{
-				// This check parses the text as decimal. A hex digit such as "a" can never be
-				// typed, because the KeyPress handler allows only 0-9 and backspace.
-				int nTemp = Convert.ToInt32(txtKeyCode.Text);
-				if (nTemp < 1 || nTemp > 99)
+				// This check parses the text as decimal. A hex digit such as "a" cannot be typed,
+				// since the KeyPress handler allows only 0-9 and backspace, but a stored key code
+				// shows one (10 as "0a") and fails the check.
+				int nTemp;
+				if (!Int32.TryParse(txtKeyCode.Text, out nTemp) || nTemp < 1 || nTemp > 99)
 				{
 					System.Windows.Forms.MessageBox.Show("Key code allows entry from 1 to 99");
 					txtKeyCode.Text = "01";

@@ -180,8 +180,9 @@ namespace MenuConnect
     {
       if (txtKeyCode.Text.Length > 0)
       {
-        Int32 iKeyCode = Convert.ToInt32(txtKeyCode.Text);
-        if (iKeyCode < 1 || iKeyCode > 99)
+        // Parsed as decimal: a stored key code shown with a hex letter (10 as "0a") fails the check.
+        Int32 iKeyCode;
+        if (!Int32.TryParse(txtKeyCode.Text, out iKeyCode) || iKeyCode < 1 || iKeyCode > 99)
         {
           MessageBox.Show("Key code allows entry from 1 to 99");
           txtKeyCode.Text = "01";

@@ -355,6 +355,16 @@ public class LegacyTests : IDisposable
 		Close(clsParent.MdiChildren[0]);
 		Run(() => Call(clsParent, "vReadKeyData"));
 		Assert.Equal("125", Preheat(clsParent.MdiChildren[0]));
+		Close(clsParent.MdiChildren[0]);
+
+		// A stored key code of 10 shows as "0a": Save (Microcook HD, Harbor Roast) asks for 1 to 99 and puts back 01.
+		foreach (int nIndex in new[] { 4, 5 })
+		{
+			bool bShown = false;
+			New(nIndex, f => { if (!bShown) Get<TextBox>(f, "txtKeyCode").Text = "0a"; bShown = true; });
+			Assert.Equal("Key code allows entry from 1 to 99", lstMessages.Last());
+			Close(clsParent.MdiChildren.Single());
+		}
 	}
 
 	[Fact]
